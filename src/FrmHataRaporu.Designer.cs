@@ -1,0 +1,63 @@
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+namespace QuariDor
+{
+    public partial class FrmHataRaporu : Form
+    {
+        public FrmHataRaporu()
+        {
+            InitializeComponent();
+        }
+
+        // Form overrides dispose to clean up the component list.
+        [DebuggerNonUserCode()]
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        // Required by the Windows Form Designer
+        private IContainer components;
+
+        // NOTE: The following procedure is required by the Windows Form Designer
+        // It can be modified using the Windows Form Designer.  
+        // Do not modify it using the code editor.
+        internal TextBox TextBox1;
+        [DebuggerStepThrough()]
+        private void InitializeComponent()
+        {
+            TextBox1 = new TextBox();
+            SuspendLayout();
+            // 
+            // TextBox1
+            // 
+            TextBox1.Dock = DockStyle.Fill;
+            TextBox1.Location = new System.Drawing.Point(0, 0);
+            TextBox1.Multiline = true;
+            TextBox1.Name = "TextBox1";
+            TextBox1.ScrollBars = ScrollBars.Vertical;
+            TextBox1.Size = new System.Drawing.Size(456, 349);
+            TextBox1.TabIndex = 1;
+            // 
+            // FrmHataRaporu
+            // 
+            AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new System.Drawing.Size(456, 349);
+            Controls.Add(TextBox1);
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            Name = "FrmHataRaporu";
+            StartPosition = FormStartPosition.CenterScreen;
+            Text = "Okunamayan Dosyalar";
+            ResumeLayout(false);
+            PerformLayout();
+        }
+    }
+}

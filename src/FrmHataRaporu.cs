@@ -1,0 +1,6 @@
+namespace QuariDor
+{
+    public partial class FrmHataRaporu
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace QuariDor
+{
+    public partial class FrmMain : Form
+    {
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+namespace QuariDor
+{
+    public partial class frmHakkinda
+    {
+        private void LinkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            string adres = "http://www.anket-yazilim.example";
+            // Hands the URL to the shell, which opens the default browser.
+            Process.Start(adres);
+        }
+
+        private void FrmHakkinda_Load(object sender, EventArgs e)
+        {
+            // Replaces the designer placeholder "Version {0}.{1:00}"; the minor part is not
+            // zero-padded, so 2.5 shows "Versiyon: 2.5".
+            Version.Text = "Versiyon: " + MyFunctions.MyVersion.Major + "." + MyFunctions.MyVersion.Minor;
+        }
+    }
+}
