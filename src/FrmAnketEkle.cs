@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace QuariDor
+{
+    public partial class FrmAnketEkle : Form
+    {
+        public bool KayitDuzenle;
+        public long MyKayitId;
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace QuariDor
+{
+    public partial class FrmTarama : Form
+    {
+
+    }
+}

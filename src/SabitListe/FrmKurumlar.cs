@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace QuariDor.SabitListe
+{
+    public partial class FrmKurumlar : Form
+    {
+
+    }
+}
