@@ -71,7 +71,7 @@ namespace QuariDor
 		private RibbonButton CmdFormDuzenle;
 		private RibbonButton CmdIsimDegistir;
 		private RibbonCheckBox ChkHatadaDurdur;
-		private RibbonCheckBox ChkTarayici;
+		internal RibbonCheckBox ChkTarayici;
 		private RibbonPanel ribbonPanel4;
 		private RibbonButton CmdOku;
 		private RibbonButton CmdKalibrasyon;

@@ -31,6 +31,38 @@ namespace QuariDor.Tests
             return (T)nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(nesne);
         }
 
+        public static void AlanYaz(object nesne, string ad, object deger)
+        {
+            nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(nesne, deger);
+        }
+
+        /// <summary>
+        /// A survey "Deneme Anketi" with one question group "Sorular" (5 questions, options A-E
+        /// scored 1-5, "Boş" for a blank and "Çoklu" for several marks) and a session "1. Dönem",
+        /// selected in the main window as the XML import leaves it.
+        /// </summary>
+        public static void AnketKur(FrmMain frm)
+        {
+            Calistir("Insert into Anketler(AnketAdi) values('Deneme Anketi')");
+            Calistir("Insert into Sorular(AnketId,SoruAdi,SoruTuru,SoruSayisi,SecenekSayisi,Coklu,Bos,SiraNo) values(1,'Sorular',1,5,5,'Çoklu','Boş',1)");
+            for (int i = 1; i <= 5; i++)
+                Calistir("Insert into Secenekler(AnketId,SoruId,SecenekNo,Secenek,Puan) values(1,1," + i + ",'" + (char)('A' + i - 1) + "'," + i + ")");
+            Calistir("Insert into Uygulamalar(AnketId,UygulamaAdi,Tarih) values(1,'1. Dönem','2026-12-01')");
+            QuariDor.Properties.Settings.Default.SonAnket = 1;
+            QuariDor.Properties.Settings.Default.SonUygulama = 1;
+            frm.dgvAnket.Tag = "";
+            frm.AnketListele();
+            frm.AnketYukle();
+            frm.KayitListele("");
+            frm.FormListele();
+        }
+
+        public static void Calistir(string sql)
+        {
+            dynamic komut = Activator.CreateInstance(typeof(FrmMain).Assembly.GetType("System.Data.SqlClient.SqlCommand"), sql, MyFunctions.MyConn);
+            komut.ExecuteNonQuery();
+        }
+
         /// <summary>
         /// Calls a private handler of a form, e.g. Isle(frm, "CmdOku_Click").
         /// </summary>
