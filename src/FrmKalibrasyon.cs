@@ -919,7 +919,7 @@ namespace QuariDor
 			
 			Bitmap btmp = new Bitmap(this.picForm.Image, this.picForm.Image.Size);
 			
-			btmp.Save(System.IO.Path.GetTempPath() + "\\Optik.jpg", ImageFormat.Jpeg);
+			btmp.Save(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Optik.jpg"), ImageFormat.Jpeg);
 			
 			
 			ImageConverter myConverter = new ImageConverter();

@@ -209,7 +209,7 @@ namespace QuariDor
                 var myBitmap = (Bitmap)Image.FromFile(ResimDosyasi);
                 // A copy is written to Optik.jpg in the temp folder for each file, overwriting the
                 // previous sheet's copy.
-                myBitmap.Save(Path.GetTempPath() + "\\Optik.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+                myBitmap.Save(Path.Combine(Path.GetTempPath(), "Optik.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
 
                 // Ortalama Piksel Değeri Hesaplanır
                 var converter = new ImageConverter();

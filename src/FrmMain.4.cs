@@ -265,7 +265,7 @@ SatirSonu:
             // 2486x3516 becomes 1050x1485.
             MyFunctions.MyOptikBitmap = (Bitmap)converter.ConvertFrom(MyFunctions.fncResizeImage(MyFunctions.MyOptikBitmap, 1050, MyFunctions.MyOptikBitmap.Height * 1050 / MyFunctions.MyOptikBitmap.Width));
             y = MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? MyFunctions.MyOptikBitmap.Width - 1 : 1;
-            while (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? y <= MyFunctions.MyOptikBitmap.Width / 2 : y >= MyFunctions.MyOptikBitmap.Width / 2)
+            while (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? y >= MyFunctions.MyOptikBitmap.Width / 2 : y <= MyFunctions.MyOptikBitmap.Width / 2)
             {
                 X = 0;
                 z = 3 * MyFunctions.MyOptikBitmap.Height / 4;
@@ -278,7 +278,7 @@ SatirSonu:
                     {
                         X = 0;
                         j = MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? y - 1 : y + 1;
-                        while (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? j <= y - 10 : j >= y + 10)
+                        while (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? j >= y - 10 : j <= y + 10)
                         {
                             Renk = MyFunctions.fncRenkBul((int)j, z);
                             if (Renk > -1L & Renk < EnCok)
@@ -375,7 +375,7 @@ SayiKontrol:
                             MyFunctions.MyOptikBitmap.Dispose();
                         // Calibration works on the unprocessed scan kept in the temp folder, not
                         // on the rotated and scaled bitmap.
-                        MyFunctions.MyOptikBitmap = (Bitmap)Image.FromFile(Path.GetTempPath() + @"\Optik.jpg");
+                        MyFunctions.MyOptikBitmap = (Bitmap)Image.FromFile(Path.Combine(Path.GetTempPath(), "Optik.jpg"));
                         Application.OpenForms["FrmIslem"].Close();
                         var Form = new FrmKalibrasyon();
                         Form.Show(this);
@@ -636,7 +636,7 @@ BarkodSonu:
                 {
                     try
                     {
-                        Directory.CreateDirectory(MyFunctions.MyAppDataFolder + @"\QuariDor\OptikFormlar");
+                        Directory.CreateDirectory(Path.Combine(MyFunctions.MyAppDataFolder, "OptikFormlar"));
                     }
                     catch (Exception)
                     {
@@ -644,7 +644,7 @@ BarkodSonu:
 
                     try
                     {
-                        File.Delete(MyFunctions.MyAppDataFolder + @"\QuariDor\OptikFormlar\" + MaxKatilimci + ".jpg");
+                        File.Delete(Path.Combine(MyFunctions.MyAppDataFolder, "OptikFormlar", MaxKatilimci + ".jpg"));
                     }
                     catch (Exception)
                     {
@@ -652,7 +652,7 @@ BarkodSonu:
 
                     try
                     {
-                        MyFunctions.MyOptikBitmap.Save(MyFunctions.MyAppDataFolder + @"\OptikFormlar\" + MaxKatilimci + ".jpg", ImageFormat.Jpeg);
+                        MyFunctions.MyOptikBitmap.Save(Path.Combine(MyFunctions.MyAppDataFolder, "OptikFormlar", MaxKatilimci + ".jpg"), ImageFormat.Jpeg);
                     }
                     catch (Exception)
                     {

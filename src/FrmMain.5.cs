@@ -602,7 +602,7 @@ namespace QuariDor
             }
             // The last read sheet is expected at Optik.jpg in the user's temp folder. While
             // MyOptikBitmap holds it, that file stays locked.
-            if (System.IO.File.Exists(Path.GetTempPath() + "\\Optik.jpg") == false)
+            if (System.IO.File.Exists(Path.Combine(Path.GetTempPath(), "Optik.jpg")) == false)
             {
                 this.Cursor = Cursors.Default;
                 Interaction.MsgBox("Son okunan dosya bulunamıyor.", MsgBoxStyle.OkOnly, "Uyarı");
@@ -610,7 +610,7 @@ namespace QuariDor
             }
             this.Cursor = Cursors.WaitCursor;
             if (MyFunctions.MyOptikBitmap != null) MyFunctions.MyOptikBitmap.Dispose();
-            MyFunctions.MyOptikBitmap = (Bitmap)Image.FromFile(Path.GetTempPath() + "\\Optik.jpg");
+            MyFunctions.MyOptikBitmap = (Bitmap)Image.FromFile(Path.Combine(Path.GetTempPath(), "Optik.jpg"));
             ImageConverter converter = new ImageConverter();
             Bitmap bmp = new Bitmap(10, 10);
             Graphics g = Graphics.FromImage(bmp);

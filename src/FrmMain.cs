@@ -533,7 +533,7 @@ namespace QuariDor
 					MyFunctions.MyAppDataFolder = Application.StartupPath;
 				else
 				{
-					MyFunctions.MyAppDataFolder = MyFunctions.MyAppDataFolder + "\\QuariDor";
+					MyFunctions.MyAppDataFolder = System.IO.Path.Combine(MyFunctions.MyAppDataFolder, "QuariDor");
 					if (!System.IO.Directory.Exists(MyFunctions.MyAppDataFolder))
 						System.IO.Directory.CreateDirectory(MyFunctions.MyAppDataFolder);
 					if (!System.IO.Directory.Exists(MyFunctions.MyAppDataFolder + "\\OptikFormlar"))

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace QuariDor.Tests
 {
-    public class BaslangicTestleri
+    public class BaslangicTestleri : OrtamTesti
     {
         [Fact]
         public void AnaPencereBosVeritabanindaAcilir()

@@ -15,8 +15,7 @@ namespace QuariDor.Tests
     {
         public static FrmMain Baslat()
         {
-            foreach (Form acik in Application.OpenForms.Cast<Form>().ToList())
-                acik.Dispose();
+            Temizle();
             foreach (string veritabani in new[] { "QuariDor.mdf", "Rapor.mdf" })
                 File.Delete(Path.Combine(Application.StartupPath, "Data", veritabani));
             QuariDor.Properties.Settings.Default.Reset();
@@ -24,6 +23,18 @@ namespace QuariDor.Tests
             frm.Show();
             Application.DoEvents();
             return frm;
+        }
+
+        /// <summary>
+        /// Disposes the forms left open and runs the finalizers while the display is still
+        /// there: Mono's controls fail when they are finalized at exit.
+        /// </summary>
+        public static void Temizle()
+        {
+            foreach (Form acik in Application.OpenForms.Cast<Form>().ToList())
+                acik.Dispose();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         public static T Alan<T>(object nesne, string ad)
@@ -57,6 +68,35 @@ namespace QuariDor.Tests
             frm.FormListele();
         }
 
+        /// <summary>
+        /// An optical form "Deneme Formu" defined from a blank sheet through FrmFormEkle, with the
+        /// areas of Kagit's sheets: the participant number and the question group.
+        /// </summary>
+        public static void FormKur(FrmMain frm)
+        {
+            var ekle = new QuariDor.FormTanitim.FrmFormEkle { AnketId = MyFunctions.AnketId };
+            frm.Enabled = false;
+            ekle.Show(frm);
+            ekle.txtFormAdi.Text = "Deneme Formu";
+            ekle.txtBarkodSayisi.Text = Kagit.BarkodSayisi.ToString();
+            AlanYaz(ekle, "MyDosya", Kagit.Ciz());
+            Isle(ekle, "cmdKaydet_Click");
+            foreach (Form acik in Application.OpenForms.Cast<Form>().Where(f => f.Name == "FrmFormTanitim").ToList())
+                acik.Close();
+            Calistir("Insert into Alanlar(FormId,SoruId,Satir,Sutun,SatirSayisi,SutunSayisi,SatirdanOku,Degerler,OzelAlan,TersAlan) values(1,0,1,1,10,3,'Hayir','0|1|2|3|4|5|6|7|8|9','Hayir','Hayir')");
+            Calistir("Insert into Alanlar(FormId,SoruId,Satir,Sutun,SatirSayisi,SutunSayisi,SatirdanOku,Degerler,OzelAlan,TersAlan) values(1,1,12,1,5,5,'Evet','A|B|C|D|E','Hayir','Hayir')");
+        }
+
+        /// <summary>
+        /// Answers a file dialog with the given files.
+        /// </summary>
+        public static void DosyaSec(Form diyalog, params string[] dosyalar)
+        {
+            var kutu = diyalog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            kutu.Text = string.Join(" ", dosyalar.Select(d => "\"" + d + "\""));
+            diyalog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+        }
+
         public static void Calistir(string sql)
         {
             dynamic komut = Activator.CreateInstance(typeof(FrmMain).Assembly.GetType("System.Data.SqlClient.SqlCommand"), sql, MyFunctions.MyConn);
@@ -85,6 +125,17 @@ namespace QuariDor.Tests
             dynamic adaptor = Activator.CreateInstance(typeof(FrmMain).Assembly.GetType("System.Data.SqlClient.SqlDataAdapter"), sql, MyFunctions.MyConn);
             adaptor.Fill(tablo);
             return tablo;
+        }
+    }
+
+    /// <summary>
+    /// Base of the test classes: cleans up after every test (see Ortam.Temizle).
+    /// </summary>
+    public abstract class OrtamTesti : IDisposable
+    {
+        public void Dispose()
+        {
+            Ortam.Temizle();
         }
     }
 
