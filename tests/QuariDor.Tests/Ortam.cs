@@ -52,10 +52,13 @@ namespace QuariDor.Tests
         /// scored 1-5, "Boş" for a blank and "Çoklu" for several marks) and a session "1. Dönem",
         /// selected in the main window as the XML import leaves it.
         /// </summary>
-        public static void AnketKur(FrmMain frm)
+        public static void AnketKur(FrmMain frm, params string[] kodluAlanlar)
         {
             Calistir("Insert into Anketler(AnketAdi) values('Deneme Anketi')");
             Calistir("Insert into Sorular(AnketId,SoruAdi,SoruTuru,SoruSayisi,SecenekSayisi,Coklu,Bos,SiraNo) values(1,'Sorular',1,5,5,'Çoklu','Boş',1)");
+            // Coded fields (SoruTuru 0) go after the group, with Ids from 2 up.
+            for (int i = 0; i < kodluAlanlar.Length; i++)
+                Calistir("Insert into Sorular(AnketId,SoruAdi,SoruTuru,SoruSayisi,SecenekSayisi,Coklu,Bos,SiraNo) values(1,'" + kodluAlanlar[i] + "',0,1,0,'','',"  + (i + 2) + ")");
             for (int i = 1; i <= 5; i++)
                 Calistir("Insert into Secenekler(AnketId,SoruId,SecenekNo,Secenek,Puan) values(1,1," + i + ",'" + (char)('A' + i - 1) + "'," + i + ")");
             Calistir("Insert into Uygulamalar(AnketId,UygulamaAdi,Tarih) values(1,'1. Dönem','2026-12-01')");
@@ -93,8 +96,21 @@ namespace QuariDor.Tests
         public static void DosyaSec(Form diyalog, params string[] dosyalar)
         {
             var kutu = diyalog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-            kutu.Text = string.Join(" ", dosyalar.Select(d => "\"" + d + "\""));
+            kutu.Text = dosyalar.Length == 1 ? dosyalar[0] : string.Join(" ", dosyalar.Select(d => "\"" + d + "\""));
             diyalog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+        }
+
+        /// <summary>
+        /// Adds a participant to the session with the given answers (in question Id order) and
+        /// lists the session again.
+        /// </summary>
+        public static void KatilimciEkle(FrmMain frm, long uygulamaId, string numara, params string[] cevaplar)
+        {
+            Calistir("Insert into Katilimcilar(AnketId,UygulamaId,KatilimciNo) values(1," + uygulamaId + ",'" + numara + "')");
+            for (int i = 0; i < cevaplar.Length; i++)
+                Calistir("Insert into KatilimciCevaplar(AnketId,UygulamaId,KatilimciId,SoruId,Cevap) values(1," + uygulamaId + ",(Select max(Id) from Katilimcilar)," + (i + 1) + ",'" + cevaplar[i] + "')");
+            frm.dgvAnket.Tag = "";
+            frm.KayitListele("");
         }
 
         public static void Calistir(string sql)
