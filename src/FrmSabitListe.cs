@@ -156,7 +156,10 @@ namespace QuariDor
             scbOgrenci = new SqlCommandBuilder(sdaOgrenci);
             sdaOgrenci.Fill(dsOgrenci, "SabitListe");
 
+            // Auto sizing is off while the table is bound, as in FrmTxtAl.
+            dgvOgrenci.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             dgvOgrenci.DataSource = dsOgrenci.Tables["SabitListe"].DefaultView;
+            dgvOgrenci.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 
             lblDurum.Text = "Listelenen Kayıt Sayısı: " + dgvOgrenci.Rows.Count + " Seçilen Kayıt Sayısı: " + dgvOgrenci.SelectedRows.Count;
 
@@ -266,7 +269,10 @@ namespace QuariDor
             scbOgrenci = new SqlCommandBuilder(sdaOgrenci);
             sdaOgrenci.Fill(dsOgrenci, "SabitListe");
 
+            // Auto sizing is off while the table is bound, as in FrmTxtAl.
+            dgvOgrenci.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             dgvOgrenci.DataSource = dsOgrenci.Tables["SabitListe"].DefaultView;
+            dgvOgrenci.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 
             lblDurum.Text = "Listelenen Kayıt Sayısı: " + dgvOgrenci.Rows.Count + " Seçilen Kayıt Sayısı: " + dgvOgrenci.SelectedRows.Count;
         }

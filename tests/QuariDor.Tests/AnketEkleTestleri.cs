@@ -5,7 +5,7 @@ using Xunit;
 
 namespace QuariDor.Tests
 {
-    public class AnketEkleTestleri
+    public class AnketEkleTestleri : OrtamTesti
     {
         /// <summary>
         /// Adds "Memnuniyet Anketi" through the form as the user does: a coded field Sınıf and a

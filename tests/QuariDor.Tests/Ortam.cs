@@ -18,7 +18,9 @@ namespace QuariDor.Tests
             Temizle();
             foreach (string veritabani in new[] { "QuariDor.mdf", "Rapor.mdf" })
                 File.Delete(Path.Combine(Application.StartupPath, "Data", veritabani));
-            QuariDor.Properties.Settings.Default.Reset();
+            // Settings back to their defaults (Reset only reloads the stored values under Mono).
+            foreach (System.Configuration.SettingsProperty ayar in QuariDor.Properties.Settings.Default.Properties)
+                QuariDor.Properties.Settings.Default[ayar.Name] = System.ComponentModel.TypeDescriptor.GetConverter(ayar.PropertyType).ConvertFromInvariantString((string)ayar.DefaultValue);
             var frm = new FrmMain();
             frm.Show();
             Application.DoEvents();

@@ -6,49 +6,15 @@ using Xunit;
 
 namespace QuariDor.Tests
 {
-    public class UygulamaKurumTestleri : IDisposable
+    public class UygulamaKurumTestleri : OrtamTesti
     {
-        /// <summary>
-        /// Runs after each test. The forms' leftover drawing buffers are finalized here, while the
-        /// display is still open: Mono's finalizers for them throw when they run as the test
-        /// domain unloads, and the runner's summary is then lost.
-        /// </summary>
-        public void Dispose()
-        {
-            SonUygulamayiSil();
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-        }
-
-        /// <summary>
-        /// Runs a statement through the program's own SqlClient stand-in.
-        /// </summary>
-        static void Calistir(string sql)
-        {
-            dynamic komut = Activator.CreateInstance(typeof(FrmMain).Assembly.GetType("System.Data.SqlClient.SqlCommand"), sql, MyFunctions.MyConn);
-            komut.ExecuteNonQuery();
-        }
-
-        /// <summary>
-        /// A saved session is stored as the last one used. Under Mono, Settings.Reset in
-        /// Ortam.Baslat reloads the stored values instead of the defaults, so they are cleared
-        /// here: a stored session that no longer exists leaves the tree with nothing selected.
-        /// </summary>
-        static void SonUygulamayiSil()
-        {
-            QuariDor.Properties.Settings.Default.SonAnket = 0;
-            QuariDor.Properties.Settings.Default.SonUygulama = 0;
-            QuariDor.Properties.Settings.Default.Save();
-        }
-
         /// <summary>
         /// Starts the main window with one survey, selected in the tree as after a start.
         /// </summary>
         static FrmMain AnketliBaslat()
         {
             FrmMain frm = Ortam.Baslat();
-            SonUygulamayiSil();
-            Calistir("Insert into Anketler(AnketAdi) values('Memnuniyet')");
+            Ortam.Calistir("Insert into Anketler(AnketAdi) values('Memnuniyet')");
             frm.AnketListele();
             frm.AnketYukle();
             frm.KayitListele("");
@@ -63,14 +29,9 @@ namespace QuariDor.Tests
 
         static SabitListe.FrmKurumlar KurumlarAc(out FrmSabitListe liste)
         {
-            // Opened as CmdSabitListe_Click opens it. Mono 6.8's DataGridView throws when a data
-            // source is bound while AutoSizeColumnsMode is AllCells and the new row is shown, which
-            // FrmSabitListe_Load does, so the grid is bound here without auto sizing.
             FrmMain frm = Ortam.Baslat();
-            frm.Enabled = false;
-            liste = new FrmSabitListe();
-            liste.dgvOgrenci.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
-            liste.Show(frm);
+            Ortam.Isle(frm, "CmdSabitListe_Click_1");
+            liste = (FrmSabitListe)Application.OpenForms["FrmSabitListe"];
             Ortam.Isle(liste, "ToolStripButton1_Click");
             Assert.False(liste.Enabled);
             return (SabitListe.FrmKurumlar)Application.OpenForms["FrmKurumlar"];
@@ -97,7 +58,7 @@ namespace QuariDor.Tests
                 Assert.Equal("1. Dönem " + DateTime.Today, frm.TrvAnket.SelectedNode.Text);
 
                 // A participant of the session is listed after the next save.
-                Calistir("Insert into Katilimcilar(AnketId,UygulamaId,KatilimciNo) values(" + MyFunctions.AnketId + "," + id + ",'001')");
+                Ortam.Calistir("Insert into Katilimcilar(AnketId,UygulamaId,KatilimciNo) values(" + MyFunctions.AnketId + "," + id + ",'001')");
                 frm.GetType().GetMethod("TrvAnket_NodeMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(frm, new object[] { frm.TrvAnket, new TreeNodeMouseClickEventArgs(frm.TrvAnket.SelectedNode, MouseButtons.Left, 2, 0, 0) });
                 ekle = (FrmUygulamaEkle)Application.OpenForms["FrmUygulamaEkle"];
