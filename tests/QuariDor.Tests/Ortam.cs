@@ -13,14 +13,21 @@ namespace QuariDor.Tests
     /// </summary>
     public static class Ortam
     {
-        public static FrmMain Baslat()
+        /// <summary>
+        /// Opens the main window; on fresh databases and default settings unless yeniden (a
+        /// restart on what the last window left).
+        /// </summary>
+        public static FrmMain Baslat(bool yeniden = false)
         {
             Temizle();
-            foreach (string veritabani in new[] { "QuariDor.mdf", "Rapor.mdf" })
-                File.Delete(Path.Combine(Application.StartupPath, "Data", veritabani));
-            // Settings back to their defaults (Reset only reloads the stored values under Mono).
-            foreach (System.Configuration.SettingsProperty ayar in QuariDor.Properties.Settings.Default.Properties)
-                QuariDor.Properties.Settings.Default[ayar.Name] = System.ComponentModel.TypeDescriptor.GetConverter(ayar.PropertyType).ConvertFromInvariantString((string)ayar.DefaultValue);
+            if (!yeniden)
+            {
+                foreach (string veritabani in new[] { "QuariDor.mdf", "Rapor.mdf" })
+                    File.Delete(Path.Combine(Application.StartupPath, "Data", veritabani));
+                // Settings back to their defaults (Reset only reloads the stored values under Mono).
+                foreach (System.Configuration.SettingsProperty ayar in QuariDor.Properties.Settings.Default.Properties)
+                    QuariDor.Properties.Settings.Default[ayar.Name] = System.ComponentModel.TypeDescriptor.GetConverter(ayar.PropertyType).ConvertFromInvariantString((string)ayar.DefaultValue);
+            }
             var frm = new FrmMain();
             frm.Show();
             Application.DoEvents();
