@@ -69,7 +69,9 @@ namespace QuariDor
                 // ends.
                 dgvAnket.Tag = "Bekle";
 
-                // Auto-sizing is off while rows are added and restored after the loop.
+                // Auto-sizing is off while rows are added; columns get it back after the loop.
+                // Rows keep their height, since Mono sizes them too small for the cell font and
+                // then draws no text.
                 dgvAnket.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                 dgvAnket.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
 
@@ -187,7 +189,6 @@ namespace QuariDor
                 }
 
                 dgvAnket.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-                dgvAnket.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
                 // Records what the grid now shows, so the next call for the same survey and
                 // session returns early.
                 dgvAnket.Tag = MyFunctions.AnketId.ToString() +"_"+ MyFunctions.UygulamaId.ToString();

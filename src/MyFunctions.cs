@@ -139,12 +139,13 @@ namespace QuariDor
         }
 
         /// <summary>
-        /// The image drawn at the given size on a new 24-bit bitmap, encoded as BMP bytes for
-        /// ImageConverter.ConvertFrom. The source image is left to its caller.
+        /// The image drawn at the given size on a new 32-bit bitmap (Mono does not show 24-bit
+        /// ones in a PictureBox), encoded as BMP bytes for ImageConverter.ConvertFrom. The source
+        /// image is left to its caller.
         /// </summary>
         public static byte[] fncResizeImage(Image Resim, int Genislik, int Yukseklik)
         {
-            using (var yeni = new Bitmap(Genislik, Yukseklik, PixelFormat.Format24bppRgb))
+            using (var yeni = new Bitmap(Genislik, Yukseklik, PixelFormat.Format32bppRgb))
             using (var akis = new System.IO.MemoryStream())
             {
                 using (Graphics g = Graphics.FromImage(yeni))
