@@ -319,22 +319,7 @@ namespace QuariDor
             // the last one used so that AnketListele selects it and AnketYukle makes its
             // questions the grid's columns. The last session is kept only if it belongs to this
             // survey; a session of another survey would leave no node selected.
-            FrmMain MyParent = (FrmMain)Application.OpenForms["FrmMain"];
-            if (MyParent != null)
-            {
-                MyParent.dgvAnket.Tag = "";
-                MyParent.TrvAnket.Tag = "Bekle";
-                Properties.Settings.Default.SonAnket = MyKayitId;
-                Properties.Settings.Default.SonUygulama = MyFunctions.AnketId == MyKayitId ? MyFunctions.UygulamaId : 0;
-                Properties.Settings.Default.Save();
-
-                MyParent.AnketListele();
-                MyParent.AnketYukle();
-                MyParent.KayitListele("");
-                MyParent.FormListele();
-
-                MyParent.TrvAnket.Tag = "";
-            }
+            ((FrmMain)Application.OpenForms["FrmMain"]).sbAnketSec(MyKayitId, MyFunctions.AnketId == MyKayitId ? MyFunctions.UygulamaId : 0);
 
             Interaction.MsgBox("Anket başarıyla kaydedilmiştir.", MsgBoxStyle.OkOnly, "Anket");
         }

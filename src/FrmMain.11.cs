@@ -4,5 +4,25 @@ namespace QuariDor
 {
     public partial class FrmMain : Form
     {
+        /// <summary>
+        /// Stores the survey and session as the last ones used and reloads the tree, the grid
+        /// columns, the records and the form list, as the XML import does after loading, so that
+        /// they are selected.
+        /// </summary>
+        public void sbAnketSec(long anketId, long uygulamaId)
+        {
+            dgvAnket.Tag = "";
+            TrvAnket.Tag = "Bekle";
+            Properties.Settings.Default.SonAnket = anketId;
+            Properties.Settings.Default.SonUygulama = uygulamaId;
+            Properties.Settings.Default.Save();
+
+            AnketListele();
+            AnketYukle();
+            KayitListele("");
+            FormListele();
+
+            TrvAnket.Tag = "";
+        }
     }
 }

@@ -84,22 +84,7 @@ namespace QuariDor
 
             // The tree is rebuilt as after the XML import, with this survey and session stored as
             // the last ones used so that AnketListele selects the session.
-            FrmMain MyParent = (FrmMain)Application.OpenForms["FrmMain"];
-            if (MyParent != null)
-            {
-                MyParent.dgvAnket.Tag = "";
-                MyParent.TrvAnket.Tag = "Bekle";
-                Properties.Settings.Default.SonAnket = MyAnketId;
-                Properties.Settings.Default.SonUygulama = UygulamaId;
-                Properties.Settings.Default.Save();
-
-                MyParent.AnketListele();
-                MyParent.AnketYukle();
-                MyParent.KayitListele("");
-                MyParent.FormListele();
-
-                MyParent.TrvAnket.Tag = "";
-            }
+            ((FrmMain)Application.OpenForms["FrmMain"]).sbAnketSec(MyAnketId, UygulamaId);
             Close();
         }
 
