@@ -1,0 +1,64 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace QuariDor.Tests
+{
+    /// <summary>
+    /// The slips mended in the first commit's code, each through the job where it showed.
+    /// </summary>
+    public class HataDuzeltmeTestleri : OrtamTesti
+    {
+        private static string Gruplar(string harfler)
+        {
+            return string.Concat(harfler.Select(h => h.ToString().Trim().PadRight(40))).TrimEnd();
+        }
+
+        /// <summary>
+        /// Every stored answer as "number:question:answer", the answer's trailing spaces cut.
+        /// </summary>
+        private static string[] Kayitlar()
+        {
+            return Ortam.Tablo("Select KatilimciNo,SoruId,Cevap from Katilimcilar,KatilimciCevaplar where KatilimciId=Katilimcilar.Id order by Katilimcilar.Id,SoruId")
+                .Rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2].ToString().TrimEnd()).ToArray();
+        }
+
+        private static FrmMain FormluBaslat()
+        {
+            FrmMain frm = Ortam.Baslat();
+            Ortam.AnketKur(frm);
+            Ortam.FormKur(frm);
+            return frm;
+        }
+
+        private static void Oku(FrmMain frm, Yanitlayici y, params string[] kagitlar)
+        {
+            y.Diyalog = f => Ortam.DosyaSec(f, kagitlar);
+            Ortam.Isle(frm, "CmdOku_Click");
+        }
+
+        // Optik Okuma → Oku
+
+        [Fact]
+        public void OkunanFormOptikFormlarKlasoruneKaydedilir()
+        {
+            using (var y = new Yanitlayici())
+            {
+                FrmMain frm = FormluBaslat();
+                string klasor = Path.Combine(Path.GetTempPath(), "QuariDorTest", Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(klasor);
+                MyFunctions.MyAppDataFolder = klasor;
+                Ortam.Alan<RibbonCheckBox>(frm, "ChkFormKaydet").Checked = true;
+                Oku(frm, y, Kagit.Ciz("123", new[] { "A", "B", "C", "D", "E" }));
+                long id = (long)Ortam.Tablo("Select Id from Katilimcilar").Rows[0][0];
+                Assert.Equal(new[] { Path.Combine(klasor, "OptikFormlar") }, Directory.GetDirectories(klasor));
+                using (Image resim = Image.FromFile(Path.Combine(klasor, "OptikFormlar", id + ".jpg")))
+                    Assert.Equal(ImageFormat.Jpeg.Guid, resim.RawFormat.Guid);
+            }
+        }
+    }
+}
