@@ -584,10 +584,10 @@ BarkodSonu:
                     // with its own command. Its insert is added to the batch.
                     if (MaxKatilimci != 0L)
                     {
-                        cd2 = "Delete from KatilimciCevaplar where KatilmciId=" + MaxKatilimci.ToString() + " and UygulamaId=" + MyFunctions.UygulamaId.ToString() + " and SoruId=" + dr.Field<long>("SoruId").ToString();
+                        cd2 = "Delete from KatilimciCevaplar where KatilimciId=" + MaxKatilimci.ToString() + " and UygulamaId=" + MyFunctions.UygulamaId.ToString() + " and SoruId=" + dr.Field<long>("SoruId").ToString();
                         var command = new System.Data.SqlClient.SqlCommand(cd2, MyFunctions.MyConn);
                         command.ExecuteNonQuery();
-                        SQL = SQL + "insert into KatilimciCevaplar(KatilmciId,AnketId,UygulamaId,SoruId,Cevap) values(" + MaxKatilimci.ToString() + "," + MyFunctions.AnketId.ToString() + "," + MyFunctions.UygulamaId.ToString() + "," + dr.Field<long>("SoruId").ToString() + ",@Cevap" + dr.Field<long>("SoruId").ToString() + "); ";
+                        SQL = SQL + "insert into KatilimciCevaplar(KatilimciId,AnketId,UygulamaId,SoruId,Cevap) values(" + MaxKatilimci.ToString() + "," + MyFunctions.AnketId.ToString() + "," + MyFunctions.UygulamaId.ToString() + "," + dr.Field<long>("SoruId").ToString() + ",@Cevap" + dr.Field<long>("SoruId").ToString() + "); ";
                     }
                     else
                     {

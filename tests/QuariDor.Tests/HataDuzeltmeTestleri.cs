@@ -60,5 +60,20 @@ namespace QuariDor.Tests
                     Assert.Equal(ImageFormat.Jpeg.Guid, resim.RawFormat.Guid);
             }
         }
+
+        [Fact]
+        public void KayitGuncellemedeTekrarOkunanKatilimcininCevaplariDegisir()
+        {
+            using (var y = new Yanitlayici())
+            {
+                FrmMain frm = FormluBaslat();
+                QuariDor.Properties.Settings.Default.KayitGuncelle = true;
+                Oku(frm, y, Kagit.Ciz("123", new[] { "A", "B", "C", "D", "E" }));
+                Oku(frm, y, Kagit.Ciz("123", new[] { "E", "D", "C", "B", "A" }));
+                Assert.Equal(new[] { "123:1:" + Gruplar("EDCBA") }, Kayitlar());
+                Assert.Single(frm.dgvAnket.Rows.Cast<DataGridViewRow>());
+                Assert.Empty(y.Mesajlar);
+            }
+        }
     }
 }
