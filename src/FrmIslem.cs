@@ -7,8 +7,9 @@ namespace QuariDor
     {
         private void Button1_Click(object sender, EventArgs e)
         {
-            // Only raises the shared stop flag; this form is not closed here.
-            MyFunctions.IslemSonlansin = true;
+            // Only raises the main form's stop flag, which the reading loop tests before each
+            // file; this form is not closed here.
+            ((FrmMain)Application.OpenForms["FrmMain"]).IslemSonlansin = true;
         }
     }
 }

@@ -75,5 +75,28 @@ namespace QuariDor.Tests
                 Assert.Empty(y.Mesajlar);
             }
         }
+
+        [Fact]
+        public void IptalTopluOkumayiIlkKagittanSonraDurdurur()
+        {
+            using (var y = new Yanitlayici())
+            using (var iptal = new Timer { Interval = 1 })
+            {
+                FrmMain frm = FormluBaslat();
+                // İptal is pressed once the progress window shows the first sheet; the click is
+                // handled at the reading loop's next DoEvents, as a user's click would be.
+                iptal.Tick += delegate
+                {
+                    var islem = (FrmIslem)Application.OpenForms["FrmIslem"];
+                    if (islem != null && islem.prbIslem.Value == 1)
+                        islem.Button1.PerformClick();
+                };
+                iptal.Start();
+                Oku(frm, y, Kagit.Ciz("111", new[] { "A", "A", "A", "A", "A" }), Kagit.Ciz("222", new[] { "B", "B", "B", "B", "B" }), Kagit.Ciz("333", new[] { "C", "C", "C", "C", "C" }));
+                Assert.Equal(new[] { "111:1:" + Gruplar("AAAAA") }, Kayitlar());
+                Assert.Null(Application.OpenForms["FrmIslem"]);
+                Assert.True(frm.Enabled);
+            }
+        }
     }
 }
