@@ -91,11 +91,11 @@ namespace QuariDor
                 SqlCommand Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                stx = "Delete from OzelAlanlar where FormId=" + lng.ToString();
+                stx = "Delete from OzelAlanlar where FormId in (Select Id from Formlar where AnketId=" + lng.ToString() + ")";
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                stx = "Delete from Barkodlar where FormId=" + lng.ToString();
+                stx = "Delete from Barkodlar where FormId in (Select Id from Formlar where AnketId=" + lng.ToString() + ")";
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;

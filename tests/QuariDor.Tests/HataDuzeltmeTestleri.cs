@@ -98,5 +98,32 @@ namespace QuariDor.Tests
                 Assert.True(frm.Enabled);
             }
         }
+
+        // Anketler → Anket Sil
+
+        [Fact]
+        public void AnketSilinceYalnizFormlarininOzelAlanlariVeBarkodlariSilinir()
+        {
+            using (var y = new Yanitlayici { Cevap = metin => DialogResult.Yes })
+            {
+                FrmMain frm = Ortam.Baslat();
+                Ortam.AnketKur(frm);
+                Ortam.Calistir("Insert into Anketler(AnketAdi) values('İkinci Anket')");
+                // The second survey's form is added first, so that no form has its survey's Id.
+                Ortam.Calistir("Insert into Formlar(AnketId,FormAdi) values(2,'İkinci Form')");
+                Ortam.Calistir("Insert into Formlar(AnketId,FormAdi) values(1,'Deneme Formu')");
+                foreach (int formId in new[] { 1, 2 })
+                {
+                    Ortam.Calistir("Insert into Barkodlar(FormId,BarkodNo,BarkodY) values(" + formId + ",1,150)");
+                    Ortam.Calistir("Insert into OzelAlanlar(FormId,AlanId,SutunNo,SatirSayisi,Degerler) values(" + formId + ",1,1,10,'0|1|2|3|4|5|6|7|8|9')");
+                }
+                frm.AnketListele();
+                frm.TrvAnket.SelectedNode = frm.TrvAnket.Nodes["1"];
+                Ortam.Isle(frm, "RbbAnketSil_Click_1");
+                Assert.Equal(new[] { "Deneme Anketi isimli anketi silmeyi gerçekten istiyor musunuz?" }, y.Mesajlar);
+                Assert.Equal(new[] { 1L }, Ortam.Tablo("Select FormId from Barkodlar").Rows.Cast<System.Data.DataRow>().Select(r => (long)r[0]));
+                Assert.Equal(new[] { 1L }, Ortam.Tablo("Select FormId from OzelAlanlar").Rows.Cast<System.Data.DataRow>().Select(r => (long)r[0]));
+            }
+        }
     }
 }
