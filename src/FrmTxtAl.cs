@@ -376,7 +376,7 @@ namespace QuariDor
 					{
 						// These deletes run immediately on their own, before and outside the batch
 						// transaction.
-						katsoc = "Delete from KatilimciCevaplar where UygulamaId=" + I.ToString() + " and KatilimciId=" + K.ToString();
+						katsoc = "Delete from KatilimciCevaplar where SoruId=" + I.ToString() + " and UygulamaId=" + MyFunctions.UygulamaId + " and KatilimciId=" + K.ToString();
 						SqlCommand cm = new SqlCommand(katsoc, MyFunctions.MyConn);
 						cm.ExecuteNonQuery();
 						str = str + "insert into KatilimciCevaplar(AnketId,UygulamaId,KatilimciId,SoruId,Cevap) values(" + MyFunctions.AnketId + "," + MyFunctions.UygulamaId + "," + K.ToString() + "," + I.ToString() + ",@Cevap" + c.ToString() + "); ";

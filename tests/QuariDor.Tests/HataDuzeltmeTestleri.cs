@@ -125,5 +125,47 @@ namespace QuariDor.Tests
                 Assert.Equal(new[] { 1L }, Ortam.Tablo("Select FormId from OzelAlanlar").Rows.Cast<System.Data.DataRow>().Select(r => (long)r[0]));
             }
         }
+
+        // Optik Okuma → TXT Veri Yükle
+
+        private static void MetinYukle(FrmMain frm, Yanitlayici y, string satir, params string[] aralik)
+        {
+            string dosya = Path.Combine(Path.GetTempPath(), "QuariDorTest", Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(dosya, satir + "\r\n");
+            Ortam.Isle(frm, "CmdTxtYukle_Click");
+            var txt = (FrmTxtAl)Application.OpenForms["FrmTxtAl"];
+            y.Diyalog = f => Ortam.DosyaSec(f, dosya);
+            Ortam.Isle(txt, "CmdDosyaSec_Click");
+            txt.txtOgrenciNoIlk.Text = aralik[0];
+            txt.txtOgrenciNoSon.Text = aralik[1];
+            for (int i = 1; 2 * i + 1 < aralik.Length; i++)
+            {
+                txt.pnlAlanlar.Controls["txtCevaplar" + i + "Ilk"].Text = aralik[2 * i];
+                txt.pnlAlanlar.Controls["txtCevaplar" + i + "Son"].Text = aralik[2 * i + 1];
+            }
+            Ortam.Isle(txt, "Button1_Click");
+            txt.dgvVeri.SelectAll();
+            Ortam.Isle(txt, "CmdKaydet_Click");
+            Assert.Equal("Kayıtlar başarıyla aktarılmıştır.", y.Mesajlar.Last());
+        }
+
+        [Fact]
+        public void KayitGuncellemedeMetindenYuklenenCevaplarEskileriniDegistirir()
+        {
+            using (var y = new Yanitlayici { Cevap = metin => DialogResult.Yes })
+            {
+                FrmMain frm = Ortam.Baslat();
+                Ortam.AnketKur(frm, "Sınıf");
+                // A session whose Id is no question's Id.
+                Ortam.Calistir("Insert into Uygulamalar(AnketId,UygulamaAdi,Tarih) values(1,'2. Dönem','2026-12-02')");
+                Ortam.Calistir("Insert into Uygulamalar(AnketId,UygulamaAdi,Tarih) values(1,'3. Dönem','2026-12-03')");
+                QuariDor.Properties.Settings.Default.SonUygulama = 3;
+                frm.AnketListele();
+                Ortam.KatilimciEkle(frm, 3, "101", Gruplar("ABCDE"), "9");
+                QuariDor.Properties.Settings.Default.KayitGuncelle = true;
+                MetinYukle(frm, y, "101 EDCBA 10 ", "0", "3", "4", "9", "10", "12");
+                Assert.Equal(new[] { "101:1:" + Gruplar("EDCBA"), "101:2:10" }, Kayitlar());
+            }
+        }
     }
 }
