@@ -180,7 +180,7 @@ namespace QuariDor
 							if (dr1.Rows.Count > 0)
 							{
 								foreach (DataColumn dc in dr1.Columns)
-									s[MyFunctions.MyBolumTable.Rows.IndexOf(MyFunctions.MyBolumTable.Select("SabitListe=N'" + dc.ColumnName + "'").FirstOrDefault()) + 1] = dr1.Rows[0].Field<string>(dc.ColumnName);
+									s[MyFunctions.MyBolumTable.Rows.IndexOf(MyFunctions.MyBolumTable.Select("SabitListe='" + dc.ColumnName + "'").FirstOrDefault()) + 1] = dr1.Rows[0].Field<string>(dc.ColumnName);
 							}
 						}
 					}
