@@ -180,7 +180,8 @@ namespace QuariDor
 							if (dr1.Rows.Count > 0)
 							{
 								foreach (DataColumn dc in dr1.Columns)
-									s[MyFunctions.MyBolumTable.Rows.IndexOf(MyFunctions.MyBolumTable.Select("SabitListe='" + dc.ColumnName + "'").FirstOrDefault()) + 1] = dr1.Rows[0].Field<string>(dc.ColumnName);
+									foreach (DataRow soru in MyFunctions.MyBolumTable.Select("SabitListe='" + dc.ColumnName + "'").Take(1))
+										s[MyFunctions.MyBolumTable.Rows.IndexOf(soru)] = dr1.Rows[0].Field<string>(dc.ColumnName);
 							}
 						}
 					}

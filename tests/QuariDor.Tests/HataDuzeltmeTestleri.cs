@@ -167,5 +167,23 @@ namespace QuariDor.Tests
                 Assert.Equal(new[] { "101:1:" + Gruplar("EDCBA"), "101:2:10" }, Kayitlar());
             }
         }
+
+        [Fact]
+        public void SabitListedenGelenDegerKendiSorusunaYazilir()
+        {
+            using (var y = new Yanitlayici { Cevap = metin => DialogResult.Yes })
+            {
+                FrmMain frm = Ortam.Baslat();
+                Ortam.AnketKur(frm, "Ad", "Sınıf");
+                Ortam.Calistir("Update Sorular set SabitListe='AdiSoyadi' where SoruAdi='Ad'");
+                Ortam.Calistir("Insert into SabitListe(KatilimciNo,AdiSoyadi) values('101','Ali Veli')");
+                frm.dgvAnket.Tag = "";
+                frm.AnketYukle();
+                QuariDor.Properties.Settings.Default.EkSabitListe = true;
+                // No range for "Ad": its answer comes from the fixed list.
+                MetinYukle(frm, y, "101 EDCBA 10 ", "0", "3", "4", "9", "", "", "10", "12");
+                Assert.Equal(new[] { "101:1:" + Gruplar("EDCBA"), "101:2:Ali Veli", "101:3:10" }, Kayitlar());
+            }
+        }
     }
 }
