@@ -148,8 +148,8 @@ namespace QuariDor
 			foreach (DataGridViewRow MyRow in DgvYorum.Rows)
 			{
 				// Rows typed in by the user have an empty ID cell, which Convert.ToInt64 turns
-				// into 0, so they are inserted; loaded rows keep their database id and are
-				// updated.
+				// into 0, so they are inserted and their new id is written into the cell; loaded
+				// rows keep their database id and are updated.
 				if (Convert.ToInt64(MyRow.Cells[DgvYorum_ID.Index].Value) == 0L)
 				{
 					string MyDelete = "Insert into Yorumlar(FormulId,Puan1,Puan2,Yorum) values(@FormulId,@Puan1,@Puan2,@Yorum)";
@@ -159,6 +159,11 @@ namespace QuariDor
 					Cmd.Parameters.AddWithValue("@Puan2", Convert.ToDecimal(MyRow.Cells[DgvYorum_SonDeger.Index].Value));
 					Cmd.Parameters.AddWithValue("@Yorum", MyRow.Cells[DgvYorum_Yorum.Index].Value);
 					Cmd.ExecuteNonQuery();
+					SqlDataAdapter MyDa = new SqlDataAdapter("Select max(Id) from Yorumlar where FormulId=@FormulId", MyFunctions.MyConn);
+					MyDa.SelectCommand.Parameters.AddWithValue("@FormulId", CmbFormul.SelectedValue);
+					DataTable MyDt = new DataTable();
+					MyDa.Fill(MyDt);
+					MyRow.Cells[DgvYorum_ID.Index].Value = MyDt.Rows[0].Field<long>(0);
 				}
 				else
 				{
@@ -170,10 +175,10 @@ namespace QuariDor
 					Cmd.Parameters.AddWithValue("@Yorum", MyRow.Cells[DgvYorum_Yorum.Index].Value);
 					Cmd.Parameters.AddWithValue("@Id", Convert.ToInt64(MyRow.Cells[DgvYorum_ID.Index].Value));
 					Cmd.ExecuteNonQuery();
-					// Ids of updated rows are joined with commas, e.g. ids 4 and 9 give "4,9", for
-					// the NOT IN list below.
-					AktifSonucYorumlar += (AktifSonucYorumlar.Length > 0 ? "," : "").ToString() + Convert.ToInt64(MyRow.Cells[DgvYorum_ID.Index].Value).ToString();
 				}
+				// Ids of all rows are joined with commas, e.g. ids 4 and 9 give "4,9", for the NOT
+				// IN list below.
+				AktifSonucYorumlar += (AktifSonucYorumlar.Length > 0 ? "," : "").ToString() + Convert.ToInt64(MyRow.Cells[DgvYorum_ID.Index].Value).ToString();
 			}
 
 			if (AktifSonucYorumlar.Length > 0)

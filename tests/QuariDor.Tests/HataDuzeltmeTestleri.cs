@@ -185,5 +185,29 @@ namespace QuariDor.Tests
                 Assert.Equal(new[] { "101:1:" + Gruplar("EDCBA"), "101:2:Ali Veli", "101:3:10" }, Kayitlar());
             }
         }
+
+        // Anketler → Yorumlar
+
+        [Fact]
+        public void YorumKaydiTablodakiTumSatirlariKorur()
+        {
+            using (var y = new Yanitlayici())
+            {
+                FrmMain frm = Ortam.Baslat();
+                Ortam.AnketKur(frm);
+                Ortam.Calistir("Insert into Formuller(AnketId,FormulAdi) values(1,'Toplam')");
+                Ortam.Calistir("Insert into Yorumlar(FormulId,Puan1,Puan2,Yorum) values(1,0,10,'Düşük')");
+                Ortam.Isle(frm, "RbbYorumlar_Click");
+                var yorum = (FrmYorumEkle)Application.OpenForms["FrmYorumEkle"];
+                var tablo = Ortam.Alan<DataGridView>(yorum, "DgvYorum");
+                tablo.Rows.Add(null, "11", "25", "Yüksek");
+                Ortam.Isle(yorum, "CmdKaydet_Click");
+                Ortam.Isle(yorum, "CmdKaydet_Click");
+                var kayitli = Ortam.Tablo("Select Id,Yorum from Yorumlar order by Id").Rows.Cast<System.Data.DataRow>();
+                Assert.Equal(new[] { "Düşük", "Yüksek" }, kayitli.Select(r => (string)r["Yorum"]));
+                Assert.Equal(kayitli.Select(r => Convert.ToInt64(r["Id"])), tablo.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToInt64(r.Cells[0].Value)));
+                Assert.Equal(new[] { "Yorum başarıyla kaydedilmiştir.", "Yorum başarıyla kaydedilmiştir." }, y.Mesajlar);
+            }
+        }
     }
 }
