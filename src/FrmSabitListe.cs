@@ -249,7 +249,7 @@ namespace QuariDor
                 if (sbEk3.Length > 0)
                     sbEk3 = " where KurumKodu=@KurumKodu and " + sbEk3;
                 else
-                    sbEk3 = " " + sbEk3;
+                    sbEk3 = " where KurumKodu=@KurumKodu";
             }
 
             SQL = "Select * from SabitListe" + sbEk3 + " order by KurumKodu,Grup, AltGrup, KatilimciNo";

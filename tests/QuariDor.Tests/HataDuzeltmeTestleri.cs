@@ -209,5 +209,36 @@ namespace QuariDor.Tests
                 Assert.Equal(new[] { "Yorum başarıyla kaydedilmiştir.", "Yorum başarıyla kaydedilmiştir." }, y.Mesajlar);
             }
         }
+
+        // Veri → Sabit Liste
+
+        private static FrmSabitListe SabitListeAc()
+        {
+            FrmMain frm = Ortam.Baslat();
+            Ortam.Calistir("Insert into Kurumlar(KurumKodu,KurumAdi) values('K1','Ana Okulu')");
+            Ortam.Calistir("Insert into Kurumlar(KurumKodu,KurumAdi) values('K2','Bilim Okulu')");
+            Ortam.Calistir("Insert into SabitListe(KurumKodu,Grup,AltGrup,KatilimciNo,AdiSoyadi) values('K1','5','A','101','Ali')");
+            Ortam.Calistir("Insert into SabitListe(KurumKodu,Grup,AltGrup,KatilimciNo,AdiSoyadi) values('K2','5','A','201','Can')");
+            Ortam.Calistir("Insert into SabitListe(KurumKodu,Grup,AltGrup,KatilimciNo,AdiSoyadi) values('K2','6','B','202','Ece')");
+            Ortam.Isle(frm, "CmdSabitListe_Click_1");
+            return (FrmSabitListe)Application.OpenForms["FrmSabitListe"];
+        }
+
+        private static string[] Listelenen(FrmSabitListe liste)
+        {
+            return liste.dgvOgrenci.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["KatilimciNo"].Value).ToArray();
+        }
+
+        [Fact]
+        public void SecilenKurumunKayitlariListelenir()
+        {
+            using (new Yanitlayici())
+            {
+                FrmSabitListe liste = SabitListeAc();
+                liste.cmbOkul.SelectedIndex = 2;
+                Assert.Equal("K2//Bilim Okulu", liste.cmbOkul.Text);
+                Assert.Equal(new[] { "201", "202" }, Listelenen(liste));
+            }
+        }
     }
 }
