@@ -301,7 +301,7 @@ namespace QuariDor
                     cmbOkul.Items.Add(ds.Tables[0].Rows[i - 1].Field<string>("MyKurum"));
                     if (ds.Tables[0].Rows[i - 1].Field<string>("KurumKodu") == Properties.Settings.Default.SonKurumKodu)
                     {
-                        cmbOkul.SelectedIndex = i - 1;
+                        cmbOkul.SelectedIndex = i;
                         MyFunctions.MyKurumKodu = ds.Tables[0].Rows[i - 1].Field<string>("KurumKodu");
                     }
                 }

@@ -240,5 +240,19 @@ namespace QuariDor.Tests
                 Assert.Equal(new[] { "201", "202" }, Listelenen(liste));
             }
         }
+
+        [Fact]
+        public void KurumlarKapatilincaKayitliKurumSeciliKalir()
+        {
+            using (new Yanitlayici())
+            {
+                FrmSabitListe liste = SabitListeAc();
+                liste.cmbOkul.SelectedIndex = 2;
+                Ortam.Isle(liste, "ToolStripButton1_Click");
+                Ortam.Isle(Application.OpenForms["FrmKurumlar"], "cmdKapat_Click");
+                Assert.Equal("K2", MyFunctions.MyKurumKodu);
+                Assert.Equal("K2//Bilim Okulu", liste.cmbOkul.Text);
+            }
+        }
     }
 }
