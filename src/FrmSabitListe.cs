@@ -249,7 +249,7 @@ namespace QuariDor
                 if (sbEk3.Length > 0)
                     sbEk3 = " where KurumKodu=@KurumKodu and " + sbEk3;
                 else
-                    sbEk3 = " " + sbEk3;
+                    sbEk3 = " where KurumKodu=@KurumKodu";
             }
 
             SQL = "Select * from SabitListe" + sbEk3 + " order by KurumKodu,Grup, AltGrup, KatilimciNo";
@@ -301,7 +301,7 @@ namespace QuariDor
                     cmbOkul.Items.Add(ds.Tables[0].Rows[i - 1].Field<string>("MyKurum"));
                     if (ds.Tables[0].Rows[i - 1].Field<string>("KurumKodu") == Properties.Settings.Default.SonKurumKodu)
                     {
-                        cmbOkul.SelectedIndex = i - 1;
+                        cmbOkul.SelectedIndex = i;
                         MyFunctions.MyKurumKodu = ds.Tables[0].Rows[i - 1].Field<string>("KurumKodu");
                     }
                 }

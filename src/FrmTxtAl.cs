@@ -180,7 +180,8 @@ namespace QuariDor
 							if (dr1.Rows.Count > 0)
 							{
 								foreach (DataColumn dc in dr1.Columns)
-									s[MyFunctions.MyBolumTable.Rows.IndexOf(MyFunctions.MyBolumTable.Select("SabitListe=N'" + dc.ColumnName + "'").FirstOrDefault()) + 1] = dr1.Rows[0].Field<string>(dc.ColumnName);
+									foreach (DataRow soru in MyFunctions.MyBolumTable.Select("SabitListe='" + dc.ColumnName + "'").Take(1))
+										s[MyFunctions.MyBolumTable.Rows.IndexOf(soru)] = dr1.Rows[0].Field<string>(dc.ColumnName);
 							}
 						}
 					}
@@ -376,7 +377,7 @@ namespace QuariDor
 					{
 						// These deletes run immediately on their own, before and outside the batch
 						// transaction.
-						katsoc = "Delete from KatilimciCevaplar where UygulamaId=" + I.ToString() + " and KatilimciId=" + K.ToString();
+						katsoc = "Delete from KatilimciCevaplar where SoruId=" + I.ToString() + " and UygulamaId=" + MyFunctions.UygulamaId + " and KatilimciId=" + K.ToString();
 						SqlCommand cm = new SqlCommand(katsoc, MyFunctions.MyConn);
 						cm.ExecuteNonQuery();
 						str = str + "insert into KatilimciCevaplar(AnketId,UygulamaId,KatilimciId,SoruId,Cevap) values(" + MyFunctions.AnketId + "," + MyFunctions.UygulamaId + "," + K.ToString() + "," + I.ToString() + ",@Cevap" + c.ToString() + "); ";
