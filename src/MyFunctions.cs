@@ -43,8 +43,6 @@ namespace QuariDor
         public static int MySonOnaySayisi;
         public static bool MyCevapOkunuyor;
 
-        public static bool IslemSonlansin;
-
         // Tarayıcıdan alınan dosyalar, virgülle ayrılmış; "" = tarama yok
         public static string TaramaDosyalari = "";
 
