@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Xunit;
@@ -34,11 +35,14 @@ namespace QuariDor.Tests
             {
                 FrmMain frm = Ortam.Baslat();
                 Ortam.AnketKur(frm);
+                Ortam.FormKur(frm);
                 for (int i = 1; i <= 10; i++)
                     Ortam.Isle(frm, "CmdKayitEkle_Click");
                 Assert.Empty(y.Mesajlar);
+                // Adding and reading are both refused before any file is asked for.
                 Ortam.Isle(frm, "CmdKayitEkle_Click");
-                Assert.StartsWith("Programın demo sürümünü kullanıyorsunuz.", y.Mesajlar[0]);
+                Ortam.Isle(frm, "CmdOku_Click");
+                Assert.Equal(2, y.Mesajlar.Count(m => m.StartsWith("Programın demo sürümünü kullanıyorsunuz.")));
                 Assert.Equal(10, Ortam.Sayi("Select count(*) from Katilimcilar"));
             }
         }
