@@ -15,7 +15,7 @@ namespace QuariDor.Tests
                 Assert.Empty(y.Mesajlar);
                 Assert.Null(Application.OpenForms["frmAcilis"]);
                 Assert.EndsWith(" V" + MyFunctions.MyVersion.Major + "." + MyFunctions.MyVersion.Minor, frm.Text);
-                Assert.Equal(0, frm.TrvAnket.Nodes.Count);
+                Assert.Empty(frm.TrvAnket.Nodes);
                 Assert.Equal(15, Ortam.Sayi("Select count(*) from sqlite_master where type='table' and name not like 'sqlite%'"));
             }
         }
