@@ -104,6 +104,8 @@ namespace QuariDor.Tests
         /// </summary>
         public static void DosyaSec(Form diyalog, params string[] dosyalar)
         {
+            // Mono's dialog opens on the desktop folder and refuses any file while that is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             var kutu = diyalog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
             kutu.Text = dosyalar.Length == 1 ? dosyalar[0] : string.Join(" ", dosyalar.Select(d => "\"" + d + "\""));
             diyalog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
