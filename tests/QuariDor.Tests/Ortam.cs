@@ -173,7 +173,7 @@ namespace QuariDor.Tests
     public sealed class Yanitlayici : IDisposable
     {
         private readonly Timer zamanlayici = new Timer { Interval = 50 };
-        private readonly HashSet<Form> gorulen = new HashSet<Form>();
+        private readonly Dictionary<Form, DateTime> gorulen = new Dictionary<Form, DateTime>();
         public readonly List<string> Mesajlar = new List<string>();
         public Func<string, DialogResult> Cevap = metin => DialogResult.OK;
         public Action<Form> Diyalog;
@@ -184,17 +184,24 @@ namespace QuariDor.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!f.Modal || !f.Visible || gorulen.Contains(f))
+                    if (!f.Modal || !f.Visible)
                         continue;
-                    gorulen.Add(f);
+                    if (gorulen.TryGetValue(f, out DateTime acilis))
+                    {
+                        // A dialog that stays open fails its test instead of hanging the run.
+                        if (DateTime.Now - acilis > TimeSpan.FromSeconds(60))
+                            f.DialogResult = DialogResult.Cancel;
+                        continue;
+                    }
+                    gorulen[f] = DateTime.Now;
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         string metin = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
                         Mesajlar.Add(metin);
                         f.DialogResult = Cevap(metin);
                     }
-                    else
-                        Diyalog?.Invoke(f);
+                    else if (Diyalog != null)
+                        f.BeginInvoke(Diyalog, f);
                 }
             };
             zamanlayici.Start();
