@@ -170,21 +170,9 @@ namespace QuariDor
                 }
 
                 // Anketler kaydedilecekse verileri listele.
-                dgvAnket.Tag = "";
-                // TrvAnket.Tag stays "Bekle" while the four refresh calls run, and it is cleared
-                // after them.
-                TrvAnket.Tag = "Bekle";
                 // The imported survey is stored as the last one used before the lists are
-                // refreshed.
-                Properties.Settings.Default.SonAnket = XmlDataSet.Tables["Anketler"].Rows[0].Field<long>("YeniId");
-                Properties.Settings.Default.Save();
-
-                AnketListele();
-                AnketYukle();
-                KayitListele("");
-                FormListele();
-
-                TrvAnket.Tag = "";
+                // refreshed; the last session stays as it was.
+                sbAnketSec(XmlDataSet.Tables["Anketler"].Rows[0].Field<long>("YeniId"), Properties.Settings.Default.SonUygulama);
             }
         }
 
