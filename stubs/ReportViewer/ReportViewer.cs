@@ -2,11 +2,18 @@
 // can't be had here. It is a plain viewer: at RefreshReport it reads the .rdlc file at
 // LocalReport.ReportPath (backslashes become '/' where that is the separator), takes the dataset
 // name and the columns of the file's table (see ReportDefinition.cs), and shows the rows of the
-// data source of that name in a read-only DataGridView with those columns and header texts, in
-// the file's order. A missing or unreadable file, or no data source with the file's dataset
-// name, shows an error text (a Label filling the control) instead.
+// data source of that name (one per group when the table groups them) in a read-only DataGridView
+// with those columns and header texts, in the file's order, leaving out the hidden ones; the
+// texts of the body's textboxes go above it in a Label, one a line. A missing or unreadable file,
+// an expression it can't evaluate, or no data source with the file's dataset name, shows an error
+// text (a Label filling the control) instead.
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Microsoft.Reporting.WinForms
@@ -92,19 +99,55 @@ namespace Microsoft.Reporting.WinForms
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells
             };
-            foreach (ReportColumn column in definition.Columns)
+            // A DataTable, a BindingSource over one, or any other list a DataGridView binds to:
+            // its items are the rows, their values read through the list's item properties.
+            IList rows = ListBindingHelper.GetList(source.Value) as IList ?? new object[0];
+            PropertyDescriptorCollection properties = ListBindingHelper.GetListItemProperties(source.Value);
+            string header;
+            try
             {
-                grid.Columns.Add(new DataGridViewTextBoxColumn
+                header = string.Join("\r\n", definition.Texts.Select(runs => string.Concat(runs.Select(run =>
+                    ValueText(definition.Evaluate(run.Value, rows, null, properties), run.Format)))));
+                foreach (ReportColumn column in definition.Columns)
                 {
-                    Name = column.DataField,
-                    DataPropertyName = column.DataField,
-                    HeaderText = column.Caption,
-                    SortMode = DataGridViewColumnSortMode.NotSortable
-                });
+                    if (column.Hidden != null && true.Equals(definition.Evaluate(column.Hidden, rows, null, properties)))
+                        continue;
+                    grid.Columns.Add(new DataGridViewTextBoxColumn
+                    {
+                        Name = column.DataField,
+                        HeaderText = column.Caption,
+                        SortMode = DataGridViewColumnSortMode.NotSortable
+                    });
+                }
+                var groups = new HashSet<string>();
+                foreach (object row in rows)
+                {
+                    if (definition.GroupExpressions.Count > 0 && !groups.Add(string.Join("\n", definition.GroupExpressions
+                        .Select(g => ValueText(definition.Evaluate(g, rows, row, properties), null)))))
+                        continue;
+                    grid.Rows.Add(grid.Columns.Cast<DataGridViewColumn>().Select(c =>
+                    {
+                        PropertyDescriptor property = properties.Find(c.Name, true);
+                        return property == null ? null : property.GetValue(row);
+                    }).ToArray());
+                }
             }
-            // A DataTable, a BindingSource over one, or any other list a DataGridView binds to.
-            grid.DataSource = source.Value;
+            catch (System.FormatException ex)
+            {
+                grid.Dispose();
+                ShowError("Rapor dosyası okunamadı: " + path + "\r\n" + ex.Message);
+                return;
+            }
             Controls.Add(grid);
+            if (definition.Texts.Count > 0)
+                Controls.Add(new Label { Name = "RaporBasligi", Dock = DockStyle.Top, AutoSize = true, Padding = new Padding(4), Text = header });
+        }
+
+        /// <summary>A value as text, in the given format when it has one (current culture).</summary>
+        private static string ValueText(object value, string format)
+        {
+            var formattable = value as System.IFormattable;
+            return format != null && formattable != null ? formattable.ToString(format, CultureInfo.CurrentCulture) : System.Convert.ToString(value, CultureInfo.CurrentCulture);
         }
 
         private void ShowError(string text)

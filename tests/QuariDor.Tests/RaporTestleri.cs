@@ -19,17 +19,18 @@ namespace QuariDor.Tests
         }
 
         /// <summary>
-        /// The survey with the coded field "Sınıf" (Id 2), three participants, and the formula
-        /// "Başarı": slots 1-2 of "Sorular" with every option (Carp 2, Topla 1) and slots 3-5
-        /// with option E only (Carp 1.5, Topla 0.5); comments for 0-11 and 11.5-20.
+        /// The survey with the coded field "Sınıf" (Id 2) and the extra coded fields given (each
+        /// answered with its own name), three participants, and the formula "Başarı": slots 1-2
+        /// of "Sorular" with every option (Carp 2, Topla 1) and slots 3-5 with option E only
+        /// (Carp 1.5, Topla 0.5); comments for 0-11 and 11.5-20.
         /// </summary>
-        private static FrmMain Kur()
+        private static FrmMain Kur(params string[] ekAlanlar)
         {
             FrmMain frm = Ortam.Baslat();
-            Ortam.AnketKur(frm, "Sınıf");
-            Ortam.KatilimciEkle(frm, 1, "101", Gruplar("ABCDE"), "9A");
-            Ortam.KatilimciEkle(frm, 1, "102", Gruplar("E DCB"), "9B");
-            Ortam.KatilimciEkle(frm, 1, "103", Gruplar("AACDE"), "9A");
+            Ortam.AnketKur(frm, new[] { "Sınıf" }.Concat(ekAlanlar).ToArray());
+            Ortam.KatilimciEkle(frm, 1, "101", new[] { Gruplar("ABCDE"), "9A" }.Concat(ekAlanlar).ToArray());
+            Ortam.KatilimciEkle(frm, 1, "102", new[] { Gruplar("E DCB"), "9B" }.Concat(ekAlanlar).ToArray());
+            Ortam.KatilimciEkle(frm, 1, "103", new[] { Gruplar("AACDE"), "9A" }.Concat(ekAlanlar).ToArray());
             Ortam.Calistir("Insert into Formuller(AnketId,FormulAdi) values(1,'Başarı')");
             Ortam.Calistir("Insert into FormulSorular(FormulId,SoruId,SoruNoIlk,SoruNoSon,SecenekNo,Carp,Topla) values(1,1,1,2,0,2,1)");
             Ortam.Calistir("Insert into FormulSorular(FormulId,SoruId,SoruNoIlk,SoruNoSon,SecenekNo,Carp,Topla) values(1,1,3,5,5,1.5,0.5)");
@@ -54,6 +55,24 @@ namespace QuariDor.Tests
             Control gorunum = rapor.ReportViewer1.Controls[0];
             Assert.True(gorunum is DataGridView, gorunum.Text);
             return (DataGridView)gorunum;
+        }
+
+        /// <summary>
+        /// Per display mode (the combo's items in order), chooses it, runs the command and
+        /// returns the report's visible column headers and its row count, "Başlık|…:n".
+        /// </summary>
+        private static string[] Gorunumler(FrmMain frm, string combo, string komut, string raporAdi)
+        {
+            ToolStripItemCollection secenekler = frm.Controls.Find(combo, true).First().ContextMenuStrip.Items;
+            return secenekler.Cast<ToolStripItem>().ToList().Select(secenek =>
+            {
+                secenek.PerformClick();
+                Yazdir(frm, komut);
+                DataGridView tablo = RaporTablosu(raporAdi);
+                string sonuc = string.Join("|", tablo.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText)) + ":" + tablo.Rows.Count;
+                Application.OpenForms["FrmRapor"].Close();
+                return sonuc;
+            }).ToArray();
         }
 
         /// <summary>One text per row of the report data, in ordinal order.</summary>
@@ -144,6 +163,71 @@ namespace QuariDor.Tests
                 Yazdir(frm, "CmdSoruIstatistigiYazdir");
                 Assert.Equal(11, MyFunctions.MyRaporTable.Rows.Count);
                 Assert.Equal(11, RaporTablosu("SoruIstatistikGrafik").Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void TopluSonucGorunumSekliSutunlariSecer()
+        {
+            using (var y = new Yanitlayici())
+            {
+                FrmMain frm = Kur();
+                string[] beklenen =
+                {
+                    "Grup 1|Grup 2|Grup 3|Katılımcı No|Soru|Soru No|Cevap:18",
+                    "Grup 1|Grup 2|Grup 3|Katılımcı No|Soru|Soru No|Puan:18",
+                    "Grup 1|Grup 2|Grup 3|Katılımcı No|Soru|Soru No|Cevap|Puan:18",
+                };
+                Assert.Equal(beklenen, Gorunumler(frm, "CmbCevapGosterSekli", "CmdTopluSonucYazdir", "TopluSonuc"));
+                Assert.Empty(y.Mesajlar);
+            }
+        }
+
+        /// <summary>
+        /// With two one-part questions the formula data has two rows per participant; the
+        /// report shows one in each mode, with only the columns of the mode.
+        /// </summary>
+        private static void FormulGorunumleriniDogrula(string komut, string raporAdi)
+        {
+            using (var y = new Yanitlayici())
+            {
+                FrmMain frm = Kur("Şube");
+                string[] beklenen = { "Grup 1|Grup 2|Grup 3|Katılımcı No|Formül|Puan:3", "Grup 1|Grup 2|Grup 3|Katılımcı No|Formül|Yorum:3", "Grup 1|Grup 2|Grup 3|Katılımcı No|Formül|Puan|Yorum:3" };
+                Assert.Equal(beklenen, Gorunumler(frm, "CmbFormulGosterimSekli", komut, raporAdi));
+                Assert.Equal(6, MyFunctions.MyRaporTable.Rows.Count);
+                Assert.Empty(y.Mesajlar);
+            }
+        }
+
+        [Fact]
+        public void FormulYazdirGorunumSekliVeKatilimciBasinaBirSatir()
+        {
+            FormulGorunumleriniDogrula("CmdFormulYazdir", "FormulSonuc");
+        }
+
+        [Fact]
+        public void KatilimciProfiliGorunumSekliVeKatilimciBasinaBirSatir()
+        {
+            FormulGorunumleriniDogrula("CmdKatilimciProfiliYazdir", "KatilimciProfili");
+        }
+
+        /// <summary>Both statistics layouts print the survey, the session and its date above the table.</summary>
+        [Fact]
+        public void SoruIstatistigiAnketUygulamaVeTarihiGosterir()
+        {
+            using (var y = new Yanitlayici())
+            {
+                FrmMain frm = Kur();
+                foreach (bool grafik in new[] { false, true })
+                {
+                    ((CheckBox)frm.Controls.Find("ChkIstatistikGorunum", true).First()).Checked = grafik;
+                    Yazdir(frm, "CmdSoruIstatistigiYazdir");
+                    RaporTablosu(grafik ? "SoruIstatistikGrafik" : "SoruIstatistikTablo");
+                    Control baslik = ((FrmRapor)Application.OpenForms["FrmRapor"]).ReportViewer1.Controls["RaporBasligi"];
+                    Assert.Equal("Anket: Deneme Anketi   Uygulama: 1. Dönem   Tarih: 01.12.2026", baslik?.Text);
+                    Application.OpenForms["FrmRapor"].Close();
+                }
+                Assert.Empty(y.Mesajlar);
             }
         }
     }
