@@ -326,9 +326,9 @@ namespace QuariDor
             else
             {
                 Cursor = Cursors.WaitCursor;
-                // Commits the value of the control being edited before the adapter reads the
-                // table.
-                Validate();
+                // Commits the row being edited through the form's binding before the adapter reads
+                // the table.
+                BindingContext[dgvOgrenci.DataSource].EndCurrentEdit();
                 sdaOgrenci.Update(dsOgrenci.Tables["SabitListe"]);
                 // Clears the row states so the same changes are not sent twice.
                 dsOgrenci.AcceptChanges();
