@@ -353,10 +353,10 @@ namespace QuariDor
                 }
                 foreach (DataGridViewRow Row in dgvOgrenci.SelectedRows)
                 {
-                    // Rows without an Id are skipped. The rest are removed from the bound grid,
+                    // Rows without an Id are skipped. The rest are deleted through their DataRowView,
                     // which marks their DataRows deleted until the save below sends the deletes.
                     if (Row.Cells["Id"].Value is object)
-                        dgvOgrenci.Rows.RemoveAt(Row.Index);
+                        ((DataRowView)Row.DataBoundItem).Delete();
                 }
 
                 // Pushes the deletions to the database right away.
