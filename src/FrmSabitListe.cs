@@ -86,6 +86,8 @@ namespace QuariDor
                         cmd.ExecuteNonQuery();
                         // Keeps the grid cell in step with the value just written.
                         Row.Cells["KatilimciNo"].Value = sNewVal;
+                        // The row now matches the database, so it counts as saved.
+                        ((DataRowView)Row.DataBoundItem).Row.AcceptChanges();
                     }
                 }
 
