@@ -720,6 +720,36 @@ namespace QuariDor
             // chosen.
             this.dgvOgrenci.CurrentRow.Cells["KurumKodu"].Value = MyFunctions.MyKurumKodu;
             this.Ekle.Enabled = true;
+
+            // Under Mono the grid adds the bound row as soon as its new row is entered, at times
+            // after a first one that it leaves empty, and goes on taking it for its new row, so
+            // that leaving a cell cancels it and adds more. The row is ended through the binding,
+            // the empty one is dropped, and the grid is bound again (a DataMember change, keeping
+            // the column headers), which puts a new row after it.
+            if (Type.GetType("Mono.Runtime") != null && ((DataRowView)this.dgvOgrenci.CurrentRow.DataBoundItem).IsNew)
+            {
+                int iSutun = this.dgvOgrenci.CurrentCell.ColumnIndex;
+                var Sutunlar = new DataGridViewColumn[this.dgvOgrenci.Columns.Count];
+                this.dgvOgrenci.Columns.CopyTo(Sutunlar, 0);
+                BindingContext[dgvOgrenci.DataSource].EndCurrentEdit();
+                if (this.dgvOgrenci.CurrentRow.Index > 0)
+                {
+                    DataRow Bos = ((DataRowView)this.dgvOgrenci.Rows[this.dgvOgrenci.CurrentRow.Index - 1].DataBoundItem).Row;
+                    if (Bos.RowState == DataRowState.Added && Array.TrueForAll(Bos.ItemArray, Deger => Deger is DBNull))
+                        Bos.Delete();
+                }
+                this.dgvOgrenci.CurrentCell = this.dgvOgrenci.Rows[this.dgvOgrenci.NewRowIndex].Cells[iSutun];
+                this.dgvOgrenci.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+                this.dgvOgrenci.DataMember = null;
+                this.dgvOgrenci.DataMember = "";
+                this.dgvOgrenci.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+                foreach (DataGridViewColumn Sutun in Sutunlar)
+                {
+                    this.dgvOgrenci.Columns[Sutun.Name].HeaderText = Sutun.HeaderText;
+                    this.dgvOgrenci.Columns[Sutun.Name].Visible = Sutun.Visible;
+                }
+                this.dgvOgrenci.CurrentCell = this.dgvOgrenci.Rows[this.dgvOgrenci.NewRowIndex - 1].Cells[iSutun];
+            }
         }
 
         private void dgvOgrenci_SelectionChanged_1(object sender, EventArgs e)
