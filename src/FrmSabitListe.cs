@@ -86,6 +86,8 @@ namespace QuariDor
                         cmd.ExecuteNonQuery();
                         // Keeps the grid cell in step with the value just written.
                         Row.Cells["KatilimciNo"].Value = sNewVal;
+                        // The row now matches the database, so it counts as saved.
+                        ((DataRowView)Row.DataBoundItem).Row.AcceptChanges();
                     }
                 }
 
@@ -326,9 +328,9 @@ namespace QuariDor
             else
             {
                 Cursor = Cursors.WaitCursor;
-                // Commits the value of the control being edited before the adapter reads the
-                // table.
-                Validate();
+                // Commits the row being edited through the form's binding before the adapter reads
+                // the table.
+                BindingContext[dgvOgrenci.DataSource].EndCurrentEdit();
                 sdaOgrenci.Update(dsOgrenci.Tables["SabitListe"]);
                 // Clears the row states so the same changes are not sent twice.
                 dsOgrenci.AcceptChanges();
@@ -353,10 +355,10 @@ namespace QuariDor
                 }
                 foreach (DataGridViewRow Row in dgvOgrenci.SelectedRows)
                 {
-                    // Rows without an Id are skipped. The rest are removed from the bound grid,
+                    // Rows without an Id are skipped. The rest are deleted through their DataRowView,
                     // which marks their DataRows deleted until the save below sends the deletes.
                     if (Row.Cells["Id"].Value is object)
-                        dgvOgrenci.Rows.RemoveAt(Row.Index);
+                        ((DataRowView)Row.DataBoundItem).Delete();
                 }
 
                 // Pushes the deletions to the database right away.
@@ -718,6 +720,36 @@ namespace QuariDor
             // chosen.
             this.dgvOgrenci.CurrentRow.Cells["KurumKodu"].Value = MyFunctions.MyKurumKodu;
             this.Ekle.Enabled = true;
+
+            // Under Mono the grid adds the bound row as soon as its new row is entered, at times
+            // after a first one that it leaves empty, and goes on taking it for its new row, so
+            // that leaving a cell cancels it and adds more. The row is ended through the binding,
+            // the empty one is dropped, and the grid is bound again (a DataMember change, keeping
+            // the column headers), which puts a new row after it.
+            if (Type.GetType("Mono.Runtime") != null && ((DataRowView)this.dgvOgrenci.CurrentRow.DataBoundItem).IsNew)
+            {
+                int iSutun = this.dgvOgrenci.CurrentCell.ColumnIndex;
+                var Sutunlar = new DataGridViewColumn[this.dgvOgrenci.Columns.Count];
+                this.dgvOgrenci.Columns.CopyTo(Sutunlar, 0);
+                BindingContext[dgvOgrenci.DataSource].EndCurrentEdit();
+                if (this.dgvOgrenci.CurrentRow.Index > 0)
+                {
+                    DataRow Bos = ((DataRowView)this.dgvOgrenci.Rows[this.dgvOgrenci.CurrentRow.Index - 1].DataBoundItem).Row;
+                    if (Bos.RowState == DataRowState.Added && Array.TrueForAll(Bos.ItemArray, Deger => Deger is DBNull))
+                        Bos.Delete();
+                }
+                this.dgvOgrenci.CurrentCell = this.dgvOgrenci.Rows[this.dgvOgrenci.NewRowIndex].Cells[iSutun];
+                this.dgvOgrenci.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+                this.dgvOgrenci.DataMember = null;
+                this.dgvOgrenci.DataMember = "";
+                this.dgvOgrenci.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+                foreach (DataGridViewColumn Sutun in Sutunlar)
+                {
+                    this.dgvOgrenci.Columns[Sutun.Name].HeaderText = Sutun.HeaderText;
+                    this.dgvOgrenci.Columns[Sutun.Name].Visible = Sutun.Visible;
+                }
+                this.dgvOgrenci.CurrentCell = this.dgvOgrenci.Rows[this.dgvOgrenci.NewRowIndex - 1].Cells[iSutun];
+            }
         }
 
         private void dgvOgrenci_SelectionChanged_1(object sender, EventArgs e)
