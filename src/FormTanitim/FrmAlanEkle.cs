@@ -163,7 +163,7 @@ namespace QuariDor.FormTanitim
 					}
 					// The combo is disabled and unfocused, so its handler returns early. The grid
 					// is built below from the stored values instead of from sbDegerDoldur.
-					cmbAlanAdi.SelectedValue = tablo2.Rows[0].Field<int>("SoruId");
+					cmbAlanAdi.SelectedValue = (long)tablo2.Rows[0].Field<int>("SoruId");
 					txtSutunSayisi.Value = tablo2.Rows[0].Field<int>("SutunSayisi");
 					txtSatirSayisi.Value = tablo2.Rows[0].Field<int>("SatirSayisi");
 					if (tablo2.Rows[0].Field<string>("SatirdanOku") == "Evet")
@@ -304,6 +304,8 @@ namespace QuariDor.FormTanitim
 				foreach (DataGridViewColumn col in MyFrm.dgvAlan.Columns)
 					col.Visible = false;
 				MyFrm.dgvAlan.Columns[MyFrm.dgvAlan.ColumnCount - 1].Visible = true;
+				// Mono sizes the Fill column again only on layout.
+				MyFrm.dgvAlan.PerformLayout();
 				MyFrm.sbAlanCiz();
 				Close();
 			}

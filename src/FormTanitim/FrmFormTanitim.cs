@@ -991,7 +991,7 @@ namespace QuariDor.FormTanitim
 				cmd = new SqlCommand(SQL, MyFunctions.MyConn);
 				cmd.Parameters.AddWithValue("@Id", dr.Cells["Id"].Value);
 				cmd.ExecuteNonQuery();
-				this.dgvAlan.Rows.RemoveAt(dr.Index);
+				((DataRowView)dr.DataBoundItem).Delete();
 			}
 			this.sbAlanCiz();
 			this.Cursor = Cursors.Default;
@@ -1216,6 +1216,9 @@ namespace QuariDor.FormTanitim
 			dt = new DataTable();
 			da.Fill(dt);
 
+			// Mono binds the grid again, showing every column, when its handle is made (the Alanlar tab
+			// first shown), so the handle is made before binding.
+			_ = this.dgvAlan.Handle;
 			this.dgvAlan.DataSource = dt;
 			// Bir kolon dışındakiler gizli
 			foreach (DataGridViewColumn cl in this.dgvAlan.Columns)
@@ -1224,6 +1227,8 @@ namespace QuariDor.FormTanitim
 			// Only the last column, SoruAdi from the query, stays visible. It shows "Katılımcı No"
 			// when SoruId is 0.
 			this.dgvAlan.Columns[dgvAlan.Columns.Count - 1].Visible = true;
+			// Mono sizes the Fill column again only on layout.
+			this.dgvAlan.PerformLayout();
 
 			// Barkodları getir
 			SQL = "Select * from Barkodlar where FormId=@FormId order by BarkodNo";
