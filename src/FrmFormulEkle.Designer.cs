@@ -82,10 +82,11 @@ namespace QuariDor
             this.DgvFormul.Size = new System.Drawing.Size(534, 304);
             this.DgvFormul.TabIndex = 32;
             this.DgvFormul.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvSecenek_CellContentClick);
-            this.DgvFormul.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvFormul_CellEndEdit);
+            this.DgvFormul.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.DgvFormul_CellValidating);
             this.DgvFormul.CurrentCellDirtyStateChanged += new System.EventHandler(this.DgvFormul_CurrentCellDirtyStateChanged);
             this.DgvFormul.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.DgvFormul_EditingControlShowing);
             this.DgvFormul.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.DgvFormul_RowsAdded);
+            this.DgvFormul.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.DgvFormul_UserAddedRow);
             // 
             // DgvFormul_ID
             // 

@@ -276,6 +276,14 @@ namespace QuariDor
             DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SecenekNo.Index].Value = 0;
         }
 
+        private void DgvFormul_UserAddedRow(object sender, DataGridViewRowEventArgs e)
+        {
+            // Mono raises RowsAdded for no row the user adds, only this when the new row is entered
+            // (also once when the grid's handle is made, before Load has set the Tag).
+            if (DgvFormul.Tag != null)
+                DgvFormul_RowsAdded(sender, new DataGridViewRowsAddedEventArgs(e.Row.Index, 1));
+        }
+
         private void CmdEkle_Click(object sender, EventArgs e)
         {
             string MyNewAd = Microsoft.VisualBasic.Interaction.InputBox("Lütfen formüle bir etiket giriniz.", "Yeni Formül");
@@ -338,14 +346,16 @@ namespace QuariDor
             CmbFormul.Tag = "";
         }
 
-        private void DgvFormul_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        private void DgvFormul_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (DgvFormul[e.ColumnIndex, e.RowIndex].Value != null && e.ColumnIndex == DgvFormul_SoruAdi.Index)
+            // The edited name is read when the edit ends: Mono stores the first value of a new row
+            // only after CellEndEdit.
+            if (DgvFormul.IsCurrentCellInEditMode && DgvFormul_SoruAdi.Items.Contains(e.FormattedValue) && e.ColumnIndex == DgvFormul_SoruAdi.Index)
             {
                 // Keeps the hidden SoruId cell in step with the name chosen in the combo column.
-                DgvFormul[DgvFormul_SoruId.Index, e.RowIndex].Value = MySorulDizi[DgvFormul_SoruAdi.Items.IndexOf(DgvFormul[ DgvFormul_SoruAdi .Index, e.RowIndex].Value.ToString())];
+                DgvFormul[DgvFormul_SoruId.Index, e.RowIndex].Value = MySorulDizi[DgvFormul_SoruAdi.Items.IndexOf(e.FormattedValue)];
                 // Remembers this question so the next added row defaults to it.
-                SonSoruIndex = DgvFormul_SoruAdi.Items.IndexOf(DgvFormul[DgvFormul_SoruAdi.Index, e.RowIndex].Value);
+                SonSoruIndex = DgvFormul_SoruAdi.Items.IndexOf(e.FormattedValue);
             }
 
         }
