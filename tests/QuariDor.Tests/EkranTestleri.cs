@@ -70,7 +70,7 @@ namespace QuariDor.Tests
         [Fact]
         public void AlanSilYalnizSecilenAlaniSiler()
         {
-            using (var y = new Yanitlayici { Cevap = metin => DialogResult.Yes })
+            using (new Yanitlayici { Cevap = metin => DialogResult.Yes })
             {
                 FrmFormTanitim tanitim = AlanlarSekmesi(Ortam.Baslat());
                 tanitim.dgvAlan.CurrentCell = tanitim.dgvAlan.Rows[0].Cells["SoruAdi"];
