@@ -416,15 +416,15 @@ namespace QuariDor
 			// TabControl1
 			// 
 			this.TabControl1.Alignment = System.Windows.Forms.TabAlignment.Left;
+			this.TabControl1.Size = new System.Drawing.Size(327, 586);
+			this.TabControl1.Controls.Add(this.tbpKayit);
+			this.TabControl1.Controls.Add(this.tbpAlanlar);
 			this.TabControl1.Dock = System.Windows.Forms.DockStyle.Left;
 			this.TabControl1.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
 			this.TabControl1.Location = new System.Drawing.Point(0, 0);
 			this.TabControl1.Multiline = true;
 			this.TabControl1.Name = "TabControl1";
 			this.TabControl1.SelectedIndex = 0;
-			this.TabControl1.Size = new System.Drawing.Size(327, 586);
-			this.TabControl1.Controls.Add(this.tbpKayit);
-			this.TabControl1.Controls.Add(this.tbpAlanlar);
 			this.TabControl1.TabIndex = 3;
 			// 
 			// cmdOku
