@@ -416,6 +416,7 @@ namespace QuariDor
 			// TabControl1
 			// 
 			this.TabControl1.Alignment = System.Windows.Forms.TabAlignment.Left;
+			this.TabControl1.Size = new System.Drawing.Size(327, 586);
 			this.TabControl1.Controls.Add(this.tbpKayit);
 			this.TabControl1.Controls.Add(this.tbpAlanlar);
 			this.TabControl1.Dock = System.Windows.Forms.DockStyle.Left;
@@ -424,7 +425,6 @@ namespace QuariDor
 			this.TabControl1.Multiline = true;
 			this.TabControl1.Name = "TabControl1";
 			this.TabControl1.SelectedIndex = 0;
-			this.TabControl1.Size = new System.Drawing.Size(327, 586);
 			this.TabControl1.TabIndex = 3;
 			// 
 			// cmdOku
