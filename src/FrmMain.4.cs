@@ -707,7 +707,7 @@ KayitSonu:
             }
             else
             {
-                if (MessageBox.Show(this, CmbOptikFormlar.SelectedValue + " isimli formu silmeyi gerçekten istiyor musunuz?", "Optik Form Silme", MessageBoxButtons.YesNo) == DialogResult.No)
+                if (MessageBox.Show(this, CmbOptikFormlar.SelectedItem.Text + " isimli formu silmeyi gerçekten istiyor musunuz?", "Optik Form Silme", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
                     return;
                 }

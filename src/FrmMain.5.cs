@@ -150,7 +150,7 @@ namespace QuariDor
             }
             if (TrvAnket.SelectedNode == null || TrvAnket.SelectedNode.Level > 0)
             {
-                MessageBox.Show(this, "Lütfen silmek istediğiniz anketi seçiniz.", "Uyarı", MessageBoxButtons.OK);
+                MessageBox.Show(this, "Lütfen uygulama eklemek istediğiniz anketi seçiniz.", "Uyarı", MessageBoxButtons.OK);
                 return;
             }
             Enabled = false;

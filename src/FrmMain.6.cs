@@ -260,7 +260,7 @@ namespace QuariDor
 
             if (dgvAnket.SelectedRows.Count == 0)
             {
-                Interaction.MsgBox("Lütfen metin belgesine aktaracağınız kayıtları seçiniz.", MsgBoxStyle.OkOnly, "Uyarı");
+                Interaction.MsgBox("Lütfen Excel dosyasına aktaracağınız kayıtları seçiniz.", MsgBoxStyle.OkOnly, "Uyarı");
                 return;
             }
             Cursor = Cursors.WaitCursor;

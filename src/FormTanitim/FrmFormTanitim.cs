@@ -832,7 +832,7 @@ namespace QuariDor.FormTanitim
 
 			if (this.dgvAlan.SelectedRows.Count == 0)
 			{
-				MessageBox.Show(this, "Lütfen önce taşımak istedi\u001Finiz alanlar1 seçiniz.", "Uyarı", MessageBoxButtons.OK);
+				MessageBox.Show(this, "Lütfen önce taşımak istediğiniz alanları seçiniz.", "Uyarı", MessageBoxButtons.OK);
 				return;
 			}
 
@@ -863,7 +863,7 @@ namespace QuariDor.FormTanitim
 
 			if (this.dgvAlan.SelectedRows.Count == 0)
 			{
-				MessageBox.Show(this, "Lütfen önce tanıtmak istedi\u001Fğiniz alanları seçiniz.", "Uyarı", MessageBoxButtons.OK);
+				MessageBox.Show(this, "Lütfen önce taşımak istediğiniz alanları seçiniz.", "Uyarı", MessageBoxButtons.OK);
 				return;
 			}
 
