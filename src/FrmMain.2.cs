@@ -393,12 +393,12 @@ namespace QuariDor
                 {
                     try
                     {
-                        TrvAnket.SelectedNode = TrvAnket.Nodes[Properties.Settings.Default.SonAnket.ToString()];
+                        TrvAnket.SelectedNode = TrvAnket.Nodes[Properties.Settings.Default.SonAnket.ToString()] ?? throw new KeyNotFoundException();
                         if (Properties.Settings.Default.SonUygulama > 0)
                         {
                             try
                             {
-                                TrvAnket.SelectedNode =TrvAnket.Nodes[Properties.Settings.Default.SonAnket.ToString()].Nodes[Properties.Settings.Default.SonUygulama.ToString()];
+                                TrvAnket.SelectedNode =TrvAnket.Nodes[Properties.Settings.Default.SonAnket.ToString()].Nodes[Properties.Settings.Default.SonUygulama.ToString()] ?? throw new KeyNotFoundException();
                             }
                             catch (Exception)
                             {

@@ -24,10 +24,10 @@ namespace QuariDor
                 MessageBox.Show(this, "Lütfen önce ismini değiştirmek istediğiniz formu seçiniz", "Uyarı", MessageBoxButtons.OK);
                 return;
             }
-            // InputBox is pre-filled with the current name. An unchanged name skips the database
-            // write.
+            // InputBox is pre-filled with the current name. An unchanged name, or an empty one
+            // (Cancel), skips the database write.
             var sonuc = Interaction.InputBox("Lütfen formun yeni adını yazınız", "İsim Değiştir", CmbOptikFormlar.SelectedItem.Text, -1, -1);
-            if (sonuc == CmbOptikFormlar.SelectedItem.Text) return;
+            if (sonuc == "" || sonuc == CmbOptikFormlar.SelectedItem.Text) return;
             SqlCommand Cmd;
             string stx = "Update Formlar set FormAdi=@FormAdi where Id=@Id";
             Cmd = new SqlCommand(stx, MyFunctions.MyConn);
@@ -135,8 +135,7 @@ namespace QuariDor
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                AnketListele();
-                KayitListele("");
+                sbAnketSec(Properties.Settings.Default.SonAnket, Properties.Settings.Default.SonUygulama);
                 Frm.Close();
             }
         }
@@ -204,8 +203,9 @@ namespace QuariDor
                 Cmd.ExecuteNonQuery();
                 // Only the node is removed from the tree, with no reload. The participant grid is
                 // then refilled.
-                TrvAnket.Nodes.Remove(TrvAnket.SelectedNode);
+                TrvAnket.SelectedNode.Remove();
                 KayitListele("");
+                this.Cursor = Cursors.Default;
             }
         }
 

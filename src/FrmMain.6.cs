@@ -589,7 +589,7 @@ namespace QuariDor
                         if (ro.Field<int>("SoruTuru") == 0)
                         {
                             string source = "";
-                            if (ro.Field<string>("SabitListe") != null)
+                            if (!string.IsNullOrEmpty(ro.Field<string>("SabitListe")))
                             {
                                 // The question's SabitListe field names the SabitListe column that
                                 // holds its answer. Only the first matching list row is used.

@@ -80,8 +80,9 @@ namespace QuariDor
                     cmd.Parameters.AddWithValue("@Bos", row.Field<string>("Bos"));
                     cmd.Parameters.AddWithValue("@SiraNo", row.Field<string>("SiraNo"));
                     // AddWithValue with a null value leaves the parameter unsupplied and the
-                    // insert fails. An empty string is sent instead.
-                    cmd.Parameters.AddWithValue("@SabitListe", row.Field<string>("SabitListe") ?? "");
+                    // insert fails. An empty string is sent instead, also when WriteXml left out
+                    // the column because every question's value was NULL.
+                    cmd.Parameters.AddWithValue("@SabitListe", (row.Table.Columns.Contains("SabitListe") ? row.Field<string>("SabitListe") : null) ?? "");
                     cmd.ExecuteNonQuery();
 
                     // Restricting max(Id) to this survey gives the id of the question just
