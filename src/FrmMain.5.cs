@@ -202,8 +202,11 @@ namespace QuariDor
                 Cmd.Parameters.AddWithValue("@Id", TrvAnket.SelectedNode.Name.ToString());
                 Cmd.ExecuteNonQuery();
                 // Only the node is removed from the tree, with no reload. The participant grid is
-                // then refilled.
-                TrvAnket.SelectedNode.Remove();
+                // then refilled. The next session, else the survey, is selected first: Mono would
+                // select the next node shown, which may be another survey's, or none.
+                TreeNode uygulama = TrvAnket.SelectedNode;
+                TrvAnket.SelectedNode = uygulama.NextNode ?? uygulama.Parent;
+                uygulama.Remove();
                 KayitListele("");
                 this.Cursor = Cursors.Default;
             }

@@ -121,13 +121,11 @@ namespace QuariDor.Tests
             {
                 FrmMain frm = Ortam.Baslat();
                 Ortam.AnketKur(frm);
-                Ortam.Calistir("Insert into Uygulamalar(AnketId,UygulamaAdi,Tarih) values(1,'2. Dönem','2026-12-02')");
-                frm.AnketListele();
-                Ortam.KatilimciEkle(frm, 2, "201");
                 Ortam.KatilimciEkle(frm, 1, "101");
                 Ortam.Isle(frm, "RbbUygulamaSil_Click");
-                Assert.Equal(new[] { "2" }, frm.TrvAnket.Nodes["1"].Nodes.Cast<TreeNode>().Select(n => n.Name));
-                Assert.Equal(new[] { "201" }, frm.dgvAnket.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["KatilimciNo"].Value));
+                Assert.Same(frm.TrvAnket.Nodes["1"], frm.TrvAnket.SelectedNode);
+                Assert.Empty(frm.TrvAnket.Nodes["1"].Nodes);
+                Assert.Equal(0, frm.dgvAnket.Rows.Count);
                 Assert.Equal(Cursors.Default, frm.Cursor);
             }
         }
