@@ -24,10 +24,10 @@ namespace QuariDor
                 MessageBox.Show(this, "Lütfen önce ismini değiştirmek istediğiniz formu seçiniz", "Uyarı", MessageBoxButtons.OK);
                 return;
             }
-            // InputBox is pre-filled with the current name. An unchanged name skips the database
-            // write.
+            // InputBox is pre-filled with the current name. An unchanged name, or an empty one
+            // (Cancel), skips the database write.
             var sonuc = Interaction.InputBox("Lütfen formun yeni adını yazınız", "İsim Değiştir", CmbOptikFormlar.SelectedItem.Text, -1, -1);
-            if (sonuc == CmbOptikFormlar.SelectedItem.Text) return;
+            if (sonuc == "" || sonuc == CmbOptikFormlar.SelectedItem.Text) return;
             SqlCommand Cmd;
             string stx = "Update Formlar set FormAdi=@FormAdi where Id=@Id";
             Cmd = new SqlCommand(stx, MyFunctions.MyConn);
@@ -135,8 +135,7 @@ namespace QuariDor
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                AnketListele();
-                KayitListele("");
+                sbAnketSec(Properties.Settings.Default.SonAnket, Properties.Settings.Default.SonUygulama);
                 Frm.Close();
             }
         }
@@ -150,7 +149,7 @@ namespace QuariDor
             }
             if (TrvAnket.SelectedNode == null || TrvAnket.SelectedNode.Level > 0)
             {
-                MessageBox.Show(this, "Lütfen silmek istediğiniz anketi seçiniz.", "Uyarı", MessageBoxButtons.OK);
+                MessageBox.Show(this, "Lütfen uygulama eklemek istediğiniz anketi seçiniz.", "Uyarı", MessageBoxButtons.OK);
                 return;
             }
             Enabled = false;
@@ -203,9 +202,13 @@ namespace QuariDor
                 Cmd.Parameters.AddWithValue("@Id", TrvAnket.SelectedNode.Name.ToString());
                 Cmd.ExecuteNonQuery();
                 // Only the node is removed from the tree, with no reload. The participant grid is
-                // then refilled.
-                TrvAnket.Nodes.Remove(TrvAnket.SelectedNode);
+                // then refilled. The next session, else the survey, is selected first: Mono would
+                // select the next node shown, which may be another survey's, or none.
+                TreeNode uygulama = TrvAnket.SelectedNode;
+                TrvAnket.SelectedNode = uygulama.NextNode ?? uygulama.Parent;
+                uygulama.Remove();
                 KayitListele("");
+                this.Cursor = Cursors.Default;
             }
         }
 
