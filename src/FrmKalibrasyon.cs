@@ -162,6 +162,7 @@ namespace QuariDor
 			}
 			int BarkodBaslangic = 0;
 			ListBox MyList = new ListBox();
+			MyFunctions.BulunanMaxBarkodSayisi = 0;
 			
 			
 			
@@ -208,8 +209,6 @@ namespace QuariDor
 				if (Atla)
 					continue;
 				MyFunctions.sbListTemizle(MyList);
-				if (MyList.Items.Count > BulunanMaxBarkodSayisi)
-					BulunanMaxBarkodSayisi = MyList.Items.Count;
 				// More than a third of BarkodSayisi marks is enough to measure skew from the first
 				// and last mark.
 				if (MyList.Items.Count > MyFunctions.MyOptikForm.BarkodSayisi / 3) {
@@ -670,7 +669,6 @@ namespace QuariDor
 		
 		
 		public DataTable MyKareTable;
-		private int BulunanMaxBarkodSayisi = 0;
 		
 		
 		private void Button1_Click(object sender, EventArgs e)
@@ -804,9 +802,6 @@ namespace QuariDor
 			chkSapma.Checked = false;
 			Properties.Settings.Default.DolulukOrani = trbDoluluk.Value;
 			Properties.Settings.Default.RenkHassasiyet = trbRenk.Value;
-			Properties.Settings.Default.DuseyKaydirma = trbDuseyKaydirma.Value;
-			Properties.Settings.Default.YatayKaydirma = trbYatayKaydirma.Value;
-			Properties.Settings.Default.DuseySapmaVar = chkSapma.Checked;
 			sbDuzeltmeYap();
 			sbYenidenCiz();
 			this.Cursor = Cursors.Default;
