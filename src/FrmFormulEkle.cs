@@ -119,7 +119,7 @@ namespace QuariDor
             }
 
             // Turns off the new-row placeholder so it is neither counted nor validated as a real
-            // row. It is turned back on at the end of a successful save.
+            // row. It is turned back on after each check message and at the end of the save.
             DgvFormul.AllowUserToAddRows = false;
             // A formula with no rows is not saved.
             if (DgvFormul.Rows.Count == 0)
@@ -135,6 +135,7 @@ namespace QuariDor
                 {
                     MessageBox.Show(this, "Lütfen soru etiketini seçiniz.", "Uyarı", MessageBoxButtons.OK);
                     DgvFormul.CurrentCell = MyRow.Cells[DgvFormul_SoruAdi.Index];
+                    DgvFormul.AllowUserToAddRows = true;
                     return;
                 }
 
@@ -144,6 +145,7 @@ namespace QuariDor
                 {
                     MessageBox.Show(this, "Lütfen sayısal bir değer giriniz.", "Uyarı", MessageBoxButtons.OK);
                     DgvFormul.CurrentCell = MyRow.Cells[DgvFormul_SoruNoIlk.Index];
+                    DgvFormul.AllowUserToAddRows = true;
                     return;
                 }
 
@@ -154,6 +156,7 @@ namespace QuariDor
                 {
                     MessageBox.Show(this, "İlk soru son sorudan büyük olamaz.", "Uyarı", MessageBoxButtons.OK);
                     DgvFormul.CurrentCell = MyRow.Cells[DgvFormul_SoruNoIlk.Index];
+                    DgvFormul.AllowUserToAddRows = true;
                     return;
                 }
 
@@ -161,6 +164,7 @@ namespace QuariDor
                 {
                     MessageBox.Show(this, "İlk soru birden küçük olamaz.", "Uyarı", MessageBoxButtons.OK);
                     DgvFormul.CurrentCell = MyRow.Cells[DgvFormul_SoruNoIlk.Index];
+                    DgvFormul.AllowUserToAddRows = true;
                     return;
                 }
 
@@ -176,6 +180,7 @@ namespace QuariDor
                 {
                     MessageBox.Show(this, "Son soru numarası soru sayısından büyük olamaz.", "Uyarı", MessageBoxButtons.OK);
                     DgvFormul.CurrentCell = MyRow.Cells[DgvFormul_SoruNoSon.Index];
+                    DgvFormul.AllowUserToAddRows = true;
                     return;
                 }
 
@@ -183,6 +188,7 @@ namespace QuariDor
                 {
                     MessageBox.Show(this, "Secenek numarası secenek sayısından büyük olamaz.", "Uyarı", MessageBoxButtons.OK);
                     DgvFormul.CurrentCell = MyRow.Cells[DgvFormul_SecenekNo.Index];
+                    DgvFormul.AllowUserToAddRows = true;
                     return;
                 }
             }

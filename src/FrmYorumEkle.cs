@@ -125,6 +125,7 @@ namespace QuariDor
 				{
 					MessageBox.Show(this, "Lütfen sayısal bir değer giriniz.", "Uyarı", MessageBoxButtons.OK);
 					DgvYorum.CurrentCell = MyRow.Cells[DgvYorum_IlkDeger.Index];
+					DgvYorum.AllowUserToAddRows = true;
 					return;
 				}
 
@@ -134,12 +135,14 @@ namespace QuariDor
 				{
 					MessageBox.Show(this, "İlk değer son değerden büyük olamaz.", "Uyarı", MessageBoxButtons.OK);
 					DgvYorum.CurrentCell = MyRow.Cells[DgvYorum_IlkDeger.Index];
+					DgvYorum.AllowUserToAddRows = true;
 					return;
 				}
 
 				if (Convert.ToString(MyRow.Cells[DgvYorum_Yorum.Index].Value).Length == 0)
 				{
 					MessageBox.Show(this, "Yorum boş olamaz.", "Uyarı");
+					DgvYorum.AllowUserToAddRows = true;
 					return;
 				}
 			}
