@@ -164,6 +164,11 @@ namespace QuariDor
             Close();
         }
 
+        private void CmdKapat_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         private void FrmTopluKayitDegistir_FormClosed(object sender, FormClosedEventArgs e)
         {
             // This runs on every close, including the early Close in Load when the survey has no
@@ -256,6 +261,7 @@ namespace QuariDor
             cmdKapat.Text = "İptal";
             cmdKapat.TextImageRelation = TextImageRelation.ImageBeforeText;
             cmdKapat.UseVisualStyleBackColor = true;
+            cmdKapat.Click += CmdKapat_Click;
 
             cmdKaydet.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 162);
             cmdKaydet.Image = (Image)resources.GetObject("cmdKaydet.Image");
