@@ -290,6 +290,8 @@ namespace QuariDor.FormTanitim
             // Only the last column stays visible, which is SoruAdi because it follows Alanlar.* in
             // the query.
             mFrm1.dgvAlan.Columns[mFrm1.dgvAlan.ColumnCount - 1].Visible = true;
+            // Mono sizes the Fill column again only on layout.
+            mFrm1.dgvAlan.PerformLayout();
             mFrm1.sbAlanCiz();
 
             // Closing this form runs FormClosed, which re-enables FrmAlanEkle before it is closed

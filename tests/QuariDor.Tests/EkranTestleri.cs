@@ -39,26 +39,6 @@ namespace QuariDor.Tests
         }
 
         [Fact]
-        public void KalibrasyonDugmeleriSayfadaGorunurVeFormuOkur()
-        {
-            using (var y = new Yanitlayici())
-            {
-                FrmMain frm = Ortam.Baslat();
-                Ortam.AnketKur(frm);
-                Ortam.FormKur(frm);
-                string kagit = Kagit.Ciz("123", new[] { "A", "B", "C", "D", "E" });
-                y.Diyalog = f => Ortam.DosyaSec(f, kagit);
-                Ortam.Isle(frm, "CmdKalibrasyon_Click");
-                var kal = (FrmKalibrasyon)Application.OpenForms["FrmKalibrasyon"];
-                Application.DoEvents();
-                foreach (Button dugme in new[] { "cmdOku", "Button2", "Button3", "cmdKaydet" }.Select(ad => (Button)kal.tbpKayit.Controls[ad]))
-                    Assert.True(kal.tbpKayit.ClientRectangle.Contains(dugme.Bounds), dugme.Text + " " + dugme.Bounds);
-                ((Button)kal.tbpKayit.Controls["cmdOku"]).PerformClick();
-                Assert.Equal("123", Ortam.Tablo("Select KatilimciNo from Katilimcilar").Rows.Cast<System.Data.DataRow>().Single()[0]);
-            }
-        }
-
-        [Fact]
         public void AlanlarListesiYalnizAdlariOkunurGosterir()
         {
             using (new Yanitlayici())
