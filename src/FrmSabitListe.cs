@@ -728,7 +728,9 @@ namespace QuariDor
             // the column headers), which puts a new row after it.
             if (Type.GetType("Mono.Runtime") != null && ((DataRowView)this.dgvOgrenci.CurrentRow.DataBoundItem).IsNew)
             {
-                int iSutun = this.dgvOgrenci.CurrentCell.ColumnIndex;
+                // A click asks for the column under the mouse, which Mono has left by now.
+                System.Drawing.Point Fare = this.dgvOgrenci.PointToClient(MousePosition);
+                int iSutun = MouseButtons == MouseButtons.Left ? this.dgvOgrenci.HitTest(Fare.X, Fare.Y).ColumnIndex : this.dgvOgrenci.CurrentCell.ColumnIndex;
                 var Sutunlar = new DataGridViewColumn[this.dgvOgrenci.Columns.Count];
                 this.dgvOgrenci.Columns.CopyTo(Sutunlar, 0);
                 BindingContext[dgvOgrenci.DataSource].EndCurrentEdit();

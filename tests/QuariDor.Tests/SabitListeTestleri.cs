@@ -1,5 +1,8 @@
 using System.Data;
+using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,6 +21,7 @@ namespace QuariDor.Tests
         {
             FrmMain frm = Ortam.Baslat();
             Ortam.Calistir("Insert into Kurumlar(KurumKodu,KurumAdi) values('K1','Ana Okulu')");
+            Ortam.Calistir("Insert into Kurumlar(KurumKodu,KurumAdi) values('K2','Fen Lisesi')");
             foreach (string satir in new[] { "'101','Ali'", "'102','Can'", "'103','Ece'" })
                 Ortam.Calistir("Insert into SabitListe(KurumKodu,Grup,AltGrup,KatilimciNo,AdiSoyadi) values('K1','5','A'," + satir + ")");
             Ortam.Isle(frm, "CmdSabitListe_Click_1");
@@ -34,6 +38,20 @@ namespace QuariDor.Tests
             tablo.EditingControl.Text = metin;
         }
 
+        /// <summary>
+        /// Clicks the cell with the mouse, a real click on the display (xdotool), as a user does.
+        /// </summary>
+        private static void Tikla(DataGridView tablo, DataGridViewCell hucre)
+        {
+            Rectangle alan = tablo.RectangleToScreen(tablo.GetCellDisplayRectangle(hucre.ColumnIndex, hucre.RowIndex, false));
+            Process.Start("xdotool", "mousemove " + (alan.X + alan.Width / 2) + " " + (alan.Y + alan.Height / 2) + " click 1").WaitForExit();
+            for (int i = 0; i < 20; i++)
+            {
+                Thread.Sleep(25);
+                Application.DoEvents();
+            }
+        }
+
         private static string[] Kayitlar()
         {
             return Ortam.Tablo("Select KurumKodu,Grup,AltGrup,KatilimciNo,AdiSoyadi from SabitListe order by Id").Rows.Cast<DataRow>().Select(r => string.Join(":", r.ItemArray)).ToArray();
@@ -45,20 +63,24 @@ namespace QuariDor.Tests
             using (new Yanitlayici())
             {
                 FrmSabitListe liste = Ac();
-                liste.cmbOkul.SelectedIndex = 1;
-                liste.TsOgrenci_Sinif.SelectedIndex = 1;
+                // The second institution, with no rows yet: its list is only the new row.
+                liste.cmbOkul.SelectedIndex = 2;
                 DataGridView tablo = liste.dgvOgrenci;
-                tablo.CurrentCell = tablo.Rows[tablo.NewRowIndex].Cells["KatilimciNo"];
+                Tikla(tablo, tablo.Rows[tablo.NewRowIndex].Cells["KatilimciNo"]);
+                Assert.Equal("KatilimciNo", tablo.CurrentCell.OwningColumn.Name);
                 Yaz(tablo, "KatilimciNo", "104");
                 Yaz(tablo, "AdiSoyadi", "Ela");
                 Yaz(tablo, "Grup", "6");
+                Yaz(tablo, "AltGrup", "B");
                 // Enter: down to the new row again.
-                tablo.CurrentCell = tablo.Rows[tablo.CurrentRow.Index + 1].Cells["Grup"];
+                tablo.CurrentCell = tablo.Rows[tablo.CurrentRow.Index + 1].Cells["AltGrup"];
                 Yaz(tablo, "KatilimciNo", "105");
                 Yaz(tablo, "AdiSoyadi", "Nur");
+                Yaz(tablo, "Grup", "6");
+                Yaz(tablo, "AltGrup", "B");
                 tablo.CurrentCell = tablo.CurrentRow.Cells["KimlikNo"];
                 liste.Ekle.PerformClick();
-                Assert.Equal(new[] { "K1:5:A:101:Ali", "K1:5:A:102:Can", "K1:5:A:103:Ece", "K1:6:A:104:Ela", "K1:5:A:105:Nur" }, Kayitlar());
+                Assert.Equal(new[] { "K1:5:A:101:Ali", "K1:5:A:102:Can", "K1:5:A:103:Ece", "K2:6:B:104:Ela", "K2:6:B:105:Nur" }, Kayitlar());
             }
         }
 
