@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -50,7 +49,7 @@ namespace QuariDor.Tests
             {
                 FrmMain frm = Ortam.Baslat();
                 // Made in the survey editor, with no fixed-list column for any question.
-                typeof(AnketEkleTestleri).GetMethod("MemnuniyetAnketiEkle", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { frm });
+                AnketEkleTestleri.MemnuniyetAnketiEkle(frm);
                 Ortam.Calistir("Insert into Formuller(AnketId,FormulAdi) values(1,'Toplam')");
                 Ortam.Calistir("Insert into FormulSorular(FormulId,SoruId,SoruNoIlk,SoruNoSon,SecenekNo,Carp,Topla) values(1,2,1,5,1,1.5,0)");
                 Ortam.Calistir("Insert into Yorumlar(FormulId,Puan1,Puan2,Yorum) values(1,0,7.5,'Orta')");

@@ -11,7 +11,7 @@ namespace QuariDor.Tests
         /// Adds "Memnuniyet Anketi" through the form as the user does: a coded field Sınıf and a
         /// group Sorular of 5 questions with options A–E scored 1–5.
         /// </summary>
-        static FrmAnketEkle MemnuniyetAnketiEkle(FrmMain frm)
+        internal static FrmAnketEkle MemnuniyetAnketiEkle(FrmMain frm)
         {
             var ekle = new FrmAnketEkle { KayitDuzenle = false, MyKayitId = 0 };
             ekle.Show(frm);
