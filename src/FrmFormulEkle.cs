@@ -276,9 +276,10 @@ namespace QuariDor
             }
 
 
-            // New rows start with multiplier 1, addend 0 and option number 0.
-            DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_Carp.Index].Value = 1;
-            DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_Topla.Index].Value = 0;
+            // New rows start with multiplier 1, addend 0 and option number 0. The first two are
+            // decimals, as on a loaded row, so that a decimal typed over them is kept.
+            DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_Carp.Index].Value = 1m;
+            DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_Topla.Index].Value = 0m;
             DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SecenekNo.Index].Value = 0;
         }
 

@@ -593,9 +593,10 @@ namespace QuariDor
                             {
                                 // The question's SabitListe field names the SabitListe column that
                                 // holds its answer. Only the first matching list row is used.
-                                source = _DataTable.Rows[0].Field<string>(ro.Field<string>("SabitListe"));
-                                // An empty list value leaves the stored answer unchanged. Only
-                                // existing answer rows are updated, and none is inserted.
+                                source = Convert.ToString(_DataTable.Rows[0][ro.Field<string>("SabitListe")]);
+                                // An empty or NULL list value leaves the stored answer unchanged,
+                                // and a number goes in as its text. Only existing answer rows are
+                                // updated, and none is inserted.
                                 if (source.Length > 0)
                                 {
                                     _sql = "Update KatilimciCevaplar set Cevap=@Cevap where KatilimciId=" + row.Cells["Id"].Value + " and SoruId=" + ro.Field<long>("Id") + " and UygulamaId=" + row.Cells["UygulamaId"].Value + "";

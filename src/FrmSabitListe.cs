@@ -14,6 +14,11 @@ namespace QuariDor
         /// change from a plain exit.
         /// </summary>
         string MyEskiDeger = "";
+        /// <summary>
+        /// The rows that Mono's new row added (see dgvOgrenci_UserAddedRow_1) and that nothing has
+        /// been typed into. Kaydet leaves them out, as Windows adds no row before a user types.
+        /// </summary>
+        readonly System.Collections.Generic.List<DataRow> MyBosSatirlar = new System.Collections.Generic.List<DataRow>();
 
         public FrmSabitListe()
         {
@@ -86,8 +91,19 @@ namespace QuariDor
                         cmd.ExecuteNonQuery();
                         // Keeps the grid cell in step with the value just written.
                         Row.Cells["KatilimciNo"].Value = sNewVal;
-                        // The row now matches the database, so it counts as saved.
-                        ((DataRowView)Row.DataBoundItem).Row.AcceptChanges();
+                        // A stored row's saved values take the number, as the database now holds
+                        // it, while its other unsaved edits stay for Kaydet.
+                        DataRow Satir = ((DataRowView)Row.DataBoundItem).Row;
+                        if (Satir.RowState != DataRowState.Added)
+                        {
+                            object[] Degerler = Satir.ItemArray;
+                            bool bDuzeltildi = Satir.RowState == DataRowState.Modified;
+                            Satir.RejectChanges();
+                            Satir["KatilimciNo"] = sNewVal;
+                            Satir.AcceptChanges();
+                            if (bDuzeltildi)
+                                Satir.ItemArray = Degerler;
+                        }
                     }
                 }
 
@@ -156,6 +172,7 @@ namespace QuariDor
             // The builder derives insert, update and delete commands from this adapter's select,
             // so it must be created for every new adapter.
             scbOgrenci = new SqlCommandBuilder(sdaOgrenci);
+            sdaOgrenci.RowUpdated += sdaOgrenci_RowUpdated;
             sdaOgrenci.Fill(dsOgrenci, "SabitListe");
 
             // Auto sizing is off while the table is bound, as in FrmTxtAl.
@@ -206,7 +223,8 @@ namespace QuariDor
             var ds = new System.Data.DataSet();
             SDA.Fill(ds);
             TsOgrenci_Sinif.ComboBox.Items.Add("Tümü");
-            foreach (System.Data.DataRow row in ds.Tables[0].Select())
+            // A row without Grup or AltGrup makes no pair.
+            foreach (System.Data.DataRow row in ds.Tables[0].Select("GrupAltgrup is not null"))
                 TsOgrenci_Sinif.ComboBox.Items.Add(row.Field<string>("GrupAltgrup"));
 
             if (sbTumunuGoster)
@@ -269,6 +287,7 @@ namespace QuariDor
             // The builder is rebuilt so that sbOgrenciKaydet updates through the adapter that
             // filled the current table.
             scbOgrenci = new SqlCommandBuilder(sdaOgrenci);
+            sdaOgrenci.RowUpdated += sdaOgrenci_RowUpdated;
             sdaOgrenci.Fill(dsOgrenci, "SabitListe");
 
             // Auto sizing is off while the table is bound, as in FrmTxtAl.
@@ -331,6 +350,17 @@ namespace QuariDor
                 // Commits the row being edited through the form's binding before the adapter reads
                 // the table.
                 BindingContext[dgvOgrenci.DataSource].EndCurrentEdit();
+                // The rows left untouched in Mono's new row are dropped, with the new row off
+                // meanwhile, as Mono would otherwise enter it again and add another.
+                if (MyBosSatirlar.Count > 0)
+                {
+                    dgvOgrenci.AllowUserToAddRows = false;
+                    foreach (DataRow Satir in MyBosSatirlar)
+                        if (Satir.RowState == DataRowState.Added)
+                            Satir.Delete();
+                    MyBosSatirlar.Clear();
+                    dgvOgrenci.AllowUserToAddRows = true;
+                }
                 sdaOgrenci.Update(dsOgrenci.Tables["SabitListe"]);
                 // Clears the row states so the same changes are not sent twice.
                 dsOgrenci.AcceptChanges();
@@ -338,6 +368,15 @@ namespace QuariDor
                 Ekle.Enabled = false;
                 Cursor = Cursors.Default;
             }
+        }
+        /// <summary>
+        /// Gives a row just inserted the Id that the database made for it, so that it can be
+        /// updated and deleted without reloading the list.
+        /// </summary>
+        void sdaOgrenci_RowUpdated(object sender, SqlRowUpdatedEventArgs e)
+        {
+            if (e.StatementType == StatementType.Insert)
+                e.Row["Id"] = new SqlCommand("Select @@IDENTITY", MyFunctions.MyConn).ExecuteScalar();
         }
         void Sil_Click(object sender, EventArgs e)
         {
@@ -702,7 +741,10 @@ namespace QuariDor
             // Enables saving only when the text differs from the value captured when editing
             // began.
             if (MyEskiDeger != Interaction.IIf(dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null, "", dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value).ToString())
+            {
                 Ekle.Enabled = true;
+                MyBosSatirlar.Remove((dgvOgrenci.Rows[e.RowIndex].DataBoundItem as DataRowView)?.Row);
+            }
         }
 
         private void dgvOgrenci_UserAddedRow_1(object sender, DataGridViewRowEventArgs e)
@@ -734,6 +776,7 @@ namespace QuariDor
                 var Sutunlar = new DataGridViewColumn[this.dgvOgrenci.Columns.Count];
                 this.dgvOgrenci.Columns.CopyTo(Sutunlar, 0);
                 BindingContext[dgvOgrenci.DataSource].EndCurrentEdit();
+                MyBosSatirlar.Add(((DataRowView)this.dgvOgrenci.CurrentRow.DataBoundItem).Row);
                 if (this.dgvOgrenci.CurrentRow.Index > 0)
                 {
                     DataRow Bos = ((DataRowView)this.dgvOgrenci.Rows[this.dgvOgrenci.CurrentRow.Index - 1].DataBoundItem).Row;

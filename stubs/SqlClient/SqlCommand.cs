@@ -37,6 +37,13 @@ namespace System.Data.SqlClient
             return Execute(null);
         }
 
+        /// <summary>The first value of the first row that the batch reads, else null.</summary>
+        public object ExecuteScalar()
+        {
+            var table = new DataTable();
+            return Execute(table) > 0 ? table.Rows[0][0] : null;
+        }
+
         /// <summary>
         /// Runs every statement of the batch. The first SELECT's rows go into table when one is
         /// given. Returns the rows affected, or the rows read into table.

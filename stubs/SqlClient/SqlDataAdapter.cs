@@ -1,7 +1,8 @@
 // Stands in for SQL Server's SqlClient (System.Data.SqlClient), handing the work to SQLite through
 // Mono.Data.Sqlite. SqlDataAdapter fills tables through SqlCommand; with a SqlCommandBuilder,
 // Update hands the table to Mono.Data.Sqlite's SqliteDataAdapter and SqliteCommandBuilder, which
-// derive the INSERT, UPDATE and DELETE commands from the adapter's SELECT.
+// derive the INSERT, UPDATE and DELETE commands from the adapter's SELECT, and RowUpdated is raised
+// for each row sent.
 using Mono.Data.Sqlite;
 
 namespace System.Data.SqlClient
@@ -25,6 +26,8 @@ namespace System.Data.SqlClient
         }
 
         public SqlCommand SelectCommand { get; set; }
+
+        public event SqlRowUpdatedEventHandler RowUpdated;
 
         public int Fill(DataTable dataTable)
         {
@@ -52,6 +55,7 @@ namespace System.Data.SqlClient
             using (var adapter = new SqliteDataAdapter(select))
             using (new SqliteCommandBuilder(adapter))
             {
+                adapter.RowUpdated += (sender, e) => RowUpdated?.Invoke(this, new SqlRowUpdatedEventArgs(e.Row, null, e.StatementType, e.TableMapping));
                 return adapter.Update(dataTable);
             }
         }

@@ -1,8 +1,8 @@
 // Stands in for SQL Server's SqlClient (System.Data.SqlClient), handing the work to SQLite through
 // Mono.Data.Sqlite. This part reads the program's T-SQL: it splits a batch into statements,
 // rewrites what SQLite rejects or reads differently (TOP n, N'...', + joining strings, Delete T
-// where, Update Alias ... from T as Alias, unions of more than 500 terms, CREATE TABLE types) and
-// works out the T-SQL type of each selected expression.
+// where, Update Alias ... from T as Alias, unions of more than 500 terms, CREATE TABLE types,
+// @@IDENTITY) and works out the T-SQL type of each selected expression.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -326,6 +326,10 @@ namespace System.Data.SqlClient
 
         public string Translate()
         {
+            // @@IDENTITY, the last Id that the connection inserted.
+            foreach (TSqlToken x in t)
+                if (x.Kind == 'p' && x.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase))
+                    x.Text = "last_insert_rowid()";
             JoinStrings();
             MoveTop();
             if (Is(0, "DELETE") && t.Count > 1 && !Is(1, "FROM"))

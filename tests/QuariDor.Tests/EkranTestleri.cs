@@ -91,11 +91,12 @@ namespace QuariDor.Tests
                 var formul = new FrmFormulEkle { MyKayitId = 1 };
                 formul.Show(frm);
                 var dgv = Ortam.Alan<DataGridView>(formul, "DgvFormul");
-                // The question first, then the first and last question numbers, in the new row.
+                // The question first, then the first and last question numbers and a decimal
+                // multiplier, in the new row.
                 dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["DgvFormul_SoruAdi"];
                 dgv.BeginEdit(true);
                 ((ComboBox)dgv.EditingControl).SelectedItem = "Sorular";
-                foreach (var hucre in new[] { "DgvFormul_SoruNoIlk:1", "DgvFormul_SoruNoSon:5" }.Select(h => h.Split(':')))
+                foreach (var hucre in new[] { "DgvFormul_SoruNoIlk:1", "DgvFormul_SoruNoSon:5", "DgvFormul_Carp:2,5" }.Select(h => h.Split(':')))
                 {
                     dgv.CurrentCell = dgv.Rows[0].Cells[hucre[0]];
                     dgv.BeginEdit(true);
@@ -104,7 +105,7 @@ namespace QuariDor.Tests
                 dgv.EndEdit();
                 Ortam.Isle(formul, "cmdKaydet_Click");
                 Assert.Equal(new[] { "Formül başarıyla kaydedilmiştir." }, y.Mesajlar);
-                Assert.Equal(new object[] { 1L, 1, 5, 0, 1m, 0m }, Ortam.Tablo("Select SoruId,SoruNoIlk,SoruNoSon,SecenekNo,Carp,Topla from FormulSorular").Rows.Cast<System.Data.DataRow>().Single().ItemArray);
+                Assert.Equal(new object[] { 1L, 1, 5, 0, 2.5m, 0m }, Ortam.Tablo("Select SoruId,SoruNoIlk,SoruNoSon,SecenekNo,Carp,Topla from FormulSorular").Rows.Cast<System.Data.DataRow>().Single().ItemArray);
             }
         }
     }

@@ -186,6 +186,28 @@ namespace QuariDor.Tests
             }
         }
 
+        [Fact]
+        public void SabitListeyeGoreGuncellemeBosVeSayiDegerlerindeDurmaz()
+        {
+            using (new Yanitlayici())
+            {
+                FrmMain frm = Ortam.Baslat();
+                Ortam.AnketKur(frm, "Meslek", "Yaş", "Ad");
+                Ortam.Calistir("Update Sorular set SabitListe=SoruAdi where Id=2");
+                Ortam.Calistir("Update Sorular set SabitListe='Yas' where Id=3");
+                Ortam.Calistir("Update Sorular set SabitListe='AdiSoyadi' where Id=4");
+                Ortam.Calistir("Insert into SabitListe(KatilimciNo,AdiSoyadi,Yas) values('101','Ali Veli',35)");
+                Ortam.Calistir("Insert into SabitListe(KatilimciNo,AdiSoyadi,Yas,Meslek) values('102','Can',40,'Öğretmen')");
+                frm.dgvAnket.Tag = "";
+                frm.AnketYukle();
+                Ortam.KatilimciEkle(frm, 1, "101", "A", "-", "-", "-");
+                Ortam.KatilimciEkle(frm, 1, "102", "B", "-", "-", "-");
+                frm.dgvAnket.SelectAll();
+                Ortam.Isle(frm, "CmdSabitListeyeGoreGuncelle_Click");
+                Assert.Equal(new[] { "101:1:A", "101:2:-", "101:3:35", "101:4:Ali Veli", "102:1:B", "102:2:Öğretmen", "102:3:40", "102:4:Can" }, Kayitlar());
+            }
+        }
+
         // Anketler → Yorumlar
 
         [Fact]

@@ -10,7 +10,7 @@ namespace QuariDor.Tests
 {
     /// <summary>
     /// Veri → Sabit Liste edited through its grid: a new row, an edit saved in its row, deleting,
-    /// and saving after "Numara Düzeni".
+    /// and saving around "Numara Düzeni".
     /// </summary>
     public class SabitListeTestleri : OrtamTesti
     {
@@ -112,20 +112,91 @@ namespace QuariDor.Tests
             }
         }
 
+        /// <summary>
+        /// A name changed before "Numara Düzeni" and one changed after it are both saved.
+        /// </summary>
         [Fact]
-        public void NumaraDuzenindenSonraKaydedilir()
+        public void NumaraDuzenindenOnceVeSonrakiDuzeltmelerKaydedilir()
         {
             using (new Yanitlayici { Cevap = metin => DialogResult.Yes })
             {
                 FrmSabitListe liste = Ac();
                 DataGridView tablo = liste.dgvOgrenci;
-                liste.TümünüSeçToolStripMenuItem.PerformClick();
-                liste.HaneliToolStripMenuItem2.PerformClick();
                 tablo.CurrentCell = tablo.Rows[2].Cells["AdiSoyadi"];
                 Yaz(tablo, "AdiSoyadi", "Ece Su");
+                tablo.CurrentCell = tablo.Rows[2].Cells["KimlikNo"];
+                liste.TümünüSeçToolStripMenuItem.PerformClick();
+                liste.HaneliToolStripMenuItem2.PerformClick();
                 tablo.CurrentCell = tablo.Rows[1].Cells["AdiSoyadi"];
+                Yaz(tablo, "AdiSoyadi", "Can Ak");
+                tablo.CurrentCell = tablo.Rows[0].Cells["AdiSoyadi"];
                 liste.Ekle.PerformClick();
-                Assert.Equal(new[] { "K1:5:A:00101:Ali", "K1:5:A:00102:Can", "K1:5:A:00103:Ece Su" }, Kayitlar());
+                Assert.Equal(new[] { "K1:5:A:00101:Ali", "K1:5:A:00102:Can Ak", "K1:5:A:00103:Ece Su" }, Kayitlar());
+            }
+        }
+
+        /// <summary>
+        /// A row typed into the new row and saved can be changed and deleted in the same window.
+        /// </summary>
+        [Fact]
+        public void KaydedilenYeniSatirDuzeltilipSilinir()
+        {
+            using (new Yanitlayici { Cevap = metin => DialogResult.Yes })
+            {
+                FrmSabitListe liste = Ac();
+                DataGridView tablo = liste.dgvOgrenci;
+                Tikla(tablo, tablo.Rows[tablo.NewRowIndex].Cells["KatilimciNo"]);
+                Yaz(tablo, "KatilimciNo", "104");
+                Yaz(tablo, "AdiSoyadi", "Ela");
+                tablo.CurrentCell = tablo.CurrentRow.Cells["KimlikNo"];
+                liste.Ekle.PerformClick();
+                System.Func<DataGridViewRow> satir = () => tablo.Rows.Cast<DataGridViewRow>().Single(r => "104".Equals(r.Cells["KatilimciNo"].Value));
+                tablo.CurrentCell = satir().Cells["AdiSoyadi"];
+                Yaz(tablo, "AdiSoyadi", "Ela Su");
+                tablo.CurrentCell = tablo.Rows[0].Cells["AdiSoyadi"];
+                liste.Ekle.PerformClick();
+                Assert.Equal("K1:::104:Ela Su", Kayitlar().Last());
+                Tikla(tablo, satir().Cells["AdiSoyadi"]);
+                liste.Sil.PerformClick();
+                Assert.Equal(new[] { "K1:5:A:101:Ali", "K1:5:A:102:Can", "K1:5:A:103:Ece" }, Kayitlar());
+            }
+        }
+
+        /// <summary>
+        /// The new row clicked into and left without typing stores nothing, as on Windows.
+        /// </summary>
+        [Fact]
+        public void BosBirakilanYeniSatirKaydedilmez()
+        {
+            using (new Yanitlayici())
+            {
+                FrmSabitListe liste = Ac();
+                DataGridView tablo = liste.dgvOgrenci;
+                Tikla(tablo, tablo.Rows[tablo.NewRowIndex].Cells["AdiSoyadi"]);
+                Tikla(tablo, tablo.Rows[0].Cells["AdiSoyadi"]);
+                liste.Ekle.PerformClick();
+                Assert.Equal(new[] { "K1:5:A:101:Ali", "K1:5:A:102:Can", "K1:5:A:103:Ece" }, Kayitlar());
+            }
+        }
+
+        /// <summary>
+        /// A row saved without Alt Grup leaves the group list with the pairs there are.
+        /// </summary>
+        [Fact]
+        public void AltGrubuOlmayanSatirKaydedilir()
+        {
+            using (new Yanitlayici())
+            {
+                FrmSabitListe liste = Ac();
+                liste.cmbOkul.SelectedIndex = 1;
+                DataGridView tablo = liste.dgvOgrenci;
+                Tikla(tablo, tablo.Rows[tablo.NewRowIndex].Cells["KatilimciNo"]);
+                Yaz(tablo, "KatilimciNo", "104");
+                Yaz(tablo, "Grup", "6");
+                tablo.CurrentCell = tablo.CurrentRow.Cells["KimlikNo"];
+                liste.Ekle.PerformClick();
+                Assert.Equal("K1:6::104:", Kayitlar().Last());
+                Assert.Equal(new[] { "Tümü", "5//A" }, liste.TsOgrenci_Sinif.Items.Cast<string>());
             }
         }
     }
