@@ -131,6 +131,7 @@ namespace QuariDor.Tests
         private static void MetinYukle(FrmMain frm, Yanitlayici y, string satir, params string[] aralik)
         {
             string dosya = Path.Combine(Path.GetTempPath(), "QuariDorTest", Guid.NewGuid().ToString("N") + ".txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(dosya));
             File.WriteAllText(dosya, satir + "\r\n");
             Ortam.Isle(frm, "CmdTxtYukle_Click");
             var txt = (FrmTxtAl)Application.OpenForms["FrmTxtAl"];

@@ -43,6 +43,7 @@ namespace QuariDor.Tests
                 Ortam.KatilimciEkle(frm, 1, "103", Gruplar("AAAAA"), "11", "Can");
                 frm.dgvAnket.SelectAll();
                 string dosya = Path.Combine(Path.GetTempPath(), "QuariDorTest", System.Guid.NewGuid().ToString("N") + ".txt");
+                Directory.CreateDirectory(Path.GetDirectoryName(dosya));
                 y.Diyalog = f => Ortam.DosyaSec(f, dosya);
                 Ortam.Isle(frm, "CmdTxtAktar_Click");
                 Assert.Equal("Aktarım tamamlanmıştır.", y.Mesajlar.Last());
@@ -78,6 +79,7 @@ namespace QuariDor.Tests
                 FrmMain frm = Ortam.Baslat();
                 Ortam.AnketKur(frm, "Sınıf");
                 string ayar = Path.Combine(Path.GetTempPath(), "QuariDorTest", System.Guid.NewGuid().ToString("N") + ".ini");
+                Directory.CreateDirectory(Path.GetDirectoryName(ayar));
                 Ortam.Isle(frm, "CmdTxtYukle_Click");
                 var txt = (FrmTxtAl)Application.OpenForms["FrmTxtAl"];
                 string[] kutular = { "txtOgrenciNoIlk", "txtOgrenciNoSon", "txtCevaplar1Ilk", "txtCevaplar1Son", "txtCevaplar2Ilk", "txtCevaplar2Son" };
