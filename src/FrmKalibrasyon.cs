@@ -263,6 +263,7 @@ namespace QuariDor
 					// the uncovered area stays white. Worked: 1050×1485 with a 10 px drift becomes
 					// 1060×1499.
 					Image MyB = new Bitmap(Convert.ToInt32(MyFunctions.MyOptikBitmap.Width + BarkodBaslangic), Convert.ToInt32(MyFunctions.MyOptikBitmap.Height + MyFunctions.MyOptikBitmap.Height * BarkodBaslangic / MyFunctions.MyOptikBitmap.Width));
+					myG.Dispose();
 					myG = Graphics.FromImage(MyB);
 					myG.Clear(System.Drawing.Color.White);
 					Matrix MyMatrix = new Matrix();
@@ -322,7 +323,7 @@ namespace QuariDor
 			if (TaramaSonuc == false & MyList.Items.Count == MyFunctions.MyOptikForm.BarkodSayisi) {
 				
 			} else {
-				Satir = tmpBarkodGenislik + 5;
+				Satir = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? tmpBarkodGenislik + 5 : tmpBarkodGenislik - 5;
 				for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= tmpBarkodGenislik + 20 : Satir >= tmpBarkodGenislik - 20; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
 					MyList.Items.Clear();
 					TaramaSayac = 0;
@@ -376,6 +377,7 @@ namespace QuariDor
 				this.RadioButton2.Enabled = false;
 				this.RadioButton3.Enabled = false;
 				txtCozum.Text = "Optik formda belirtilen sayıda barkod çizgisi bulunamadı. Girdiğiniz sayıyı kontrol ediniz.\r\nBulunan çizgi sayısı:" + MyList.Items.Count + "\r\nBu durumun muhtemel sebepleri: \r\nForm bütünüyle taranmamış olabilir. \r\nBarkod çizgileri net bir şekilde görünmüyor olabilir. \r\nForm çok yamuk bir şekilde taranmış olabilir.\r\nOptik form seçiminde hata olabilir.Form tarayıcıya doğru yerleştirilmemiş olabilir.";
+				myG.Dispose();
 				return;
 			}
 			
@@ -409,6 +411,7 @@ namespace QuariDor
 			for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= tmpBarkodGenislik + 200 : Satir >= tmpBarkodGenislik - 200; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
 				Tarama = MyFunctions.fncRenkBul(Satir, Convert.ToInt32(MyList.Items[Convert.ToInt32(MyList.Items.Count / 2)]));
 				if (Tarama < Renk) {
+					TaramaSayac = 0;
 					for (int TaramaSatir = (int)(MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir + 1 : Satir - 1); (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? TaramaSatir <= (int)Satir + 10 : TaramaSatir >= (int)Satir - 10); TaramaSatir += (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)) {
 						Tarama = MyFunctions.fncRenkBul(TaramaSatir, Convert.ToInt32(MyList.Items[Convert.ToInt32(MyList.Items.Count / 2)]));
 						if (Tarama < (int)Renk1)
@@ -443,6 +446,7 @@ namespace QuariDor
 			picIzgara.Height = Izgara.Height;
 			picIzgara.BackColor = System.Drawing.Color.Transparent;
 			
+			myG.Dispose();
 			myG = Graphics.FromImage(picIzgara.Image);
 			myG.DrawLine(Pens.Blue, new System.Drawing.Point((int)(MyFunctions.MyOptikForm.BarkodBaslangic + MyFunctions.MyOptikForm.BarkodBitis) / 2, 0), new System.Drawing.Point((int)(MyFunctions.MyOptikForm.BarkodBaslangic + MyFunctions.MyOptikForm.BarkodBitis) / 2, MyFunctions.MyOptikBitmap.Height));
 			
@@ -519,9 +523,11 @@ namespace QuariDor
                             {
                                 SolidBrush KirmiziC = new SolidBrush(System.Drawing.Color.FromArgb(100, System.Drawing.Color.Red));
                                 myG.FillRectangle(KirmiziC, MyR);
+                                KirmiziC.Dispose();
                             }
                             else
-                                myG.DrawRectangle(new Pen(System.Drawing.Color.FromArgb(100, System.Drawing.Color.Blue)), MyR);
+                                using (Pen MaviP = new Pen(System.Drawing.Color.FromArgb(100, System.Drawing.Color.Blue)))
+                                    myG.DrawRectangle(MaviP, MyR);
 							
 							// MyKareTable holds the corrected rectangles; sbDuzeltmeYap and
 							// sbSatirSutunBul rely on them being final image coordinates.
@@ -572,9 +578,11 @@ namespace QuariDor
                                 {
                                     SolidBrush KirmiziC = new SolidBrush(System.Drawing.Color.FromArgb(100, System.Drawing.Color.Red));
                                     myG.FillRectangle(KirmiziC, MyR);
+                                    KirmiziC.Dispose();
                                 }
                                 else
-                                   myG.DrawRectangle(new Pen(System.Drawing.Color.FromArgb(100, System.Drawing.Color.Blue)), MyR);
+                                   using (Pen MaviP = new Pen(System.Drawing.Color.FromArgb(100, System.Drawing.Color.Blue)))
+                                       myG.DrawRectangle(MaviP, MyR);
 								
 								MyKareTable.Rows.Add();
 								MyKareTable.Rows[MyKareTable.Rows.Count - 1]["X"] = MyR.X;
@@ -611,9 +619,11 @@ namespace QuariDor
                                 {
                                     SolidBrush KirmiziC = new SolidBrush(System.Drawing.Color.FromArgb(100, System.Drawing.Color.Red));
                                     myG.FillRectangle(KirmiziC, MyR);
+                                    KirmiziC.Dispose();
                                 }
                                 else
-                                    myG.DrawRectangle(new Pen(System.Drawing.Color.FromArgb(100, System.Drawing.Color.Blue)), MyR);
+                                    using (Pen MaviP = new Pen(System.Drawing.Color.FromArgb(100, System.Drawing.Color.Blue)))
+                                        myG.DrawRectangle(MaviP, MyR);
 								
 								
 								MyKareTable.Rows.Add();
@@ -641,6 +651,7 @@ namespace QuariDor
 			
 			picForm.Visible = true;
 			picIzgara.Visible = true;
+			myG.Dispose();
 			
 		}
 		/// <summary>
@@ -685,6 +696,9 @@ namespace QuariDor
 		/// </summary>
 		private void sbYenidenCiz()
 		{
+			// No boxes when the marks were not found.
+			if (MyKareTable == null)
+				return;
 			this.picIzgara.Image = null;
 			this.picIzgara.Image = new Bitmap(this.picForm.Image.Width, this.picForm.Image.Height);
 			
@@ -709,9 +723,11 @@ namespace QuariDor
 					{
                         SolidBrush KirmiziC = new SolidBrush(System.Drawing.Color.FromArgb(100, System.Drawing.Color.Red));
                         MyG.FillRectangle(KirmiziC, R);
+                        KirmiziC.Dispose();
                     }
                     else
-                        MyG.DrawRectangle(new Pen(System.Drawing.Color.FromArgb(100, System.Drawing.Color.Blue)), R);
+                        using (Pen MaviP = new Pen(System.Drawing.Color.FromArgb(100, System.Drawing.Color.Blue)))
+                            MyG.DrawRectangle(MaviP, R);
 				}
 			}
 			
@@ -731,34 +747,36 @@ namespace QuariDor
 			long Dusey = Properties.Settings.Default.DuseyKaydirma;
 			
 			
-			foreach (DataRow tmpRow in MyKareTable.Rows) {
-				// X is un-stretched first because both forward Y formulas used the pre-stretch X.
-				// Worked: X = 402 with Yatay = 5 gives 1000·402/1005 = 400.
-				long YatayTmp = Convert.ToInt32(1000.0 * tmpRow.Field<int>("X") / (1000 + Yatay));
+			// With no boxes (the marks were not found) only the settings change.
+			if (MyKareTable != null)
+				foreach (DataRow tmpRow in MyKareTable.Rows) {
+					// X is un-stretched first because both forward Y formulas used the pre-stretch X.
+					// Worked: X = 402 with Yatay = 5 gives 1000·402/1005 = 400.
+					long YatayTmp = Convert.ToInt32(1000.0 * tmpRow.Field<int>("X") / (1000 + Yatay));
 				
-				if (Dusey != 0) {
-					// Inverses of the two forward formulas. With DuseySapmaVar, Y = Y'·H·W / (H·W
-					// + X·D); otherwise Y = Y' − X/W·D. Skipped when D is 0, since both are then
-					// identities.
-					if (Properties.Settings.Default.DuseySapmaVar)
-						tmpRow["Y"] = Convert.ToInt32(tmpRow.Field<int>("Y") * ((double)this.picForm.Image.Height * this.picForm.Image.Width) / ((double)this.picForm.Image.Height * this.picForm.Image.Width + YatayTmp * Dusey));
-					else
-						tmpRow["Y"] = Convert.ToInt32(tmpRow.Field<int>("Y") - (double)YatayTmp / this.picForm.Image.Width * Dusey);
+					if (Dusey != 0) {
+						// Inverses of the two forward formulas. With DuseySapmaVar, Y = Y'·H·W / (H·W
+						// + X·D); otherwise Y = Y' − X/W·D. Skipped when D is 0, since both are then
+						// identities.
+						if (Properties.Settings.Default.DuseySapmaVar)
+							tmpRow["Y"] = Convert.ToInt32(tmpRow.Field<int>("Y") * ((double)this.picForm.Image.Height * this.picForm.Image.Width) / ((double)this.picForm.Image.Height * this.picForm.Image.Width + YatayTmp * Dusey));
+						else
+							tmpRow["Y"] = Convert.ToInt32(tmpRow.Field<int>("Y") - (double)YatayTmp / this.picForm.Image.Width * Dusey);
+					}
+				
+				
+				
+					// The forward step reads the checkbox and trackbar rather than the settings, so it
+					// matches what is stored at the end.
+					if (chkSapma.Checked) {
+						tmpRow["Y"] = Convert.ToInt32(tmpRow.Field<int>("Y") + tmpRow.Field<int>("Y") / (double)this.picForm.Image.Height * ((double)YatayTmp / this.picForm.Image.Width) * trbDuseyKaydirma.Value);
+					} else {
+						tmpRow["Y"] = Convert.ToInt32(tmpRow.Field<int>("Y") + (double)YatayTmp / this.picForm.Image.Width * trbDuseyKaydirma.Value);
+					}
+				
+					tmpRow["X"] = YatayTmp;
+					tmpRow["X"] = Convert.ToInt32(tmpRow.Field<int>("X") + tmpRow.Field<int>("X") * (double)trbYatayKaydirma.Value / 1000.0);
 				}
-				
-				
-				
-				// The forward step reads the checkbox and trackbar rather than the settings, so it
-				// matches what is stored at the end.
-				if (chkSapma.Checked) {
-					tmpRow["Y"] = Convert.ToInt32(tmpRow.Field<int>("Y") + tmpRow.Field<int>("Y") / (double)this.picForm.Image.Height * ((double)YatayTmp / this.picForm.Image.Width) * trbDuseyKaydirma.Value);
-				} else {
-					tmpRow["Y"] = Convert.ToInt32(tmpRow.Field<int>("Y") + (double)YatayTmp / this.picForm.Image.Width * trbDuseyKaydirma.Value);
-				}
-				
-				tmpRow["X"] = YatayTmp;
-				tmpRow["X"] = Convert.ToInt32(tmpRow.Field<int>("X") + tmpRow.Field<int>("X") * (double)trbYatayKaydirma.Value / 1000.0);
-			}
 			
 			
 			
@@ -809,10 +827,13 @@ namespace QuariDor
 
 		/// <summary>
 		/// DolulukOrani and RenkHassasiyet are already in the settings from their scroll handlers;
-		/// this adds the offsets and mode, then persists everything.
+		/// this applies the offsets and mode to the boxes, as Button1 does, so the settings hold
+		/// what the boxes show, then persists everything.
 		/// </summary>
 		private void cmdKaydet_Click(object sender, EventArgs e)
 		{
+			sbDuzeltmeYap();
+			sbYenidenCiz();
 			if (chkSapma.Checked) {
 				Properties.Settings.Default.DuseySapmaVar = true;
 			} else {
@@ -1029,7 +1050,7 @@ namespace QuariDor
                     // reports the first value over the threshold, not the largest of the nine
                     // probes. Callers compare against the same setting, so the red or blue
                     // decision does not change.
-                    if (Convert.ToInt64(100.0 * ((double)MyMaksimumDolu / (double)MyToplamPixel)) >= Properties.Settings.Default.DolulukOrani)
+                    if (100 * MyMaksimumDolu / MyToplamPixel >= Properties.Settings.Default.DolulukOrani)
                         return Convert.ToInt32(100 * MyMaksimumDolu / MyToplamPixel);
                 }
             }

@@ -196,104 +196,111 @@ namespace QuariDor
             }
 
 
-            foreach (string ResimDosyasi in MyResimDosyalari)
+            // The window is enabled and the progress window closed even when a file can't be
+            // read.
+            try
             {
-                Application.DoEvents();
-                // The stop flag is checked once per file, so the current sheet always finishes.
-                if (IslemSonlansin)
+                foreach (string ResimDosyasi in MyResimDosyalari)
                 {
-                    break;
-                }
-
-                SonOkunanDosya = ResimDosyasi;
-                var myBitmap = (Bitmap)Image.FromFile(ResimDosyasi);
-                // A copy is written to Optik.jpg in the temp folder for each file, overwriting the
-                // previous sheet's copy.
-                myBitmap.Save(Path.Combine(Path.GetTempPath(), "Optik.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
-
-                // Ortalama Piksel Değeri Hesaplanır
-                var converter = new ImageConverter();
-                // The sheet is drawn onto a white 10x10 thumbnail, so the average is taken over
-                // 100 pixels whatever the source size.
-                var imgThumbnail = new Bitmap(10, 10);
-                var mygraphics = Graphics.FromImage(imgThumbnail);
-                mygraphics.Clear(Color.White);
-
-                {
-                    var withBlock = mygraphics;
-                    withBlock.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-                    withBlock.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-                    withBlock.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
-                    withBlock.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                    withBlock.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
-                    withBlock.DrawImage(myBitmap, 0, 0, 10, 10);
-                }
-
-                long redValue;
-                long greenValue;
-                long blueValue;
-                long myGray;
-                Color myColor;
-
-                MyFunctions.MyOrtRenk = 0;
-                for (int x = 1, loopTo = imgThumbnail.Width; x <= loopTo; x++)
-                {
-                    for (int y = 1, loopTo1 = imgThumbnail.Height; y <= loopTo1; y++)
+                    Application.DoEvents();
+                    // The stop flag is checked once per file, so the current sheet always finishes.
+                    if (IslemSonlansin)
                     {
-                        myColor = imgThumbnail.GetPixel(x - 1, y - 1);
-                        redValue = myColor.R;
-                        greenValue = myColor.G;
-                        blueValue = myColor.B;
-                        // Each pixel's gray is the integer mean of its channels, e.g.
-                        // (200+210+220)/3 = 210.
-                        myGray = redValue + greenValue + blueValue;
-                        myGray /= 3;
-                        MyFunctions.MyOrtRenk += myGray;
+                        break;
+                    }
+
+                    SonOkunanDosya = ResimDosyasi;
+                    var myBitmap = (Bitmap)Image.FromFile(ResimDosyasi);
+                    // A copy is written to Optik.jpg in the temp folder for each file, overwriting the
+                    // previous sheet's copy.
+                    myBitmap.Save(Path.Combine(Path.GetTempPath(), "Optik.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+
+                    // Ortalama Piksel Değeri Hesaplanır
+                    var converter = new ImageConverter();
+                    // The sheet is drawn onto a white 10x10 thumbnail, so the average is taken over
+                    // 100 pixels whatever the source size.
+                    var imgThumbnail = new Bitmap(10, 10);
+                    var mygraphics = Graphics.FromImage(imgThumbnail);
+                    mygraphics.Clear(Color.White);
+
+                    {
+                        var withBlock = mygraphics;
+                        withBlock.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+                        withBlock.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                        withBlock.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
+                        withBlock.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                        withBlock.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
+                        withBlock.DrawImage(myBitmap, 0, 0, 10, 10);
+                    }
+
+                    long redValue;
+                    long greenValue;
+                    long blueValue;
+                    long myGray;
+                    Color myColor;
+
+                    MyFunctions.MyOrtRenk = 0;
+                    for (int x = 1, loopTo = imgThumbnail.Width; x <= loopTo; x++)
+                    {
+                        for (int y = 1, loopTo1 = imgThumbnail.Height; y <= loopTo1; y++)
+                        {
+                            myColor = imgThumbnail.GetPixel(x - 1, y - 1);
+                            redValue = myColor.R;
+                            greenValue = myColor.G;
+                            blueValue = myColor.B;
+                            // Each pixel's gray is the integer mean of its channels, e.g.
+                            // (200+210+220)/3 = 210.
+                            myGray = redValue + greenValue + blueValue;
+                            myGray /= 3;
+                            MyFunctions.MyOrtRenk += myGray;
+                        }
+                    }
+                    // Average gray over the 100 thumbnail pixels, e.g. a total of 21000 gives 210. A
+                    // result below 150 or above 255 is replaced with 235, so a dark or unusual scan
+                    // falls back to a fixed value.
+                    MyFunctions.MyOrtRenk /= (long)imgThumbnail.Width * imgThumbnail.Height;
+                    if (MyFunctions.MyOrtRenk > 255 | MyFunctions.MyOrtRenk < 150)
+                        MyFunctions.MyOrtRenk = 235;
+                    imgThumbnail.Dispose();
+                    mygraphics.Dispose();
+
+                    converter = new ImageConverter();
+                    if (MyFunctions.MyOptikBitmap != null)
+                        MyFunctions.MyOptikBitmap.Dispose();
+                    // Scales to a width of 1050 and keeps the aspect ratio. The multiplication runs
+                    // before the integer division, e.g. 2100x2970 becomes 1050x1485. The previous
+                    // sheet's bitmap is disposed before the reference is replaced.
+                    MyFunctions.MyOptikBitmap = (Bitmap)converter.ConvertFrom(MyFunctions.fncResizeImage(myBitmap, 1050, myBitmap.Height * 1050 / myBitmap.Width));
+                    myBitmap.Dispose();
+
+                    i += 1;
+                    frmIslem.lblIslem.Text = "Okunan Dosya:" + ResimDosyasi + "\r\n"
+                        + "Okunan Dosya No:" + i.ToString() + "/" + MyResimDosyalari.Length.ToString();
+                    frmIslem.prbIslem.Value = i;
+                    stbSoru.Refresh();
+                    // sbOkuma runs only after MyOptikBitmap and MyOrtRenk hold this file's values.
+                    sbOkuma();
+                }
+            }
+            finally
+            {
+                dgvAnket.Tag = "";
+                KayitListele("");
+                {
+                    var withBlock1 = this;
+                    withBlock1.Cursor = Cursors.Default;
+                    withBlock1.Enabled = true;
+                    frmIslem.prbIslem.Value = 0;
+                    frmIslem.Close();
+                    if (MyTopluOkuma & MyHataRaporu.Length > 0)
+                    {
+                        var frmHataRaporu = new FrmHataRaporu();
+                        frmHataRaporu.TextBox1.Text = MyHataRaporu;
+                        frmHataRaporu.ShowDialog(this);
                     }
                 }
-                // Average gray over the 100 thumbnail pixels, e.g. a total of 21000 gives 210. A
-                // result below 150 or above 255 is replaced with 235, so a dark or unusual scan
-                // falls back to a fixed value.
-                MyFunctions.MyOrtRenk /= (long)imgThumbnail.Width * imgThumbnail.Height;
-                if (MyFunctions.MyOrtRenk > 255 | MyFunctions.MyOrtRenk < 150)
-                    MyFunctions.MyOrtRenk = 235;
-                imgThumbnail.Dispose();
-                mygraphics.Dispose();
-
-                converter = new ImageConverter();
-                if (MyFunctions.MyOptikBitmap != null)
-                    MyFunctions.MyOptikBitmap.Dispose();
-                // Scales to a width of 1050 and keeps the aspect ratio. The multiplication runs
-                // before the integer division, e.g. 2100x2970 becomes 1050x1485. The previous
-                // sheet's bitmap is disposed before the reference is replaced.
-                MyFunctions.MyOptikBitmap = (Bitmap)converter.ConvertFrom(MyFunctions.fncResizeImage(myBitmap, 1050, myBitmap.Height * 1050 / myBitmap.Width));
-                myBitmap.Dispose();
-
-                i += 1;
-                frmIslem.lblIslem.Text = "Okunan Dosya:" + ResimDosyasi + "\r\n"
-                    + "Okunan Dosya No:" + i.ToString() + "/" + MyResimDosyalari.Length.ToString();
-                frmIslem.prbIslem.Value = i;
-                stbSoru.Refresh();
-                // sbOkuma runs only after MyOptikBitmap and MyOrtRenk hold this file's values.
-                sbOkuma();
+                Cursor = Cursors.Default;
             }
-
-            dgvAnket.Tag = "";
-            KayitListele("");
-            {
-                var withBlock1 = this;
-                withBlock1.Cursor = Cursors.Default;
-                withBlock1.Enabled = true;
-                frmIslem.prbIslem.Value = 0;
-                frmIslem.Close();
-                if (MyTopluOkuma & MyHataRaporu.Length > 0)
-                {
-                    var frmHataRaporu = new FrmHataRaporu();
-                    frmHataRaporu.TextBox1.Text = MyHataRaporu;
-                    frmHataRaporu.ShowDialog(this);
-                }
-            }
-            Cursor = Cursors.Default;
         }
 
         #endregion

@@ -305,7 +305,7 @@ SonDongu1:
                 goto SayiKontrol;
             // Marks are collected again on the corrected image. This pass stops only at a column
             // whose count equals BarkodSayisi exactly.
-            y = ilkx + 5;
+            y = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? ilkx + 5 : ilkx - 5;
             while (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? y <= ilkx + 20 : y >= ilkx - 20)
             {
                 Liste.Items.Clear();
@@ -416,6 +416,7 @@ SayiKontrol:
                     Renk = MyFunctions.fncRenkBul((int)i, Convert.ToInt32(Liste.Items[Convert.ToInt32(Liste.Items.Count / 2)]));
                     if (Renk < EnAz) // siyah
                     {
+                        X = 0;
                         for (y = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? (int)(i + 1L) : (int)(i - 1L); MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? y <= (int)(i + 10L) : y >= (int)(i - 10L); y += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
                         {
                             Renk = MyFunctions.fncRenkBul(y, Convert.ToInt32(Liste.Items[Convert.ToInt32(Liste.Items.Count / 2)]));
@@ -530,7 +531,8 @@ BarkodSonu:
                         {
                             Tablo.Rows.Add();
                             Tablo.Rows[Tablo.Rows.Count - 1]["SoruId"] = Tablo2.Rows[0].Field<long>("Id");
-                            Tablo.Rows[Tablo.Rows.Count - 1]["Cevap"] = Tablo1.Rows[0].Field<string>(Tablo2.Rows[0].Field<string>("SabitListe"));
+                            // A NULL becomes an empty answer and a number its text (Yas is an int column).
+                            Tablo.Rows[Tablo.Rows.Count - 1]["Cevap"] = Convert.ToString(Tablo1.Rows[0][Tablo2.Rows[0].Field<string>("SabitListe")]);
                         }
                     }
                 }
@@ -580,13 +582,12 @@ BarkodSonu:
 
                 foreach (System.Data.DataRow dr in Tablo.Rows)
                 {
-                    // For an existing participant, each answer being re-read is deleted at once
-                    // with its own command. Its insert is added to the batch.
+                    // For an existing participant, the delete of each answer being re-read and
+                    // its insert are added to the batch, so a failed batch keeps the old answer.
                     if (MaxKatilimci != 0L)
                     {
                         cd2 = "Delete from KatilimciCevaplar where KatilimciId=" + MaxKatilimci.ToString() + " and UygulamaId=" + MyFunctions.UygulamaId.ToString() + " and SoruId=" + dr.Field<long>("SoruId").ToString();
-                        var command = new System.Data.SqlClient.SqlCommand(cd2, MyFunctions.MyConn);
-                        command.ExecuteNonQuery();
+                        SQL = SQL + cd2 + "; ";
                         SQL = SQL + "insert into KatilimciCevaplar(KatilimciId,AnketId,UygulamaId,SoruId,Cevap) values(" + MaxKatilimci.ToString() + "," + MyFunctions.AnketId.ToString() + "," + MyFunctions.UygulamaId.ToString() + "," + dr.Field<long>("SoruId").ToString() + ",@Cevap" + dr.Field<long>("SoruId").ToString() + "); ";
                     }
                     else

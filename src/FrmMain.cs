@@ -276,6 +276,8 @@ namespace QuariDor
 						int eSay;
 						eSay = 0;
 						string eBirlesik = "";
+						// Only this column's marks compete for the strongest one.
+						MyCevaplar.Rows.Clear();
 						// Alanları oku
 						for (j = System.Data.DataRowExtensions.Field<int>(varAlan[0], "Satir"); j <= System.Data.DataRowExtensions.Field<int>(varAlan[0], "Satir") + System.Data.DataRowExtensions.Field<int>(varAlan[0], "SatirSayisi") - 1; j++)
 						{
@@ -348,6 +350,7 @@ namespace QuariDor
 						int eSay;
 						eSay = 0;
 						string eBirlesik = "";
+						MyCevaplar.Rows.Clear();
 						for (i = System.Data.DataRowExtensions.Field<int>(varAlan[0], "Sutun"); MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? i <= System.Data.DataRowExtensions.Field<int>(varAlan[0], "Sutun") + System.Data.DataRowExtensions.Field<int>(varAlan[0], "SutunSayisi") - 1 : i >= System.Data.DataRowExtensions.Field<int>(varAlan[0], "Sutun") - System.Data.DataRowExtensions.Field<int>(varAlan[0], "SutunSayisi") + 1; i += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 						{
 							if (SutunDizi.Length >= i)

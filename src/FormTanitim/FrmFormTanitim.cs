@@ -361,7 +361,7 @@ namespace QuariDor.FormTanitim
 			{
 				// Re-lists the marks and stops at the first column whose count equals BarkodSayisi
 				// exactly.
-				for (x = bNo + 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= bNo + 20 : x >= bNo - 20; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
+				for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? bNo + 5 : bNo - 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= bNo + 20 : x >= bNo - 20; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 				{
 					MyLst.Items.Clear();
 					sa = 0;
@@ -437,7 +437,9 @@ namespace QuariDor.FormTanitim
 				MyLst.Items[k - 1] = 20 * (System.Convert.ToDouble(MyLst.Items[k - 1]) / MyBAraligi);
 			}
 
-			MyFunctions.MyOptikBitmap = (Bitmap) this.picForm.Image;
+			// A copy, since reading a sheet disposes MyOptikBitmap while this window still shows
+			// its image.
+			MyFunctions.MyOptikBitmap = new Bitmap(this.picForm.Image);
 			Bulundu = false;
 			// On the middle mark row, the scan runs from the outside inward for up to 200 px. The
 			// first pixel under RenkA, followed by more than 3 of the next 10 under RenkS, becomes
@@ -447,6 +449,7 @@ namespace QuariDor.FormTanitim
 				MinRenk = MyFunctions.fncRenkBul(System.Convert.ToInt32(m), System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count / 2]));
 				if (MinRenk < System.Convert.ToDouble(RenkA))
 				{
+					sa = 0;
 					for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? System.Convert.ToInt32(m) + 1 : System.Convert.ToInt32(m) - 1; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= m + 10 : x >= m - 10; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 					{
 						MinRenk = MyFunctions.fncRenkBul(x, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count / 2]));
@@ -574,13 +577,13 @@ namespace QuariDor.FormTanitim
 			cmd.Parameters.AddWithValue("@AnketId", MyFunctions.MyOptikForm.AnketId);
 
 			cmd.ExecuteNonQuery();
-			// The highest Id is read back as the new form's Id before the mark rows are written
-			// under it.
-			SQL = "Select max(Id) from Formlar";
+			// The Id this connection has just inserted is read back as the new form's Id before
+			// the mark rows are written under it.
+			SQL = "Select @@IDENTITY";
 			var da = new SqlDataAdapter(SQL, MyFunctions.MyConn);
 			DataTable dt = new DataTable();
 			da.Fill(dt);
-			MyFunctions.MyOptikForm.Id = dt.Rows[0].Field<long>(0);
+			MyFunctions.MyOptikForm.Id = System.Convert.ToInt64(dt.Rows[0][0]);
 			// BarkodNo is 1-based in mark order, so it matches SatirNo in MyKareTable.
 			for (int b = 0; b <= MyLst.Items.Count - 1; b++)
 			{
@@ -729,6 +732,8 @@ namespace QuariDor.FormTanitim
 		/// </summary>
 		private void cmdSola2_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
+			if (MyFunctions.MyOptikForm.Id == 0)
+				return;
 			this.sbKareBul(1, 1);
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
 			{
@@ -763,6 +768,8 @@ namespace QuariDor.FormTanitim
 
 		private void cmdYukari_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
+			if (MyFunctions.MyOptikForm.Id == 0)
+				return;
 			// The vertical offset is kept within half a mark spacing. With a spacing of 20,
 			// DuseyKaydirma stays between -10 and 10.
 			if (Math.Abs(MyFunctions.MyOptikForm.DuseyKaydirma - 1) > MyFunctions.MyOptikForm.BarkodAraligi / 2d)
@@ -793,6 +800,8 @@ namespace QuariDor.FormTanitim
 
 		private void cmdAsagi_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
+			if (MyFunctions.MyOptikForm.Id == 0)
+				return;
 			if (Math.Abs(MyFunctions.MyOptikForm.DuseyKaydirma + 1) > MyFunctions.MyOptikForm.BarkodAraligi / 2d)
 				return;
 			MyFunctions.MyOptikForm.DuseyKaydirma = MyFunctions.MyOptikForm.DuseyKaydirma + 1;
@@ -801,6 +810,8 @@ namespace QuariDor.FormTanitim
 
 		private void Button8_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
+			if (MyFunctions.MyOptikForm.Id == 0)
+				return;
 			// Right-side columns step leftwards, so a negative factor widens the grid there and
 			// the signs are swapped.
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
@@ -815,6 +826,8 @@ namespace QuariDor.FormTanitim
 
 		private void Button7_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
+			if (MyFunctions.MyOptikForm.Id == 0)
+				return;
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
 				this.sbYenidenCiz(0, 0, -0.05);
 			else
@@ -939,7 +952,7 @@ namespace QuariDor.FormTanitim
 			{
 				if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
 				{
-					if ((int) dr.Cells["Sutun"].Value + (int) dr.Cells["SutunSayisi"].Value < MyFunctions.MyOptikForm.SutunSayisi)
+					if ((int) dr.Cells["Sutun"].Value + (int) dr.Cells["SutunSayisi"].Value <= MyFunctions.MyOptikForm.SutunSayisi)
 					{
 						dr.Cells["Sutun"].Value = (int) dr.Cells["Sutun"].Value + 1;
 						string SQL = "Update Alanlar set Sutun=Sutun+1 where Id=@Id";
@@ -1333,7 +1346,10 @@ namespace QuariDor.FormTanitim
 		public void sbSecimCiz(int sX, int sY, int sW, int sH)
 		{
 
+			Image eskiSecim = this.picSecim.Image;
 			this.picSecim.Image = null;
+			if (eskiSecim != null)
+				eskiSecim.Dispose();
 			this.CizimSayisi++;
 			// The selection layer is rebuilt on a fresh transparent bitmap on every call, so the
 			// previous rectangle disappears.

@@ -163,7 +163,7 @@ namespace QuariDor.FormTanitim
             {
                 var mDgv = (DataGridView)this.Controls["dgvDegerler_" + i.ToString()];
 
-                if (Information.IsNumeric(this.Controls["txtSatirSayisi_" + i.ToString()].Text) == false)
+                if (int.TryParse(this.Controls["txtSatirSayisi_" + i.ToString()].Text, out _) == false)
                 {
                     Interaction.MsgBox("Lütfen bir sayı giriniz.", MsgBoxStyle.OkOnly, "Uyarı");
                     (this.Controls["txtSatirSayisi_" + i.ToString()]).Focus();
@@ -234,12 +234,12 @@ namespace QuariDor.FormTanitim
                 mRs.Parameters.AddWithValue("@SutunSayisi", mFrm.txtSutunSayisi.Text);
                 mRs.ExecuteNonQuery();
 
-                mSorgu = "Select max(Id) from Alanlar";
+                // The Id this connection has just inserted.
+                mSorgu = "Select @@IDENTITY";
                 mDa = new SqlDataAdapter(mSorgu, MyFunctions.MyConn);
                 mDt = new DataTable();
                 mDa.Fill(mDt);
-                // Field<int> requires Id to come back as an int.
-                mAlanId = mDt.Rows[0].Field<int>(0);
+                mAlanId = Convert.ToInt64(mDt.Rows[0][0]);
             }
             else
             {
