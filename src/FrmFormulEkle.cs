@@ -176,6 +176,16 @@ namespace QuariDor
                 DataTable MyDt = new DataTable();
                 MyDa.Fill(MyDt);
 
+                // A loaded row whose question was deleted from the survey has no question to check
+                // against, so its question must be chosen again.
+                if (MyDt.Rows.Count == 0)
+                {
+                    MessageBox.Show(this, "Lütfen soru etiketini seçiniz.", "Uyarı", MessageBoxButtons.OK);
+                    DgvFormul.CurrentCell = MyRow.Cells[DgvFormul_SoruAdi.Index];
+                    DgvFormul.AllowUserToAddRows = true;
+                    return;
+                }
+
                 if (Convert.ToInt16(MyRow.Cells[DgvFormul_SoruNoSon.Index].Value) > Convert.ToInt16(MyDt.Rows[0].Field<int>("SoruSayisi").ToString()))
                 {
                     MessageBox.Show(this, "Son soru numarası soru sayısından büyük olamaz.", "Uyarı", MessageBoxButtons.OK);
@@ -262,9 +272,9 @@ namespace QuariDor
             if (DgvFormul.Tag.ToString() == "Bekle") return;
 
             DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_ID.Index].Value = 0;
-            // New rows reuse the question picked most recently (SonSoruIndex). At 0 they start on
-            // the first question.
-            if (SonSoruIndex == 0)
+            // New rows reuse the question picked most recently (SonSoruIndex). At 0, or -1 for a
+            // loaded row whose question is not in the list, they start on the first question.
+            if (SonSoruIndex <= 0)
             {
                 DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruAdi.Index].Value =DgvFormul_SoruAdi.Items[0];
                 DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruId.Index].Value = MySorulDizi[0];
@@ -327,6 +337,8 @@ namespace QuariDor
 
         private void button1_Click(object sender, EventArgs e)
         {
+            // With no formula there is nothing to rename.
+            if (CmbFormul.SelectedIndex == -1) return;
             string MyNewAd = Microsoft.VisualBasic.Interaction.InputBox("Lütfen formülün etiketini yazınız.", "İsim Değiştir", CmbFormul.Text);
             // An empty answer, including Cancel on the InputBox, leaves the name unchanged.
             if (MyNewAd.Length == 0) return;
@@ -374,7 +386,8 @@ namespace QuariDor
 
         private void CmdSil_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show(this, "Seçili formülü silmeyi gerçekten istiyor musunuz?", "Uyarı", MessageBoxButtons.YesNo) == DialogResult.No) return;
+            // With no formula there is nothing to delete.
+            if (CmbFormul.SelectedIndex == -1 || MessageBox.Show(this, "Seçili formülü silmeyi gerçekten istiyor musunuz?", "Uyarı", MessageBoxButtons.YesNo) == DialogResult.No) return;
             // The formula's rows are deleted before the formula itself, so none are left pointing
             // at a removed formula.
             string MyQuery = "Delete FormulSorular where FormulId=" + CmbFormul.SelectedValue;
@@ -390,7 +403,8 @@ namespace QuariDor
             DataTable MyDt = new DataTable();
             MyDa.Fill(MyDt);
             // Rebinding fires SelectedIndexChanged, which loads the rows of whichever formula is
-            // now first. When no formulas remain, the grid is cleared and locked.
+            // now first. When no formulas remain, it loads nothing and the grid is cleared and
+            // locked here.
             CmbFormul.DataSource = MyDt;
             CmbFormul.ValueMember = "Id";
             CmbFormul.DisplayMember = "FormulAdi";
@@ -407,7 +421,8 @@ namespace QuariDor
 
         private void CmbFormul_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (CmbFormul.Tag.ToString() == "Bekle") return;
+            // With no formula left (after deleting the last one) there are no rows to load.
+            if (CmbFormul.Tag.ToString() == "Bekle" || CmbFormul.SelectedIndex == -1) return;
             // Resets the default question for new rows before the loaded rows set it again.
             SonSoruIndex = 0;
             // Rows are ordered by Id so the grid shows them in the order they were inserted.
@@ -440,11 +455,13 @@ namespace QuariDor
 
         private void Button2_Click(object sender, EventArgs e)
         {
-            // Writes the spinner value into every selected cell, whatever its column. The spinner
-            // allows -1000 to 1000 with two decimals.
+            // Writes the spinner value into every selected number cell. The Id, question Id and
+            // question name columns come first and keep their values when whole rows are
+            // selected. The spinner allows -1000 to 1000 with two decimals.
             foreach (DataGridViewCell Cell in DgvFormul.SelectedCells)
             {
-                Cell.Value = numericUpDown1.Value;
+                if (Cell.ColumnIndex > DgvFormul_SoruAdi.Index)
+                    Cell.Value = numericUpDown1.Value;
             }
 
         }

@@ -162,11 +162,7 @@ namespace QuariDor
 					Cmd.Parameters.AddWithValue("@Puan2", Convert.ToDecimal(MyRow.Cells[DgvYorum_SonDeger.Index].Value));
 					Cmd.Parameters.AddWithValue("@Yorum", MyRow.Cells[DgvYorum_Yorum.Index].Value);
 					Cmd.ExecuteNonQuery();
-					SqlDataAdapter MyDa = new SqlDataAdapter("Select max(Id) from Yorumlar where FormulId=@FormulId", MyFunctions.MyConn);
-					MyDa.SelectCommand.Parameters.AddWithValue("@FormulId", CmbFormul.SelectedValue);
-					DataTable MyDt = new DataTable();
-					MyDa.Fill(MyDt);
-					MyRow.Cells[DgvYorum_ID.Index].Value = MyDt.Rows[0].Field<long>(0);
+					MyRow.Cells[DgvYorum_ID.Index].Value = new SqlCommand("Select @@IDENTITY", MyFunctions.MyConn).ExecuteScalar();
 				}
 				else
 				{
@@ -217,8 +213,21 @@ namespace QuariDor
 				return;
 			}
 
+			// Every value is checked before the comments are deleted, as Kaydet does.
+			foreach (DataGridViewRow MyRow in DgvYorum.Rows)
+			{
+				if (!Information.IsNumeric(MyRow.Cells[DgvYorum_IlkDeger.Index].Value) | !Information.IsNumeric(MyRow.Cells[DgvYorum_SonDeger.Index].Value))
+				{
+					MessageBox.Show(this, "Lütfen sayısal bir değer giriniz.", "Uyarı", MessageBoxButtons.OK);
+					DgvYorum.CurrentCell = MyRow.Cells[DgvYorum_IlkDeger.Index];
+					DgvYorum.AllowUserToAddRows = true;
+					return;
+				}
+			}
+
 			if (!(MessageBox.Show(this, "Daha önce kaydettiğiniz tüm yorumlar silinerek bu yapı tüm formüller için kaydedilecek. Bunu yapmayı gerçektenistiyor musunuz?", "Uyarı", MessageBoxButtons.YesNo) == DialogResult.Yes))
 			{
+				DgvYorum.AllowUserToAddRows = true;
 				return;
 			}
 
@@ -250,9 +259,11 @@ namespace QuariDor
 					}
 				}
 			}
+			// With no formula selected while the Tag is set, and then the Tag cleared, moving back
+			// to the first formula always reloads the grid from the database, with the new ids,
+			// even when there is only one formula.
+			CmbFormul.SelectedIndex = -1;
 			CmbFormul.Tag = "";
-			// With Tag cleared, moving back to the first formula reloads the grid from the
-			// database.
 			CmbFormul.SelectedIndex = 0;
 		}
 	}
