@@ -339,9 +339,9 @@ namespace QuariDor
                     // Only questions with a nonzero SoruTuru are listed, and each is added
                     // checked.
                     if (Rw.Field<int>("SoruTuru") != 0) lstIstatistikSorular.Items.Add(Rw.Field<string>("SoruAdi").ToString(),Rw.Field<int>("SoruTuru") != 0);
-                    // Every question is mapped by name. Two questions with the same SoruAdi make
-                    // Add throw.
-                    DictIstSorular.Add(Rw.Field<string>("SoruAdi"), Rw.Field<long>("Id"));
+                    // Every question is mapped by name. Of two questions with the same SoruAdi,
+                    // the later one keeps the name.
+                    DictIstSorular[Rw.Field<string>("SoruAdi")] = Rw.Field<long>("Id");
                 }
                 
             }

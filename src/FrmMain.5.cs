@@ -255,13 +255,13 @@ namespace QuariDor
                 return;
             }
             // Checks run in this order: the survey has a session, then a session is selected. A
-            // survey with sessions but none selected gets the second message.
-            if (TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0)
+            // survey with sessions but none selected, or no node selected, gets the second message.
+            if (TrvAnket.SelectedNode != null && TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0)
             {
                 MessageBox.Show(this, "Lütfen önce ankete bir uygulama ekleyiniz.", "Uyarı");
                 return;
             }
-            if (TrvAnket.SelectedNode.Level != 1)
+            if (TrvAnket.SelectedNode?.Level != 1)
             {
                 MessageBox.Show(this, "Lütfen bir uygulama seçiniz.", "Uyarı");
                 return;
@@ -659,12 +659,12 @@ namespace QuariDor
                 MessageBox.Show(this, "Anket listesi boş. Lütfen önce anket ekleyiniz.", "Uyarı");
                 return;
             }
-            if (TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0)
+            if (TrvAnket.SelectedNode != null && TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0)
             {
                 MessageBox.Show(this, "Lütfen önce ankete bir uygulama ekleyiniz.", "Uyarı");
                 return;
             }
-            if (TrvAnket.SelectedNode.Level != 1)
+            if (TrvAnket.SelectedNode?.Level != 1)
             {
                 MessageBox.Show(this, "Lütfen bir uygulama seçiniz.", "Uyarı");
                 return;

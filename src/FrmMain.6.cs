@@ -60,7 +60,8 @@ namespace QuariDor
                     da.Fill(_DataTable);
                     dt[a].Rows.Add(new object[] { });
                     dt[a].Rows[0]["SoruNo"] = 1;
-                    dt[a].Rows[0]["Uzunluk"] = _DataTable.Rows[0].Field<long>(0);
+                    // No answer yet gives NULL, and then the width is 0.
+                    dt[a].Rows[0]["Uzunluk"] = _DataTable.Rows[0].Field<long?>(0) ?? 0L;
                 }
                 else
                 {
@@ -76,9 +77,9 @@ namespace QuariDor
                         dt[a].Rows.Add(new object[] { });
 
                         dt[a].Rows[j - 1]["SoruNo"] = j;
-                        // An all-blank slot still gets width 1, so every sub-answer keeps a column
-                        // in the text file.
-                        dt[a].Rows[j - 1]["Uzunluk"] = _DataTable.Rows[0].Field<long>(0) == 0L ? 1L : _DataTable.Rows[0].Field<long>(0);
+                        // An all-blank slot, or one with no answer yet (NULL), still gets width 1,
+                        // so every sub-answer keeps a column in the text file.
+                        dt[a].Rows[j - 1]["Uzunluk"] = (_DataTable.Rows[0].Field<long?>(0) ?? 0L) == 0L ? 1L : _DataTable.Rows[0].Field<long>(0);
                     }
                 }
                 a += 1;
@@ -119,11 +120,10 @@ namespace QuariDor
                     }
                     else
                     {
-                        // A participant with no answer row for this question gets two spaces plus
-                        // one per sub-question instead of the computed widths.
-                        data[i] += "  ";
+                        // A participant with no answer row for this question gets blanks of the
+                        // computed widths, so the following fields keep their places.
                         for (int j = 1; j <= r.Field<int>("SoruSayisi"); j++)
-                            data[i] += " ";
+                            data[i] += new string(' ', dt[a].Rows[j - 1].Field<int>("Uzunluk"));
                     }
 
                     // One space separates questions.
@@ -232,10 +232,10 @@ namespace QuariDor
                     {
                         _Cevap = _Cevap.Substring(0, 40);
                     }
-                    do
+                    while (_Cevap.Length < 40)
                     {
                         _Cevap += " ";
-                    } while (_Cevap.Length < 40);
+                    }
 
                     myCommand.Parameters.AddWithValue("@Cevap", _Cevap);
                     myCommand.ExecuteNonQuery();
@@ -267,10 +267,19 @@ namespace QuariDor
             prbDurum.Maximum = dgvAnket.SelectedRows.Count;
             prbDurum.Value = 0;
 
-            Excel.Application myExcel = (Excel.Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            Excel.Application myExcel = null;
+            // Without Excel the start throws, and myExcel stays null.
+            try
+            {
+                myExcel = (Excel.Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            }
+            catch (Exception)
+            {
+            }
 
             if (myExcel == null)
             {
+                Cursor = Cursors.Default;
                 MessageBox.Show(this, "Bilgisayarınızda Excel yüklü değil.", "Excel", MessageBoxButtons.OK);
                 return;
             }
@@ -286,6 +295,8 @@ namespace QuariDor
                 TimeSpan mydifference = DateTime.Now.Subtract(mynow);
                 if (mydifference.TotalSeconds > 10)
                 {
+                    myExcel.Quit();
+                    Cursor = Cursors.Default;
                     Marshal.ReleaseComObject(myExcel);
                     Marshal.ReleaseComObject(_WorkBook);
                     myExcel = null;
@@ -471,13 +482,13 @@ namespace QuariDor
                 return;
             }
             // Merging needs an application node (level 1) selected in TrvAnket.
-            if (TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0)
+            if (TrvAnket.SelectedNode != null && TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0)
             {
                 MessageBox.Show(this, "Lütfen önce ankete bir uygulama ekleyiniz.", "Uyarı");
                 return;
             }
 
-            if (!(TrvAnket.SelectedNode.Level == 1))
+            if (!(TrvAnket.SelectedNode?.Level == 1))
             {
                 MessageBox.Show(this, "Lütfen bir uygulama seçiniz.", "Uyarı");
                 return;
@@ -631,7 +642,7 @@ namespace QuariDor
                 MessageBox.Show(this, "Anket listesi boş. Lütfen önce anket ekleyiniz.", "Uyarı");
                 return;
             }
-            if (TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0)
+            if (TrvAnket.SelectedNode != null && TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0)
             {
                 MessageBox.Show(this, "Lütfen önce ankete bir uygulama ekleyiniz.", "Uyarı");
                 return;

@@ -21,12 +21,12 @@ namespace QuariDor
             }
             // Level 0 nodes are surveys and level 1 nodes are applications. This check only gives
             // a more specific message before the level 1 requirement below.
-            if (TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0)
+            if (TrvAnket.SelectedNode != null && TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0)
             {
                 MessageBox.Show(this, "Lütfen önce ankete bir uygulama ekleyiniz.", "Uyarı");
                 return;
             }
-            if (TrvAnket.SelectedNode.Level != 1)
+            if (TrvAnket.SelectedNode?.Level != 1)
             {
                 MessageBox.Show(this, "Lütfen bir uygulama seçiniz.", "Uyarı");
                 return;
@@ -79,15 +79,15 @@ namespace QuariDor
             myAdapter.Fill(sqlTable);
 
             // Report tables live in a separate LocalDB file under the startup folder, not on
-            // MyConn.
+            // MyConn. The connection and the bulk copy are closed when the click ends.
             string conString = @"Data Source=(LocalDB)\v11.0;AttachDbFilename=" + Application.StartupPath + @"\Data\Rapor.mdf;Integrated Security=True;Connect Timeout=30";
-            SqlConnection objConn2 = new SqlConnection(conString);
+            using SqlConnection objConn2 = new SqlConnection(conString);
             objConn2.Open();
             // The report table is emptied first so that it holds only this run's rows.
             subSql = "Delete from TopluSonuc";
             SqlCommand aComm = new SqlCommand(subSql, objConn2);
             aComm.ExecuteNonQuery();
-            SqlBulkCopy objbulk2 = new SqlBulkCopy(objConn2);
+            using SqlBulkCopy objbulk2 = new SqlBulkCopy(objConn2);
             objbulk2.DestinationTableName = "dbo.TopluSonuc";
             // Columns are mapped by name, so every column of the query result must exist in
             // TopluSonuc under the same name.
@@ -244,12 +244,12 @@ namespace QuariDor
                 MessageBox.Show(this, "Anket listesi boş. Lütfen önce anket ekleyiniz.", "Uyarı");
                 return;
             }
-            if (TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0)
+            if (TrvAnket.SelectedNode != null && TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0)
             {
                 MessageBox.Show(this, "Lütfen önce ankete bir uygulama ekleyiniz.", "Uyarı");
                 return;
             }
-            if (TrvAnket.SelectedNode.Level != 1)
+            if (TrvAnket.SelectedNode?.Level != 1)
             {
                 MessageBox.Show(this, "Lütfen bir uygulama seçiniz.", "Uyarı");
                 return;
@@ -289,6 +289,9 @@ namespace QuariDor
                     subSql = subSql + (subSql.Length > 0 ? " Union All " : "").ToString() + "Select KatilimciId,SoruId,Cevap from KatilimciCevaplar " + "where KatilimciId in (" + katilimcilar + ") and AnketId=" + MyFunctions.AnketId + " and SoruId=" + dR.Field<long>("Id") + " and UygulamaId=" + MyFunctions.UygulamaId;
                 }
             }
+            // A survey of multi-answer questions only gives the rows through all its answers.
+            if (subSql.Length == 0)
+                subSql = "Select KatilimciId,SoruId,Cevap from KatilimciCevaplar " + "where KatilimciId in (" + katilimcilar + ") and AnketId=" + MyFunctions.AnketId + " and UygulamaId=" + MyFunctions.UygulamaId;
 
             subSql = sql + subSql;
 
@@ -298,14 +301,14 @@ namespace QuariDor
             myAdapter.Fill(sqlTable);
 
             string conString = @"Data Source=(LocalDB)\v11.0;AttachDbFilename=" + Application.StartupPath + @"\Data\Rapor.mdf;Integrated Security=True;Connect Timeout=30";
-            SqlConnection objConn2 = new SqlConnection(conString);
+            using SqlConnection objConn2 = new SqlConnection(conString);
             objConn2.Open();
             // FormulSonuc is emptied first. Scoring adds to Puan, so leftover rows would otherwise
             // accumulate.
             subSql = "Delete from FormulSonuc";
             SqlCommand aComm = new SqlCommand(subSql, objConn2);
             aComm.ExecuteNonQuery();
-            SqlBulkCopy objbulk2 = new SqlBulkCopy(objConn2);
+            using SqlBulkCopy objbulk2 = new SqlBulkCopy(objConn2);
             objbulk2.DestinationTableName = "dbo.FormulSonuc";
             foreach (DataColumn colum in sqlTable.Columns)
             {

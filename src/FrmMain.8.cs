@@ -21,14 +21,14 @@ namespace QuariDor
             }
 
             // A survey node with no application node under it cannot be reported on.
-            if ((TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0))
+            if ((TrvAnket.SelectedNode != null && TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0))
             {
                 MessageBox.Show(this, "Lütfen önce ankete bir uygulama ekleyiniz.", "Uyarı");
                 return;
             }
 
             // Only an application node, at level 1, sets the context used below.
-            if (TrvAnket.SelectedNode.Level != 1)
+            if (TrvAnket.SelectedNode?.Level != 1)
             {
                 MessageBox.Show(this, "Lütfen bir uygulama seçiniz.", "Uyarı");
                 return;
@@ -110,7 +110,7 @@ namespace QuariDor
             // Working tables live in a separate report database, so the grouping and counting
             // updates do not touch the survey data.
             string cs = @"Data Source=(LocalDB)\v11.0;AttachDbFilename=" + System.Windows.Forms.Application.StartupPath + "\\Data\\Rapor.mdf;Integrated Security=True;Connect Timeout=30";
-            SqlConnection tempcon = new SqlConnection(cs);
+            using SqlConnection tempcon = new SqlConnection(cs);
             tempcon.Open();
 
             // The report tables are shared by every run and are emptied first, so only this run's
@@ -289,13 +289,13 @@ namespace QuariDor
                 return;
             }
 
-            if ((TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0))
+            if ((TrvAnket.SelectedNode != null && TrvAnket.SelectedNode.Level == 0 & TrvAnket.SelectedNode.Nodes.Count == 0))
             {
                 MessageBox.Show(this, "Lütfen önce ankete bir uygulama ekleyiniz.", "Uyarı");
                 return;
             }
 
-            if (TrvAnket.SelectedNode.Level != 1)
+            if (TrvAnket.SelectedNode?.Level != 1)
             {
                 MessageBox.Show(this, "Lütfen bir uygulama seçiniz.", "Uyarı");
                 return;
@@ -342,6 +342,9 @@ namespace QuariDor
                           MyFunctions.AnketId + " and SoruId=" + drB.Field<long>("Id") + " and UygulamaId=" + MyFunctions.UygulamaId;
                 }
             }
+            // A survey of multi-answer questions only gives the rows through all its answers.
+            if (s1.Length == 0)
+                s1 = "Select KatilimciId,SoruId,Cevap from KatilimciCevaplar where KatilimciId in (" + kat + ") and AnketId=" + MyFunctions.AnketId + " and UygulamaId=" + MyFunctions.UygulamaId;
             s1 = sqlBas + s1;
             // The join to Formuller repeats each answer row once per formula of the survey, so
             // every formula gets its own rows per participant.
@@ -353,7 +356,7 @@ namespace QuariDor
             adp.Fill(tbl);
 
             string cs = @"Data Source=(LocalDB)\v11.0;AttachDbFilename=" + System.Windows.Forms.Application.StartupPath + "\\Data\\Rapor.mdf;Integrated Security=True;Connect Timeout=30";
-            SqlConnection tempcon = new SqlConnection(cs);
+            using SqlConnection tempcon = new SqlConnection(cs);
             tempcon.Open();
 
             s1 = "Delete from FormulSonuc";
@@ -361,7 +364,7 @@ namespace QuariDor
             cmdt.ExecuteNonQuery();
 
             //Create our bulk copy object
-            SqlBulkCopy objbulk = new SqlBulkCopy(tempcon);
+            using SqlBulkCopy objbulk = new SqlBulkCopy(tempcon);
 
             //Set the database table name
             objbulk.DestinationTableName = "dbo.FormulSonuc";

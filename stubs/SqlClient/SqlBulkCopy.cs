@@ -7,7 +7,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.SqlClient
 {
-    public sealed class SqlBulkCopy
+    public sealed class SqlBulkCopy : IDisposable
     {
         readonly SqlConnection connection;
         readonly SqlBulkCopyColumnMappingCollection columnMappings = new SqlBulkCopyColumnMappingCollection();
@@ -22,6 +22,11 @@ namespace System.Data.SqlClient
         public SqlBulkCopyColumnMappingCollection ColumnMappings
         {
             get { return columnMappings; }
+        }
+
+        /// <summary>Holds nothing of its own: the connection stays open, as in SqlBulkCopy.</summary>
+        public void Dispose()
+        {
         }
 
         public void WriteToServer(DataTable table)

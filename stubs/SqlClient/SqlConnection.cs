@@ -6,7 +6,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.SqlClient
 {
-    public sealed class SqlConnection
+    public sealed class SqlConnection : IDisposable
     {
         readonly string connectionString;
         internal SqliteConnection Sqlite;
@@ -35,6 +35,14 @@ namespace System.Data.SqlClient
             Run("ATTACH DATABASE ':memory:' AS sys");
             Run("CREATE TABLE sys.columns (object_id nvarchar(128), name nvarchar(128) COLLATE " + SqlSchema.Collation + ", column_id int, is_nullable bit, is_identity bit)");
             LoadSchema();
+        }
+
+        /// <summary>Closes the connection; it can be opened again.</summary>
+        public void Dispose()
+        {
+            if (Sqlite != null)
+                Sqlite.Dispose();
+            Sqlite = null;
         }
 
         /// <summary>Reads the tables and their T-SQL column types back from the database.</summary>
