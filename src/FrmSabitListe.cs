@@ -541,7 +541,8 @@ namespace QuariDor
             {
                 sbSinifGoster("Tümü", "Tümü");
             }
-            else if (TsOgrenci_Sinif.Text != "Tümü")
+            // An empty group, as Sil leaves it, lists the whole institution like "Tümü".
+            else if (TsOgrenci_Sinif.Text != "Tümü" & TsOgrenci_Sinif.Text != "")
             {
                 string[] OkulOnEk = Strings.Split(TsOgrenci_Sinif.Text, "//");
                 sbSinifGoster(OkulOnEk[0], OkulOnEk[1]);
@@ -552,7 +553,7 @@ namespace QuariDor
 
         private void dgvOgrenci_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (MyEskiDeger != (string)Interaction.IIf(dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null, "", dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value))
+            if (MyEskiDeger != Interaction.IIf(dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null, "", dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value).ToString())
                 Ekle.Enabled = true;
         }
 
@@ -562,7 +563,7 @@ namespace QuariDor
 
         private void dgvOgrenci_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            MyEskiDeger = (string)Interaction.IIf(dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null, "", dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            MyEskiDeger = Interaction.IIf(dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null, "", dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value).ToString();
         }
 
         private void HaneliToolStripMenuItem_Click_1(object sender, EventArgs e)
@@ -632,9 +633,13 @@ namespace QuariDor
                     sbOgrenciKaydet();
             }
 
-            string[] OkulOnEk = Strings.Split(cmbOkul.Text, "//");
-            Properties.Settings.Default.SonKurumKodu = OkulOnEk[0];
-            Properties.Settings.Default.Save();
+            // "Tümü" has no code or name and is not remembered as the last institution.
+            string[] OkulOnEk = cmbOkul.Text == "Tümü" ? new[] { "", "" } : Strings.Split(cmbOkul.Text, "//");
+            if (cmbOkul.Text != "Tümü")
+            {
+                Properties.Settings.Default.SonKurumKodu = OkulOnEk[0];
+                Properties.Settings.Default.Save();
+            }
             MyFunctions.MyKurumKodu = OkulOnEk[0];
             MyFunctions.MyKurumAdi = OkulOnEk[1];
             if (cmbOkul.Text == "Tümü")
@@ -750,8 +755,8 @@ namespace QuariDor
         private void dgvOgrenci_UserAddedRow_1(object sender, DataGridViewRowEventArgs e)
         {
             // Prefills a new row from the chosen "Grup//AltGrup". When the text has no "//", both
-            // columns get the same value.
-            if (this.TsOgrenci_Sinif.Text != "Tümü")
+            // columns get the same value. No group chosen, as Sil leaves it, prefills nothing.
+            if (this.TsOgrenci_Sinif.Text != "Tümü" & this.TsOgrenci_Sinif.Text != "")
             {
                 string[] OkulOnEk = Strings.Split(TsOgrenci_Sinif.Text, "//");
                 this.dgvOgrenci.CurrentRow.Cells["Grup"].Value = OkulOnEk[0];

@@ -122,6 +122,7 @@ namespace QuariDor
         {
             Cursor = Cursors.WaitCursor;
             string lstKalanKatilimcilar = "";
+            bool bIlkFiltre = true;
             foreach (Control c in pnlSorular.Controls)
             {
                 // Only combos with text become filters. Labels and NumericUpDowns are passed over.
@@ -151,13 +152,17 @@ namespace QuariDor
                     a.SelectCommand = cmd;
                     var d = new DataTable();
                     a.Fill(d);
-                    // Matches from all filters are appended to one list, giving any-filter-matches
-                    // results with possible repeats. For example, one filter matching 5 and 7 and
-                    // another matching 7 yields "5,7,7".
+                    // Each filter keeps only the participants that the filters before it left, so
+                    // every filter must match. For example, one filter matching 5 and 7 and
+                    // another matching 7 yields "7".
+                    string lstEslesen = "";
                     foreach (DataRow r in d.Rows)
                     {
-                        lstKalanKatilimcilar = lstKalanKatilimcilar + (lstKalanKatilimcilar.Length > 0 ? "," : "") + Conversions.ToString(r.Field<long>("KatilimciId"));
+                        if (bIlkFiltre || Strings.Split(lstKalanKatilimcilar, ",").Contains(Conversions.ToString(r.Field<long>("KatilimciId"))))
+                            lstEslesen = lstEslesen + (lstEslesen.Length > 0 ? "," : "") + Conversions.ToString(r.Field<long>("KatilimciId"));
                     }
+                    lstKalanKatilimcilar = lstEslesen;
+                    bIlkFiltre = false;
                 }
             }
 

@@ -111,11 +111,14 @@ namespace QuariDor
             // One step per group of 50 ids plus one. For 120 rows, 120/50+1 = 3.4 rounds to 3,
             // matching the three loop passes.
             prbDurum.Maximum = Convert.ToInt32(KatilimciIdList.Length / (double)50 + 1);
+            prbDurum.Visible = true;
 
             string KList = ""; // Değiştirilecek katılımcı Id 'lerin virgülle ayrılmış listesi burada oluşacak
             for (var j = 0L; j <= KatilimciIdList.Length - 1; j += 50)
             {
-                for (var k = j; k <= Convert.ToInt32(Interaction.IIf(j + 50 > KatilimciIdList.Length - 1, KatilimciIdList.Count() - 1, j + 50)); k++)
+                // Each pass sends only its own 50 ids, j to j+49.
+                KList = "";
+                for (var k = j; k <= Convert.ToInt32(Interaction.IIf(j + 49 > KatilimciIdList.Length - 1, KatilimciIdList.Count() - 1, j + 49)); k++)
                     KList = KList + Interaction.IIf(KList.Length > 0, ",", "") + KatilimciIdList[k];
                 // Multi-item answers are stored as fixed 40-character slots, item n at characters
                 // (n-1)*40+1 to n*40. For item 3 the update keeps Substring(Cevap,1,80), inserts

@@ -132,8 +132,8 @@ namespace QuariDor
 			prbDurum.Value = 0;
 			string str = "";
 			string ou = "";
-			// s and ou live outside the line loop, so a line whose range does not fit keeps the
-			// value read for the previous line.
+			// s and ou are emptied for each line, so a line whose range does not fit leaves that
+			// value empty.
 			string[] s = new string[MyFunctions.MyBolumTable.Rows.Count];
 
 			MyTxtTable = new DataTable();
@@ -148,12 +148,14 @@ namespace QuariDor
 
 			foreach (string I in dr)
 			{
+				ou = "";
+				s = new string[MyFunctions.MyBolumTable.Rows.Count];
 				// ilgili satırdaki katılımcı notunu alır
 				if (Information.IsNumeric(txtOgrenciNoIlk.Text) & Information.IsNumeric(txtOgrenciNoSon.Text))
 				{
-					// Ilk must be nonnegative and below Son, and Son must be below the line
+					// Ilk must be nonnegative and below Son, and Son must not pass the line
 					// length. Son is an exclusive end, so Son minus Ilk is the field length.
-					if (System.Convert.ToInt32(txtOgrenciNoIlk.Text) < System.Convert.ToInt32(txtOgrenciNoSon.Text) & System.Convert.ToInt32(txtOgrenciNoSon.Text) < I.Length & System.Convert.ToInt32(txtOgrenciNoIlk.Text) >= 0)
+					if (System.Convert.ToInt32(txtOgrenciNoIlk.Text) < System.Convert.ToInt32(txtOgrenciNoSon.Text) & System.Convert.ToInt32(txtOgrenciNoSon.Text) <= I.Length & System.Convert.ToInt32(txtOgrenciNoIlk.Text) >= 0)
 					{
 						ou = I.Substring(System.Convert.ToInt32(txtOgrenciNoIlk.Text), System.Convert.ToInt32(txtOgrenciNoSon.Text) - System.Convert.ToInt32(txtOgrenciNoIlk.Text));
 
@@ -332,7 +334,7 @@ namespace QuariDor
 							s[c] = s[c].Substring(0, dr2[0].Field<int>("SoruSayisi"));
 						else
 						{
-							for (int i = 1; i <= dr2[0].Field<int>("SoruSayisi") - s[c].Length; i++)
+							for (int i = s[c].Length + 1; i <= dr2[0].Field<int>("SoruSayisi"); i++)
 								s[c] = s[c] + " ";
 						}
 						string st = "";
@@ -353,7 +355,7 @@ namespace QuariDor
 				{
 					katsoc = "Select Id from Katilimcilar where UygulamaId=" + MyFunctions.UygulamaId.ToString() + " and KatilimciNo=@KatilimciNo";
 					da = new SqlDataAdapter(katsoc, MyFunctions.MyConn);
-					da.SelectCommand.Parameters.AddWithValue("@KatilimciNo", kn);
+					da.SelectCommand.Parameters.AddWithValue("@KatilimciNo", Strings.Trim(kn));
 					dr = new DataTable();
 					da.Fill(dr);
 					if (dr.Rows.Count > 0)

@@ -67,6 +67,7 @@ namespace QuariDor.SabitListe
             // If Excel is not installed, display a message box.
             if (exc == null)
             {
+                Cursor = Cursors.Default;
                 MessageBox.Show(this, "Bilgisayarınızda Excel yüklü değil.", "Excel", MessageBoxButtons.OK);
                 return;
             }
@@ -75,13 +76,15 @@ namespace QuariDor.SabitListe
             Microsoft.Office.Interop.Excel.Workbook workbook = exc.Workbooks.Open(txtDosya.Text);
 
             // Wait up to 10 seconds for Excel to report Ready before reading cells. On timeout,
-            // release the COM objects and abort.
+            // close the file, quit Excel, release the COM objects and abort.
             DateTime ts = DateTime.Now;
             while (true)
             {
                 Thread.Sleep(1);
                 if (DateTime.Now.Subtract(ts).TotalSeconds > 10)
                 {
+                    workbook.Close(false);
+                    exc.Quit();
                     Marshal.ReleaseComObject(exc);
                     Marshal.ReleaseComObject(workbook);
                     exc = null;
@@ -139,7 +142,7 @@ namespace QuariDor.SabitListe
                 AltGrup = Conversions.ToString(Strings.Trim(nextSheet.Cells[s + 1, 3].Text));
                 if (Information.IsNumeric(Strings.Trim(nextSheet.Cells[s + 1, 9].Text)))
                 {
-                    Yas = Conversions.ToInteger(Convert.ToInt32(Strings.Trim(nextSheet.Cells[s + 1, 9].Text)));
+                    Yas = Conversions.ToInteger(Strings.Trim(nextSheet.Cells[s + 1, 9].Text));
                 }
                 string KatilimciNo = Conversions.ToString(Strings.Trim(nextSheet.Cells[s + 1, 1].Text));
                 string cmd = "";
