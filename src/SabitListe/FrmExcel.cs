@@ -63,7 +63,14 @@ namespace QuariDor.SabitListe
             Cursor = Cursors.WaitCursor;
             Microsoft.Office.Interop.Excel.Application exc = null;
             // The "as" cast yields null when the created object is not an Excel Application.
-            exc = Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"))) as Microsoft.Office.Interop.Excel.Application;
+            // Without Excel the start throws, and exc stays null.
+            try
+            {
+                exc = Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"))) as Microsoft.Office.Interop.Excel.Application;
+            }
+            catch (Exception)
+            {
+            }
             // If Excel is not installed, display a message box.
             if (exc == null)
             {

@@ -98,6 +98,13 @@ namespace QuariDor.Tests
                 Ortam.Isle(frm, "CmdExceleAktar_Click");
                 Assert.Equal(new[] { "Bilgisayarınızda Excel yüklü değil." }, y.Mesajlar);
                 Assert.Equal(Cursors.Default, frm.Cursor);
+                // Sabit Liste's Excel import gives the same message.
+                var excel = new QuariDor.SabitListe.FrmExcel();
+                excel.Show();
+                excel.txtDosya.Text = typeof(FrmMain).Assembly.Location;
+                excel.cmdTamam.PerformClick();
+                Assert.Equal(2, y.Mesajlar.Count(m => m == "Bilgisayarınızda Excel yüklü değil."));
+                Assert.Equal(Cursors.Default, excel.Cursor);
             }
         }
 
