@@ -273,13 +273,14 @@ namespace QuariDor
 
             DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_ID.Index].Value = 0;
             // New rows reuse the question picked most recently (SonSoruIndex). At 0, or -1 for a
-            // loaded row whose question is not in the list, they start on the first question.
-            if (SonSoruIndex <= 0)
+            // loaded row whose question is not in the list, they start on the first question. A
+            // survey without question groups leaves the question empty.
+            if (SonSoruIndex <= 0 & MySorulDizi.Length > 0)
             {
                 DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruAdi.Index].Value =DgvFormul_SoruAdi.Items[0];
                 DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruId.Index].Value = MySorulDizi[0];
             }
-            else
+            else if (SonSoruIndex > 0)
             {
                 DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruAdi.Index].Value = DgvFormul_SoruAdi.Items[(int)SonSoruIndex];
                 DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruId.Index].Value = MySorulDizi[SonSoruIndex];

@@ -104,6 +104,18 @@ namespace QuariDor.Tests
             }
         }
 
+        [Fact]
+        public void SoruGrubuOlmayanAnketteYeniSatirSoruSorar()
+        {
+            using (var y = new Yanitlayici())
+            {
+                var tablo = Ac("RbbFormuller_Click", "FrmFormulEkle", "DgvFormul", out Form formul, "Delete from Sorular");
+                Yaz(tablo, tablo.NewRowIndex, tablo.Columns["DgvFormul_SoruNoIlk"].Index, "1", "5");
+                Ortam.Isle(formul, "cmdKaydet_Click");
+                Assert.Equal(new[] { "Lütfen soru etiketini seçiniz." }, y.Mesajlar);
+            }
+        }
+
         // Anketler → Yorumlar
 
         [Fact]
