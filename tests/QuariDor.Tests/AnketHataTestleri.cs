@@ -16,17 +16,6 @@ namespace QuariDor.Tests
     /// </summary>
     public class AnketHataTestleri : OrtamTesti
     {
-        private static string Gruplar(string harfler)
-        {
-            return string.Concat(harfler.Select(h => h.ToString().Trim().PadRight(40)));
-        }
-
-        private static void Yazdir(FrmMain frm, string komut)
-        {
-            frm.Controls.Find("CmdTopluSonu", true).First().ContextMenuStrip.Items[komut].PerformClick();
-            Application.DoEvents();
-        }
-
         private static string XmlDosyasi(string icerik)
         {
             string dosya = Path.Combine(Path.GetTempPath(), "QuariDorTest", Guid.NewGuid().ToString("N") + ".xml");
@@ -76,13 +65,13 @@ namespace QuariDor.Tests
             {
                 FrmMain frm = Ortam.Baslat();
                 Ortam.AnketKur(frm);
-                Ortam.KatilimciEkle(frm, 1, "101", Gruplar("ABCDE"));
+                Ortam.KatilimciEkle(frm, 1, "101", Ortam.Gruplar("ABCDE"));
                 frm.dgvAnket.CurrentCell = frm.dgvAnket.Rows[0].Cells["1_2"];
                 frm.dgvAnket.BeginEdit(true);
                 frm.dgvAnket.EditingControl.Text = new string('X', 45);
                 frm.dgvAnket.NotifyCurrentCellDirty(true);
                 frm.dgvAnket.EndEdit();
-                Assert.Equal("A".PadRight(40) + new string('X', 40) + Gruplar("CDE"), Ortam.Tablo("Select Cevap from KatilimciCevaplar").Rows[0][0]);
+                Assert.Equal("A".PadRight(40) + new string('X', 40) + Ortam.Gruplar("CDE"), Ortam.Tablo("Select Cevap from KatilimciCevaplar").Rows[0][0]);
             }
         }
 
@@ -93,7 +82,7 @@ namespace QuariDor.Tests
             {
                 FrmMain frm = Ortam.Baslat();
                 Ortam.AnketKur(frm);
-                Ortam.KatilimciEkle(frm, 1, "101", Gruplar("ABCDE"));
+                Ortam.KatilimciEkle(frm, 1, "101", Ortam.Gruplar("ABCDE"));
                 frm.dgvAnket.SelectAll();
                 Ortam.Isle(frm, "CmdExceleAktar_Click");
                 Assert.Equal(new[] { "Bilgisayarınızda Excel yüklü değil." }, y.Mesajlar);
@@ -119,13 +108,13 @@ namespace QuariDor.Tests
             {
                 FrmMain frm = Ortam.Baslat();
                 Ortam.AnketKur(frm);
-                Ortam.KatilimciEkle(frm, 1, "101", Gruplar("ABCDE"));
-                Ortam.KatilimciEkle(frm, 1, "102", Gruplar("E DCB"));
+                Ortam.KatilimciEkle(frm, 1, "101", Ortam.Gruplar("ABCDE"));
+                Ortam.KatilimciEkle(frm, 1, "102", Ortam.Gruplar("E DCB"));
                 Ortam.Calistir("Insert into Formuller(AnketId,FormulAdi) values(1,'Toplam')");
                 Ortam.Calistir("Insert into FormulSorular(FormulId,SoruId,SoruNoIlk,SoruNoSon,SecenekNo,Carp,Topla) values(1,1,1,5,0,1,0)");
                 foreach (string komut in new[] { "CmdFormulYazdir", "CmdKatilimciProfiliYazdir" })
                 {
-                    Yazdir(frm, komut);
+                    Ortam.Yazdir(frm, komut);
                     Assert.Equal(new[] { "101:15", "102:14" }, MyFunctions.MyRaporTable.Rows.Cast<System.Data.DataRow>()
                         .Select(r => r["KatilimciNo"] + ":" + r["Puan"]).OrderBy(s => s, StringComparer.Ordinal));
                     Application.OpenForms["FrmRapor"].Close();
@@ -141,11 +130,11 @@ namespace QuariDor.Tests
             {
                 FrmMain frm = Ortam.Baslat();
                 Ortam.AnketKur(frm, "Sınıf");
-                Ortam.KatilimciEkle(frm, 1, "101", Gruplar("ABCDE"), "9A");
+                Ortam.KatilimciEkle(frm, 1, "101", Ortam.Gruplar("ABCDE"), "9A");
                 Ortam.Calistir("Insert into Formuller(AnketId,FormulAdi) values(1,'Toplam')");
                 foreach (string komut in new[] { "CmdTopluSonucYazdir", "CmdFormulYazdir" })
                 {
-                    Yazdir(frm, komut);
+                    Ortam.Yazdir(frm, komut);
                     Assert.Equal(0, AcikRaporDosyalari());
                 }
                 Assert.Empty(y.Mesajlar);

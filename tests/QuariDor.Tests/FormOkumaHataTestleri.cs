@@ -40,12 +40,6 @@ namespace QuariDor.Tests
             return dosya;
         }
 
-        private static void Oku(FrmMain frm, Yanitlayici y, params string[] kagitlar)
-        {
-            y.Diyalog = f => Ortam.DosyaSec(f, kagitlar);
-            Ortam.Isle(frm, "CmdOku_Click");
-        }
-
         // Optik Okuma → Oku
 
         [Fact]
@@ -64,7 +58,7 @@ namespace QuariDor.Tests
                     foreach (int x in new[] { 16, 24, 29, 34 })
                         g.FillRectangle(Brushes.Black, x, 520, 1, 10);
                 });
-                Oku(frm, y, kagit);
+                Ortam.Oku(frm, y, kagit);
                 Assert.Equal(new[] { "123:1:" + Cevap("A", "B", "C", "D", "E") }, Kayitlar());
             }
         }
@@ -80,7 +74,7 @@ namespace QuariDor.Tests
                 QuariDor.Properties.Settings.Default.CevapYoksay = true;
                 // The second question has B filled and C half filled (a bar through the bubble).
                 string kagit = Ekle(Kagit.Ciz("123", new[] { "A", "B", "", "", "" }), g => g.FillRectangle(Brushes.Black, 82.5f + 50 - 9, 450 - 4.5f, 18, 9));
-                Oku(frm, y, kagit);
+                Ortam.Oku(frm, y, kagit);
                 Assert.Equal(new[] { "123:1:" + Cevap("A", "B", "Boş", "Boş", "Boş") }, Kayitlar());
             }
         }
@@ -96,7 +90,7 @@ namespace QuariDor.Tests
                 string bozuk = Path.Combine(Path.GetTempPath(), "QuariDorTest", Guid.NewGuid().ToString("N") + ".png");
                 Directory.CreateDirectory(Path.GetDirectoryName(bozuk));
                 File.WriteAllText(bozuk, "resim değil");
-                Assert.ThrowsAny<Exception>(() => Oku(frm, y, bozuk));
+                Assert.ThrowsAny<Exception>(() => Ortam.Oku(frm, y, bozuk));
                 Assert.True(frm.Enabled);
                 Assert.Null(Application.OpenForms["FrmIslem"]);
             }
@@ -116,7 +110,7 @@ namespace QuariDor.Tests
                 Ortam.Calistir("Insert into SabitListe(KurumKodu,KatilimciNo,Yas) values('K1','123',35)");
                 Ortam.Calistir("Insert into SabitListe(KurumKodu,KatilimciNo) values('K1','045')");
                 QuariDor.Properties.Settings.Default.EkSabitListe = true;
-                Oku(frm, y, Kagit.Ciz("123", new[] { "A", "B", "C", "D", "E" }), Kagit.Ciz("045", new[] { "E", "D", "C", "B", "A" }));
+                Ortam.Oku(frm, y, Kagit.Ciz("123", new[] { "A", "B", "C", "D", "E" }), Kagit.Ciz("045", new[] { "E", "D", "C", "B", "A" }));
                 Assert.Equal(new[] { "123:1:" + Cevap("A", "B", "C", "D", "E"), "123:2:35", "045:1:" + Cevap("E", "D", "C", "B", "A"), "045:2:" }, Kayitlar());
             }
         }
@@ -139,7 +133,7 @@ namespace QuariDor.Tests
                 var tanitim = (QuariDor.FormTanitim.FrmFormTanitim)Application.OpenForms["FrmFormTanitim"];
                 Ortam.Calistir("Insert into Alanlar(FormId,SoruId,Satir,Sutun,SatirSayisi,SutunSayisi,SatirdanOku,Degerler,OzelAlan,TersAlan) values(1,0,1,1,10,3,'Hayir','0|1|2|3|4|5|6|7|8|9','Hayir','Hayir')");
                 Ortam.Calistir("Insert into Alanlar(FormId,SoruId,Satir,Sutun,SatirSayisi,SutunSayisi,SatirdanOku,Degerler,OzelAlan,TersAlan) values(1,1,12,1,5,5,'Evet','A|B|C|D|E','Hayir','Hayir')");
-                Oku(frm, y, Kagit.Ciz("123", new[] { "A", "B", "C", "D", "E" }));
+                Ortam.Oku(frm, y, Kagit.Ciz("123", new[] { "A", "B", "C", "D", "E" }));
                 Assert.Equal(new[] { "123:1:" + Cevap("A", "B", "C", "D", "E") }, Kayitlar());
                 // The window paints its sheet again (a disposed image throws here).
                 Assert.True(tanitim.picForm.Image.Width > 0);
@@ -197,7 +191,7 @@ namespace QuariDor.Tests
                 Ortam.AnketKur(frm);
                 Ortam.FormKur(frm);
                 QuariDor.Properties.Settings.Default.YatayKaydirma = 5;
-                Oku(frm, y, Kagit.Ciz("123", new[] { "A", "B", "C", "D", "E" }, barkodSayisi: 25));
+                Ortam.Oku(frm, y, Kagit.Ciz("123", new[] { "A", "B", "C", "D", "E" }, barkodSayisi: 25));
                 var kal = (FrmKalibrasyon)Application.OpenForms["FrmKalibrasyon"];
                 Application.DoEvents();
                 Assert.Null(kal.MyKareTable);

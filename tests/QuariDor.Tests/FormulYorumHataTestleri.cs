@@ -28,22 +28,6 @@ namespace QuariDor.Tests
             return Ortam.Alan<DataGridView>(form, tablo);
         }
 
-        /// <summary>
-        /// Types into a row of the grid (the new-row line at NewRowIndex) from the given column on,
-        /// moving to the next cell as Tab does.
-        /// </summary>
-        private static void Yaz(DataGridView tablo, int satir, int sutun, params string[] degerler)
-        {
-            foreach (string deger in degerler)
-            {
-                tablo.CurrentCell = tablo.Rows[satir].Cells[sutun++];
-                tablo.BeginEdit(true);
-                tablo.EditingControl.Text = deger;
-                tablo.NotifyCurrentCellDirty(true);
-            }
-            tablo.EndEdit();
-        }
-
         private static string[] Yorumlar()
         {
             return Ortam.Tablo("Select Puan1,Puan2,Yorum from Yorumlar order by Id").Rows.Cast<System.Data.DataRow>().Select(r => string.Join(":", r.ItemArray)).ToArray();
@@ -96,7 +80,7 @@ namespace QuariDor.Tests
             {
                 // The stored row counts a question (Id 9) since deleted from the survey.
                 var tablo = Ac("RbbFormuller_Click", "FrmFormulEkle", "DgvFormul", out Form formul, "Insert into FormulSorular(FormulId,SoruId,SoruNoIlk,SoruNoSon,SecenekNo,Carp,Topla) values(1,9,1,1,0,1,0)");
-                Yaz(tablo, tablo.NewRowIndex, tablo.Columns["DgvFormul_SoruNoIlk"].Index, "1", "5");
+                Ortam.Yaz(tablo, tablo.NewRowIndex, tablo.Columns["DgvFormul_SoruNoIlk"].Index, "1", "5");
                 Assert.Equal("Sorular", tablo.Rows[1].Cells["DgvFormul_SoruAdi"].Value);
                 Assert.Equal("1", Convert.ToString(tablo.Rows[1].Cells["DgvFormul_SoruId"].Value));
                 Ortam.Isle(formul, "cmdKaydet_Click");
@@ -110,7 +94,7 @@ namespace QuariDor.Tests
             using (var y = new Yanitlayici())
             {
                 var tablo = Ac("RbbFormuller_Click", "FrmFormulEkle", "DgvFormul", out Form formul, "Delete from Sorular");
-                Yaz(tablo, tablo.NewRowIndex, tablo.Columns["DgvFormul_SoruNoIlk"].Index, "1", "5");
+                Ortam.Yaz(tablo, tablo.NewRowIndex, tablo.Columns["DgvFormul_SoruNoIlk"].Index, "1", "5");
                 Ortam.Isle(formul, "cmdKaydet_Click");
                 Assert.Equal(new[] { "Lütfen soru etiketini seçiniz." }, y.Mesajlar);
             }
@@ -125,7 +109,7 @@ namespace QuariDor.Tests
             {
                 var tablo = Ac("RbbYorumlar_Click", "FrmYorumEkle", "DgvYorum", out Form yorum, "Insert into Yorumlar(FormulId,Puan1,Puan2,Yorum) values(1,0,10,'Düşük')");
                 tablo.Rows.RemoveAt(0);
-                Yaz(tablo, tablo.NewRowIndex, 1, "11", "25", "Yüksek");
+                Ortam.Yaz(tablo, tablo.NewRowIndex, 1, "11", "25", "Yüksek");
                 Ortam.Isle(yorum, "CmdKaydet_Click");
                 Ortam.Isle(yorum, "CmdKaydet_Click");
                 Assert.Equal(new[] { "11,00:25,00:Yüksek" }, Yorumlar());
@@ -140,11 +124,11 @@ namespace QuariDor.Tests
                 var tablo = Ac("RbbYorumlar_Click", "FrmYorumEkle", "DgvYorum", out Form yorum, "Insert into Yorumlar(FormulId,Puan1,Puan2,Yorum) values(1,0,10,'Düşük')");
                 var uygula = Ortam.Alan<Button>(yorum, "button1");
                 // A value that is not a number is refused before anything is deleted.
-                Yaz(tablo, tablo.NewRowIndex, 1, "on bir", "25", "Yüksek");
+                Ortam.Yaz(tablo, tablo.NewRowIndex, 1, "on bir", "25", "Yüksek");
                 uygula.PerformClick();
                 Assert.Equal("Lütfen sayısal bir değer giriniz.", y.Mesajlar.Last());
                 Assert.Equal(new[] { "0,00:10,00:Düşük" }, Yorumlar());
-                Yaz(tablo, 1, 1, "11");
+                Ortam.Yaz(tablo, 1, 1, "11");
                 uygula.PerformClick();
                 // The grid holds the rows just written, so a save that follows keeps them.
                 Ortam.Isle(yorum, "CmdKaydet_Click");

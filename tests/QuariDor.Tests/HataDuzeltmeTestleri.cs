@@ -15,7 +15,7 @@ namespace QuariDor.Tests
     {
         private static string Gruplar(string harfler)
         {
-            return string.Concat(harfler.Select(h => h.ToString().Trim().PadRight(40))).TrimEnd();
+            return Ortam.Gruplar(harfler).TrimEnd();
         }
 
         /// <summary>
@@ -35,12 +35,6 @@ namespace QuariDor.Tests
             return frm;
         }
 
-        private static void Oku(FrmMain frm, Yanitlayici y, params string[] kagitlar)
-        {
-            y.Diyalog = f => Ortam.DosyaSec(f, kagitlar);
-            Ortam.Isle(frm, "CmdOku_Click");
-        }
-
         // Optik Okuma → Oku
 
         [Fact]
@@ -53,7 +47,7 @@ namespace QuariDor.Tests
                 Directory.CreateDirectory(klasor);
                 MyFunctions.MyAppDataFolder = klasor;
                 Ortam.Alan<RibbonCheckBox>(frm, "ChkFormKaydet").Checked = true;
-                Oku(frm, y, Kagit.Ciz("123", new[] { "A", "B", "C", "D", "E" }));
+                Ortam.Oku(frm, y, Kagit.Ciz("123", new[] { "A", "B", "C", "D", "E" }));
                 long id = (long)Ortam.Tablo("Select Id from Katilimcilar").Rows[0][0];
                 Assert.Equal(new[] { Path.Combine(klasor, "OptikFormlar") }, Directory.GetDirectories(klasor));
                 using (Image resim = Image.FromFile(Path.Combine(klasor, "OptikFormlar", id + ".jpg")))
@@ -68,8 +62,8 @@ namespace QuariDor.Tests
             {
                 FrmMain frm = FormluBaslat();
                 QuariDor.Properties.Settings.Default.KayitGuncelle = true;
-                Oku(frm, y, Kagit.Ciz("123", new[] { "A", "B", "C", "D", "E" }));
-                Oku(frm, y, Kagit.Ciz("123", new[] { "E", "D", "C", "B", "A" }));
+                Ortam.Oku(frm, y, Kagit.Ciz("123", new[] { "A", "B", "C", "D", "E" }));
+                Ortam.Oku(frm, y, Kagit.Ciz("123", new[] { "E", "D", "C", "B", "A" }));
                 Assert.Equal(new[] { "123:1:" + Gruplar("EDCBA") }, Kayitlar());
                 Assert.Single(frm.dgvAnket.Rows.Cast<DataGridViewRow>());
                 Assert.Empty(y.Mesajlar);
@@ -92,7 +86,7 @@ namespace QuariDor.Tests
                         islem.Button1.PerformClick();
                 };
                 iptal.Start();
-                Oku(frm, y, Kagit.Ciz("111", new[] { "A", "A", "A", "A", "A" }), Kagit.Ciz("222", new[] { "B", "B", "B", "B", "B" }), Kagit.Ciz("333", new[] { "C", "C", "C", "C", "C" }));
+                Ortam.Oku(frm, y, Kagit.Ciz("111", new[] { "A", "A", "A", "A", "A" }), Kagit.Ciz("222", new[] { "B", "B", "B", "B", "B" }), Kagit.Ciz("333", new[] { "C", "C", "C", "C", "C" }));
                 Assert.Equal(new[] { "111:1:" + Gruplar("AAAAA") }, Kayitlar());
                 Assert.Null(Application.OpenForms["FrmIslem"]);
                 Assert.True(frm.Enabled);

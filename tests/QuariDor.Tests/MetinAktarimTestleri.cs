@@ -11,11 +11,6 @@ namespace QuariDor.Tests
     /// </summary>
     public class MetinAktarimTestleri : OrtamTesti
     {
-        private static string Gruplar(string harfler)
-        {
-            return string.Concat(harfler.Select(h => h.ToString().Trim().PadRight(40)));
-        }
-
         private static FrmTxtAl TxtAlAc(FrmMain frm, Yanitlayici y, string dosya)
         {
             Ortam.Isle(frm, "CmdTxtYukle_Click");
@@ -38,9 +33,9 @@ namespace QuariDor.Tests
             {
                 FrmMain frm = Ortam.Baslat();
                 Ortam.AnketKur(frm, "Sınıf", "Ad");
-                Ortam.KatilimciEkle(frm, 1, "101", Gruplar("ABCDE"), "9", "Ali");
-                Ortam.KatilimciEkle(frm, 1, "102", Gruplar("E DCB"), "10", "Ayşe");
-                Ortam.KatilimciEkle(frm, 1, "103", Gruplar("AAAAA"), "11", "Can");
+                Ortam.KatilimciEkle(frm, 1, "101", Ortam.Gruplar("ABCDE"), "9", "Ali");
+                Ortam.KatilimciEkle(frm, 1, "102", Ortam.Gruplar("E DCB"), "10", "Ayşe");
+                Ortam.KatilimciEkle(frm, 1, "103", Ortam.Gruplar("AAAAA"), "11", "Can");
                 frm.dgvAnket.SelectAll();
                 string dosya = Path.Combine(Path.GetTempPath(), "QuariDorTest", System.Guid.NewGuid().ToString("N") + ".txt");
                 Directory.CreateDirectory(Path.GetDirectoryName(dosya));

@@ -124,6 +124,48 @@ namespace QuariDor.Tests
             frm.KayitListele("");
         }
 
+        /// <summary>
+        /// The answers of a question group, one letter a question, each in its 40-character slot.
+        /// </summary>
+        public static string Gruplar(string harfler)
+        {
+            return string.Concat(harfler.Select(h => h.ToString().Trim().PadRight(40)));
+        }
+
+        /// <summary>
+        /// Clicks a command of the Raporlar tab's print menu.
+        /// </summary>
+        public static void Yazdir(FrmMain frm, string komut)
+        {
+            frm.Controls.Find("CmdTopluSonu", true).First().ContextMenuStrip.Items[komut].PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Optik Okuma → Oku on the given sheet files.
+        /// </summary>
+        public static void Oku(FrmMain frm, Yanitlayici y, params string[] kagitlar)
+        {
+            y.Diyalog = f => DosyaSec(f, kagitlar);
+            Isle(frm, "CmdOku_Click");
+        }
+
+        /// <summary>
+        /// Types into a row of the grid (the new-row line at NewRowIndex) from the given column on,
+        /// moving to the next cell as Tab does.
+        /// </summary>
+        public static void Yaz(DataGridView tablo, int satir, int sutun, params string[] degerler)
+        {
+            foreach (string deger in degerler)
+            {
+                tablo.CurrentCell = tablo.Rows[satir].Cells[sutun++];
+                tablo.BeginEdit(true);
+                tablo.EditingControl.Text = deger;
+                tablo.NotifyCurrentCellDirty(true);
+            }
+            tablo.EndEdit();
+        }
+
         public static void Calistir(string sql)
         {
             dynamic komut = Activator.CreateInstance(typeof(FrmMain).Assembly.GetType("System.Data.SqlClient.SqlCommand"), sql, MyFunctions.MyConn);

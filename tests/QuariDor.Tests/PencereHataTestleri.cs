@@ -36,23 +36,6 @@ namespace QuariDor.Tests
             return Ortam.Alan<DataGridView>(form, tablo);
         }
 
-        /// <summary>
-        /// Fills the grid's new-row line from the given column on, moving to the next cell as Tab
-        /// does.
-        /// </summary>
-        private static void YeniSatiraYaz(DataGridView tablo, int sutun, params string[] degerler)
-        {
-            int satir = tablo.Rows.Count - 1;
-            foreach (string deger in degerler)
-            {
-                tablo.CurrentCell = tablo.Rows[satir].Cells[sutun++];
-                tablo.BeginEdit(true);
-                tablo.EditingControl.Text = deger;
-                tablo.NotifyCurrentCellDirty(true);
-            }
-            tablo.EndEdit();
-        }
-
         // Optik Okuma → Kalibrasyon
 
         [Fact]
@@ -91,7 +74,7 @@ namespace QuariDor.Tests
             using (var y = new Yanitlayici())
             {
                 var tablo = FormulPenceresi("RbbFormuller_Click", "FrmFormulEkle", "DgvFormul", out Form formul);
-                YeniSatiraYaz(tablo, 3, "3", "1");
+                Ortam.Yaz(tablo, tablo.Rows.Count - 1, 3, "3", "1");
                 Ortam.Isle(formul, "cmdKaydet_Click");
                 Assert.Single(y.Mesajlar);
                 Assert.Equal("3", tablo.Rows[0].Cells[3].Value);
@@ -105,7 +88,7 @@ namespace QuariDor.Tests
             using (var y = new Yanitlayici())
             {
                 var tablo = FormulPenceresi("RbbYorumlar_Click", "FrmYorumEkle", "DgvYorum", out Form yorum);
-                YeniSatiraYaz(tablo, 1, "20", "3", "Kötü");
+                Ortam.Yaz(tablo, tablo.Rows.Count - 1, 1, "20", "3", "Kötü");
                 Ortam.Isle(yorum, "CmdKaydet_Click");
                 Assert.Equal(new[] { "İlk değer son değerden büyük olamaz." }, y.Mesajlar);
                 Assert.Equal("20", tablo.Rows[0].Cells[1].Value);

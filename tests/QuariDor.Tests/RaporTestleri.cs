@@ -13,11 +13,6 @@ namespace QuariDor.Tests
     /// </summary>
     public class RaporTestleri : OrtamTesti
     {
-        private static string Gruplar(string harfler)
-        {
-            return string.Concat(harfler.Select(h => h.ToString().Trim().PadRight(40)));
-        }
-
         /// <summary>
         /// The survey with the coded field "Sınıf" (Id 2) and the extra coded fields given (each
         /// answered with its own name), three participants, and the formula "Başarı": slots 1-2
@@ -28,22 +23,15 @@ namespace QuariDor.Tests
         {
             FrmMain frm = Ortam.Baslat();
             Ortam.AnketKur(frm, new[] { "Sınıf" }.Concat(ekAlanlar).ToArray());
-            Ortam.KatilimciEkle(frm, 1, "101", new[] { Gruplar("ABCDE"), "9A" }.Concat(ekAlanlar).ToArray());
-            Ortam.KatilimciEkle(frm, 1, "102", new[] { Gruplar("E DCB"), "9B" }.Concat(ekAlanlar).ToArray());
-            Ortam.KatilimciEkle(frm, 1, "103", new[] { Gruplar("AACDE"), "9A" }.Concat(ekAlanlar).ToArray());
+            Ortam.KatilimciEkle(frm, 1, "101", new[] { Ortam.Gruplar("ABCDE"), "9A" }.Concat(ekAlanlar).ToArray());
+            Ortam.KatilimciEkle(frm, 1, "102", new[] { Ortam.Gruplar("E DCB"), "9B" }.Concat(ekAlanlar).ToArray());
+            Ortam.KatilimciEkle(frm, 1, "103", new[] { Ortam.Gruplar("AACDE"), "9A" }.Concat(ekAlanlar).ToArray());
             Ortam.Calistir("Insert into Formuller(AnketId,FormulAdi) values(1,'Başarı')");
             Ortam.Calistir("Insert into FormulSorular(FormulId,SoruId,SoruNoIlk,SoruNoSon,SecenekNo,Carp,Topla) values(1,1,1,2,0,2,1)");
             Ortam.Calistir("Insert into FormulSorular(FormulId,SoruId,SoruNoIlk,SoruNoSon,SecenekNo,Carp,Topla) values(1,1,3,5,5,1.5,0.5)");
             Ortam.Calistir("Insert into Yorumlar(FormulId,Puan1,Puan2,Yorum) values(1,0,11,'Gelişmeli')");
             Ortam.Calistir("Insert into Yorumlar(FormulId,Puan1,Puan2,Yorum) values(1,11.5,20,'Başarılı')");
             return frm;
-        }
-
-        /// <summary>Chooses a command of the Raporlar tab's "Yazdır" drop-down.</summary>
-        private static void Yazdir(FrmMain frm, string komut)
-        {
-            frm.Controls.Find("CmdTopluSonu", true).First().ContextMenuStrip.Items[komut].PerformClick();
-            Application.DoEvents();
         }
 
         /// <summary>The report window the command opened, with its grid (not an error text).</summary>
@@ -67,7 +55,7 @@ namespace QuariDor.Tests
             return secenekler.Cast<ToolStripItem>().ToList().Select(secenek =>
             {
                 secenek.PerformClick();
-                Yazdir(frm, komut);
+                Ortam.Yazdir(frm, komut);
                 DataGridView tablo = RaporTablosu(raporAdi);
                 string sonuc = string.Join("|", tablo.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText)) + ":" + tablo.Rows.Count;
                 Application.OpenForms["FrmRapor"].Close();
@@ -89,7 +77,7 @@ namespace QuariDor.Tests
                 FrmMain frm = Kur();
                 // Grouped by the coded field "Sınıf" at level 1.
                 frm.Controls.Find("CmbGrupSeviye1", true).First().ContextMenuStrip.Items["Seviye1_2"].PerformClick();
-                Yazdir(frm, "CmdTopluSonucYazdir");
+                Ortam.Yazdir(frm, "CmdTopluSonucYazdir");
                 Assert.Empty(y.Mesajlar);
 
                 string[] beklenen =
@@ -123,7 +111,7 @@ namespace QuariDor.Tests
             using (var y = new Yanitlayici())
             {
                 FrmMain frm = Kur();
-                Yazdir(frm, "CmdFormulYazdir");
+                Ortam.Yazdir(frm, "CmdFormulYazdir");
                 Assert.Empty(y.Mesajlar);
                 FormulPuanlariniDogrula("FormulSonuc");
             }
@@ -135,7 +123,7 @@ namespace QuariDor.Tests
             using (var y = new Yanitlayici())
             {
                 FrmMain frm = Kur();
-                Yazdir(frm, "CmdKatilimciProfiliYazdir");
+                Ortam.Yazdir(frm, "CmdKatilimciProfiliYazdir");
                 Assert.Empty(y.Mesajlar);
                 FormulPuanlariniDogrula("KatilimciProfili");
             }
@@ -148,7 +136,7 @@ namespace QuariDor.Tests
             {
                 FrmMain frm = Kur();
                 // "Sorular" is the only question listed, and it is checked.
-                Yazdir(frm, "CmdSoruIstatistigiYazdir");
+                Ortam.Yazdir(frm, "CmdSoruIstatistigiYazdir");
                 Assert.Empty(y.Mesajlar);
                 string[] beklenen =
                 {
@@ -160,7 +148,7 @@ namespace QuariDor.Tests
 
                 Application.OpenForms["FrmRapor"].Close();
                 ((CheckBox)frm.Controls.Find("ChkIstatistikGorunum", true).First()).Checked = true;
-                Yazdir(frm, "CmdSoruIstatistigiYazdir");
+                Ortam.Yazdir(frm, "CmdSoruIstatistigiYazdir");
                 Assert.Equal(11, MyFunctions.MyRaporTable.Rows.Count);
                 Assert.Equal(11, RaporTablosu("SoruIstatistikGrafik").Rows.Count);
             }
@@ -221,7 +209,7 @@ namespace QuariDor.Tests
                 foreach (bool grafik in new[] { false, true })
                 {
                     ((CheckBox)frm.Controls.Find("ChkIstatistikGorunum", true).First()).Checked = grafik;
-                    Yazdir(frm, "CmdSoruIstatistigiYazdir");
+                    Ortam.Yazdir(frm, "CmdSoruIstatistigiYazdir");
                     RaporTablosu(grafik ? "SoruIstatistikGrafik" : "SoruIstatistikTablo");
                     Control baslik = ((FrmRapor)Application.OpenForms["FrmRapor"]).ReportViewer1.Controls["RaporBasligi"];
                     Assert.Equal("Anket: Deneme Anketi   Uygulama: 1. Dönem   Tarih: 01.12.2026", baslik?.Text);
