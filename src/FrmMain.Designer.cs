@@ -1278,7 +1278,7 @@ namespace QuariDor
             this.Text = "QuariDor - Anket Okuma Sistemi";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmMain_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.FrmMain_Load);
             this.stbSoru.ResumeLayout(false);
             this.stbSoru.PerformLayout();
             this.splitContainer1.Panel1.ResumeLayout(false);

@@ -492,7 +492,7 @@ namespace QuariDor
 			return strCevap;
 		}
 
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void FrmMain_Load(object sender, System.EventArgs e)
 		{
 			MyFunctions.MyConnString = "Data Source=(LocalDB)\\v11.0;AttachDbFilename=" + Application.StartupPath + "\\Data\\QuariDor.mdf;Integrated Security=True;Connect Timeout=30";
 			bool baglanti = MyFunctions.FncBaglan();
