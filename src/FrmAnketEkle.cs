@@ -273,7 +273,7 @@ namespace QuariDor
                 MyCmd.Parameters.AddWithValue("@Coklu", Convert.ToString(MyRow.Cells[DgvSoru_Coklu.Index].Value));
                 MyCmd.Parameters.AddWithValue("@Bos", Convert.ToString(MyRow.Cells[DgvSoru_Bos.Index].Value));
                 MyCmd.Parameters.AddWithValue("@SiraNo", MySiraNo);
-                // No fixed list is stored as NULL: FrmMain.6.cs reads a non-NULL SabitListe as a
+                // No fixed list is stored as NULL: FrmMain.Kayitlar.cs reads a non-NULL SabitListe as a
                 // column name.
                 string MySabitListe = Convert.ToString(MyRow.Cells[DgvSoru_SabitListe.Index].Value);
                 MyCmd.Parameters.AddWithValue("@SabitListe", MySabitListe.Length > 0 ? (object)MySabitListe : DBNull.Value);
