@@ -29,27 +29,27 @@ namespace QuariDor
         // NOTE: The following procedure is required by the Windows Form Designer
         // It can be modified using the Windows Form Designer.  
         // Do not modify it using the code editor.
-        internal Button Button1;
+        internal Button CmdIptal;
         internal Label lblIslem;
         internal ProgressBar prbIslem;
         [DebuggerStepThrough()]
         private void InitializeComponent()
         {
-            Button1 = new Button();
+            CmdIptal = new Button();
             lblIslem = new Label();
             prbIslem = new ProgressBar();
             SuspendLayout();
             // 
-            // Button1
+            // CmdIptal
             // 
-            Button1.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            Button1.Location = new System.Drawing.Point(163, 134);
-            Button1.Name = "Button1";
-            Button1.Size = new System.Drawing.Size(75, 33);
-            Button1.TabIndex = 5;
-            Button1.Text = "İptal";
-            Button1.UseVisualStyleBackColor = true;
-            Button1.Click += new System.EventHandler(Button1_Click);
+            CmdIptal.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            CmdIptal.Location = new System.Drawing.Point(163, 134);
+            CmdIptal.Name = "CmdIptal";
+            CmdIptal.Size = new System.Drawing.Size(75, 33);
+            CmdIptal.TabIndex = 5;
+            CmdIptal.Text = "İptal";
+            CmdIptal.UseVisualStyleBackColor = true;
+            CmdIptal.Click += new System.EventHandler(CmdIptal_Click);
             // 
             // lblIslem
             // 
@@ -72,7 +72,7 @@ namespace QuariDor
             AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(421, 183);
-            Controls.Add(Button1);
+            Controls.Add(CmdIptal);
             Controls.Add(lblIslem);
             Controls.Add(prbIslem);
             FormBorderStyle = FormBorderStyle.None;

@@ -5,7 +5,7 @@ namespace QuariDor
 {
     public partial class FrmIslem
     {
-        private void Button1_Click(object sender, EventArgs e)
+        private void CmdIptal_Click(object sender, EventArgs e)
         {
             // Only raises the main form's stop flag, which the reading loop tests before each
             // file; this form is not closed here.

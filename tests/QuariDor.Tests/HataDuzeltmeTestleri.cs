@@ -83,7 +83,7 @@ namespace QuariDor.Tests
                 {
                     var islem = (FrmIslem)Application.OpenForms["FrmIslem"];
                     if (islem != null && islem.prbIslem.Value == 1)
-                        islem.Button1.PerformClick();
+                        islem.CmdIptal.PerformClick();
                 };
                 iptal.Start();
                 Ortam.Oku(frm, y, Kagit.Ciz("111", new[] { "A", "A", "A", "A", "A" }), Kagit.Ciz("222", new[] { "B", "B", "B", "B", "B" }), Kagit.Ciz("333", new[] { "C", "C", "C", "C", "C" }));
