@@ -29,29 +29,29 @@ namespace QuariDor
         // NOTE: The following procedure is required by the Windows Form Designer
         // It can be modified using the Windows Form Designer.  
         // Do not modify it using the code editor.
-        internal TextBox TextBox1;
+        internal TextBox TxtHataRaporu;
         [DebuggerStepThrough()]
         private void InitializeComponent()
         {
-            TextBox1 = new TextBox();
+            TxtHataRaporu = new TextBox();
             SuspendLayout();
             // 
-            // TextBox1
+            // TxtHataRaporu
             // 
-            TextBox1.Dock = DockStyle.Fill;
-            TextBox1.Location = new System.Drawing.Point(0, 0);
-            TextBox1.Multiline = true;
-            TextBox1.Name = "TextBox1";
-            TextBox1.ScrollBars = ScrollBars.Vertical;
-            TextBox1.Size = new System.Drawing.Size(456, 349);
-            TextBox1.TabIndex = 1;
+            TxtHataRaporu.Dock = DockStyle.Fill;
+            TxtHataRaporu.Location = new System.Drawing.Point(0, 0);
+            TxtHataRaporu.Multiline = true;
+            TxtHataRaporu.Name = "TxtHataRaporu";
+            TxtHataRaporu.ScrollBars = ScrollBars.Vertical;
+            TxtHataRaporu.Size = new System.Drawing.Size(456, 349);
+            TxtHataRaporu.TabIndex = 1;
             // 
             // FrmHataRaporu
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(456, 349);
-            Controls.Add(TextBox1);
+            Controls.Add(TxtHataRaporu);
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             Name = "FrmHataRaporu";
             StartPosition = FormStartPosition.CenterScreen;

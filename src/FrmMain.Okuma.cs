@@ -295,7 +295,7 @@ namespace QuariDor
                     if (MyTopluOkuma & MyHataRaporu.Length > 0)
                     {
                         var frmHataRaporu = new FrmHataRaporu();
-                        frmHataRaporu.TextBox1.Text = MyHataRaporu;
+                        frmHataRaporu.TxtHataRaporu.Text = MyHataRaporu;
                         frmHataRaporu.ShowDialog(this);
                     }
                 }
