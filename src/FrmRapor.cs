@@ -24,12 +24,11 @@ namespace QuariDor
             src.DataSource = MyFunctions.MyRaporTable;
 
             {
-                ReportDataSource withBlock = new ReportDataSource("DataSet1", src);
-                var fd = Application.StartupPath + "\\Reports\\" + MyFunctions.RaporAdi + ".rdlc";
-                ReportViewer1.LocalReport.ReportPath = fd;
+                ReportDataSource veriKaynagi = new ReportDataSource("DataSet1", src);
+                ReportViewer1.LocalReport.ReportPath = Application.StartupPath + "\\Reports\\" + MyFunctions.RaporAdi + ".rdlc";
                 // Cleared first so only MyRaporTable feeds the report.
                 ReportViewer1.LocalReport.DataSources.Clear();
-                ReportViewer1.LocalReport.DataSources.Add(withBlock);
+                ReportViewer1.LocalReport.DataSources.Add(veriKaynagi);
             }
             // Lets the report show images from paths outside the report file.
             ReportViewer1.LocalReport.EnableExternalImages = true;
