@@ -523,8 +523,8 @@ namespace QuariDor
 
 				// kayıt table düzenleme;
 
-				var frmAyril = new frmAcilis();
-				(frmAyril as Form).Show(this);
+				var acilisFormu = new frmAcilis();
+				acilisFormu.Show(this);
 				// Lets the splash form paint before the long loading below.
 				Application.DoEvents();
 
