@@ -200,8 +200,6 @@ namespace QuariDor
 		/// </summary>
 		private string fncAlanOku(long fSoruId)
 		{
-			string fncAlanOkuRet = "";
-
 			var MyCevaplar = new System.Data.DataTable();
 			MyCevaplar.Columns.Add("Cevap");
 			MyCevaplar.Columns.Add("OnaySayisi", typeof(int));
@@ -231,7 +229,7 @@ namespace QuariDor
 				objDA.Fill(objDT);
 				if (objDT.Rows.Count > 0)
 				{
-					L = System.Convert.ToString(System.Data.DataRowExtensions.Field<string>(objDT.Rows[0], "Bos"));
+					L = System.Data.DataRowExtensions.Field<string>(objDT.Rows[0], "Bos");
 					C = System.Data.DataRowExtensions.Field<string>(objDT.Rows[0], "Coklu");
 					SoruTuru = System.Data.DataRowExtensions.Field<int>(objDT.Rows[0], "SoruTuru");
 					// MyCevapOkunuyor is shared state and is set for every question read.
@@ -293,7 +291,7 @@ namespace QuariDor
 									// the column is not scanned.
 									if (SoruTuru == 0)
 									{
-										eBirlesik = System.Convert.ToString(arrDegerler[j - System.Data.DataRowExtensions.Field<int>(varAlan[0], "Satir")]);
+										eBirlesik = arrDegerler[j - System.Data.DataRowExtensions.Field<int>(varAlan[0], "Satir")];
 										break;
 									}
 									else if (QuariDor.Properties.Settings.Default.CevapYoksay & QuariDor.Properties.Settings.Default.CevapYoksayDeger > 0L & SoruTuru == 1)
@@ -316,7 +314,7 @@ namespace QuariDor
 							{
 								MyCevaplar.DefaultView.Sort = "OnaySayisi desc";
 								MyCevaplar = MyCevaplar.DefaultView.ToTable();
-								if (Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(System.Data.DataRowExtensions.Field<int>(MyCevaplar.Rows[0], "OnaySayisi") - System.Data.DataRowExtensions.Field<int>(MyCevaplar.Rows[1], "OnaySayisi")) > QuariDor.Properties.Settings.Default.CevapYoksayDeger)
+								if (System.Data.DataRowExtensions.Field<int>(MyCevaplar.Rows[0], "OnaySayisi") - System.Data.DataRowExtensions.Field<int>(MyCevaplar.Rows[1], "OnaySayisi") > QuariDor.Properties.Settings.Default.CevapYoksayDeger)
 								{
 									eBirlesik = System.Data.DataRowExtensions.Field<string>(MyCevaplar.Rows[0], "Cevap");
 								}
@@ -361,7 +359,7 @@ namespace QuariDor
 									eSay++;
 									if (SoruTuru == 0)
 									{
-										eBirlesik = System.Convert.ToString(arrDegerler[Math.Abs(i - System.Data.DataRowExtensions.Field<int>(varAlan[0], "Sutun"))]);
+										eBirlesik = arrDegerler[Math.Abs(i - System.Data.DataRowExtensions.Field<int>(varAlan[0], "Sutun"))];
 										break;
 									}
 									else if (QuariDor.Properties.Settings.Default.CevapYoksay & QuariDor.Properties.Settings.Default.CevapYoksayDeger > 0L & SoruTuru == 1)
@@ -381,7 +379,7 @@ namespace QuariDor
 							{
 								MyCevaplar.DefaultView.Sort = "OnaySayisi desc";
 								MyCevaplar = MyCevaplar.DefaultView.ToTable();
-								if (Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(System.Data.DataRowExtensions.Field<int>(MyCevaplar.Rows[0], "OnaySayisi") - System.Data.DataRowExtensions.Field<int>(MyCevaplar.Rows[1], "OnaySayisi")) > QuariDor.Properties.Settings.Default.CevapYoksayDeger)
+								if (System.Data.DataRowExtensions.Field<int>(MyCevaplar.Rows[0], "OnaySayisi") - System.Data.DataRowExtensions.Field<int>(MyCevaplar.Rows[1], "OnaySayisi") > QuariDor.Properties.Settings.Default.CevapYoksayDeger)
 								{
 									eBirlesik = System.Data.DataRowExtensions.Field<string>(MyCevaplar.Rows[0], "Cevap");
 								}
