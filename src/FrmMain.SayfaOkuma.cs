@@ -22,8 +22,8 @@ namespace QuariDor
             // -20. With RenkHassasiyet 120 the window becomes EnAz 85 and EnCok 155, clamped to
             // 0..255.
             int Duzelt = (int)MyFunctions.MyOrtRenk - 235;
-            long EnAz = (long)(RenkHassasiyet + Duzelt - 35);
-            long EnCok = (long)(RenkHassasiyet + Duzelt + 35);
+            long EnAz = RenkHassasiyet + Duzelt - 35;
+            long EnCok = RenkHassasiyet + Duzelt + 35;
             if (EnAz < 0L)
             {
                 EnAz = 0L;
@@ -364,7 +364,7 @@ SayiKontrol:
             {
                 // With stop-on-error checked or a single read, the user is asked. In batch mode,
                 // the file name is added to the error report, one per line.
-                if ((((RibbonItem)ChkHatadaDurdur).Checked) | MyTopluOkuma == false)
+                if (ChkHatadaDurdur.Checked | MyTopluOkuma == false)
                 {
                     Cursor = Cursors.Default;
                     if (Interaction.MsgBox("Optik formda belirtilen sayıda barkod çizgisi bulunamadı.\r\nBulunan çizgi sayısı:" + BulunanMaxBarkodSayisi.ToString() + "\r\nFormu görmek ister misiniz?", Microsoft.VisualBasic.MsgBoxStyle.YesNo, "Uyarı") == Microsoft.VisualBasic.MsgBoxResult.Yes)
@@ -487,7 +487,7 @@ BarkodSonu:
                 // When reading from files with the setting on, the participant number is the file
                 // name without its extension, cut to 50 characters: "12345.jpg" gives "12345".
                 // Otherwise it is read from area 0.
-                if (!((RibbonItem)ChkTarayici).Checked & Properties.Settings.Default.DosyaAdiKatilimciNo)
+                if (!ChkTarayici.Checked & Properties.Settings.Default.DosyaAdiKatilimciNo)
                 {
                     string dosyaAdi = Path.GetFileName(SonOkunanDosya);
                     string uzanti = Path.GetExtension(SonOkunanDosya);
@@ -633,7 +633,7 @@ BarkodSonu:
                 
                 // The image is saved as <id>.jpg. Failures to create the folder, delete an old
                 // file or save are ignored.
-                if (((RibbonItem)ChkFormKaydet).Checked)
+                if (ChkFormKaydet.Checked)
                 {
                     try
                     {
