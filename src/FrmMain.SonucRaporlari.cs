@@ -105,7 +105,7 @@ namespace QuariDor
             // is the question id, here 42.
             if ((CmbGrupSeviye1.SelectedItem.Name != "Seviye1Yok"))
             {
-                nSoruId = Convert.ToInt32((((string)(Strings.Split(CmbGrupSeviye1.SelectedItem.Name, "_", -1, CompareMethod.Binary)[1]))));
+                nSoruId = Convert.ToInt32(Strings.Split(CmbGrupSeviye1.SelectedItem.Name, "_", -1, CompareMethod.Binary)[1]);
                 // Each row gets its participant's answer to the grouping question. Participants
                 // without that answer get null. TOP 1 keeps the subquery scalar.
                 sql2 = "Update AnaTablo set Grup1=(Select top 1 Cevap from TopluSonuc " + "where KatilimciId=AnaTablo.KatilimciId and SoruId=" + nSoruId + ") from TopluSonuc as AnaTablo";
@@ -113,13 +113,13 @@ namespace QuariDor
                 aComm.ExecuteNonQuery();
                 if ((CmbGrupSeviye2.SelectedItem.Name != "Seviye2Yok"))
                 {
-                    nSoruId = Convert.ToInt32((((string)(Strings.Split(CmbGrupSeviye2.SelectedItem.Name, "_", -1, CompareMethod.Binary)[1]))));
+                    nSoruId = Convert.ToInt32(Strings.Split(CmbGrupSeviye2.SelectedItem.Name, "_", -1, CompareMethod.Binary)[1]);
                     sql2 = "Update AnaTablo set Grup2=(Select top 1 Cevap from TopluSonuc " + "where KatilimciId=AnaTablo.KatilimciId and SoruId=" + nSoruId + ") from TopluSonuc as AnaTablo";
                     aComm = new SqlCommand(sql2, objConn2);
                     aComm.ExecuteNonQuery();
                     if ((CmbGrupSeviye3.SelectedItem.Name != "Seviye3Yok"))
                     {
-                        nSoruId = Convert.ToInt32((((string)(Strings.Split(CmbGrupSeviye3.SelectedItem.Name, "_", -1, CompareMethod.Binary)[1]))));
+                        nSoruId = Convert.ToInt32(Strings.Split(CmbGrupSeviye3.SelectedItem.Name, "_", -1, CompareMethod.Binary)[1]);
                         sql2 = "Update AnaTablo set Grup3=(Select top 1 Cevap from TopluSonuc " + "where KatilimciId=AnaTablo.KatilimciId and SoruId=" + nSoruId + ") from TopluSonuc as AnaTablo";
                         aComm = new SqlCommand(sql2, objConn2);
                         aComm.ExecuteNonQuery();
@@ -320,19 +320,19 @@ namespace QuariDor
             long nSoruId = 0L;
             if ((CmbGrupSeviye1.SelectedItem.Name != "Seviye1Yok"))
             {
-                nSoruId = Convert.ToInt32((((string)(Strings.Split(CmbGrupSeviye1.SelectedItem.Name, "_", -1, CompareMethod.Binary)[1]))));
+                nSoruId = Convert.ToInt32(Strings.Split(CmbGrupSeviye1.SelectedItem.Name, "_", -1, CompareMethod.Binary)[1]);
                 sql2 = "Update AnaTablo set Grup1=(Select top 1 Cevap from FormulSonuc " + "where KatilimciId=AnaTablo.KatilimciId and SoruId=" + nSoruId + ") from FormulSonuc as AnaTablo";
                 aComm = new SqlCommand(sql2, objConn2);
                 aComm.ExecuteNonQuery();
                 if ((CmbGrupSeviye2.SelectedItem.Name != "Seviye2Yok"))
                 {
-                    nSoruId = Convert.ToInt32((((string)(Strings.Split(CmbGrupSeviye2.SelectedItem.Name, "_", -1, CompareMethod.Binary)[1]))));
+                    nSoruId = Convert.ToInt32(Strings.Split(CmbGrupSeviye2.SelectedItem.Name, "_", -1, CompareMethod.Binary)[1]);
                     sql2 = "Update AnaTablo set Grup2=(Select top 1 Cevap from FormulSonuc " + "where KatilimciId=AnaTablo.KatilimciId and SoruId=" + nSoruId + ") from FormulSonuc as AnaTablo";
                     aComm = new SqlCommand(sql2, objConn2);
                     aComm.ExecuteNonQuery();
                     if ((CmbGrupSeviye3.SelectedItem.Name != "Seviye3Yok"))
                     {
-                        nSoruId = Convert.ToInt32((((string)(Strings.Split(CmbGrupSeviye3.SelectedItem.Name, "_", -1, CompareMethod.Binary)[1]))));
+                        nSoruId = Convert.ToInt32(Strings.Split(CmbGrupSeviye3.SelectedItem.Name, "_", -1, CompareMethod.Binary)[1]);
                         sql2 = "Update AnaTablo set Grup3=(Select top 1 Cevap from FormulSonuc " + "where KatilimciId=AnaTablo.KatilimciId and SoruId=" + nSoruId + ") from FormulSonuc as AnaTablo";
                         aComm = new SqlCommand(sql2, objConn2);
                         aComm.ExecuteNonQuery();
