@@ -164,15 +164,15 @@ namespace QuariDor
             else
             {
                 long SoruId = 0L;
-                int Isleme = 0;
+                int AltCevapNo = 0;
                 if (dgvAnket.Columns[e.ColumnIndex].Name.Contains("_") == true)
                 {
-                    // Sub-answer columns are named SoruId_Isleme. A name without an underscore is
+                    // Sub-answer columns are named SoruId_AltCevapNo. A name without an underscore is
                     // the id of a whole-answer question.
                     var _arr = dgvAnket.Columns[e.ColumnIndex].Name.Split('_');
 
                     SoruId = Convert.ToInt32(_arr[0]);
-                    Isleme = Convert.ToInt32(_arr[1]);
+                    AltCevapNo = Convert.ToInt32(_arr[1]);
                     _sql = "Select * from KatilimciCevaplar where KatilimciId=" + dgvAnket.Rows[e.RowIndex].Cells["Id"].Value + " and SoruId=" + SoruId;
                     SqlDataAdapter da = new SqlDataAdapter(_sql, MyFunctions.MyConn);
                     DataTable _DataTable = new DataTable();
@@ -216,13 +216,13 @@ namespace QuariDor
                     }
 
                     var _soru = MyFunctions.MyBolumTable.Select("Id=" + SoruId).FirstOrDefault();
-                    // A multi-part answer keeps each sub-answer in a 40-character slot, and Isleme
+                    // A multi-part answer keeps each sub-answer in a 40-character slot, and AltCevapNo
                     // is the 1-based slot number. The update rebuilds Cevap from three parts: the
                     // text before the slot, the new 40 characters, and the text after the slot.
-                    // For Isleme=2 of 3 it runs
+                    // For AltCevapNo=2 of 3 it runs
                     // Substring(Cevap,1,40)+@Cevap+Substring(Cevap,81,DATALENGTH(Cevap)-80). The
                     // first slot has no prefix part and the last slot has no tail part.
-                    _sql = "Update KatilimciCevaplar set Cevap=" + (Isleme > 1 ? "Substring(Cevap,1," + ((Isleme - 1) * 40) + ")+" : "") + "@Cevap" + (Isleme < _soru.Field<int>("SoruSayisi") ? "+Substring(Cevap," + ((Isleme) * 40 + 1) + ",DATALENGTH(Cevap)-" + ((Isleme) * 40) + ")" : "") + " where KatilimciId=" + dgvAnket.Rows[e.RowIndex].Cells["Id"].Value + " and SoruId=" + SoruId;
+                    _sql = "Update KatilimciCevaplar set Cevap=" + (AltCevapNo > 1 ? "Substring(Cevap,1," + ((AltCevapNo - 1) * 40) + ")+" : "") + "@Cevap" + (AltCevapNo < _soru.Field<int>("SoruSayisi") ? "+Substring(Cevap," + ((AltCevapNo) * 40 + 1) + ",DATALENGTH(Cevap)-" + ((AltCevapNo) * 40) + ")" : "") + " where KatilimciId=" + dgvAnket.Rows[e.RowIndex].Cells["Id"].Value + " and SoruId=" + SoruId;
                     myCommand = new SqlCommand(_sql, MyFunctions.MyConn);
 
                     string _Cevap = dgvAnket.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
@@ -310,9 +310,9 @@ namespace QuariDor
 
 
 
-            // rdxSoruId remembers the previous column's question, so the caption in row 1 is
+            // oncekiSoruId remembers the previous column's question, so the caption in row 1 is
             // written only above the first sub-answer column of each group.
-            long rdxSoruId = 0L;
+            long oncekiSoruId = 0L;
             foreach (DataGridViewColumn r in dgvAnket.Columns)
             {
                 if (r.Index > 2)
@@ -320,7 +320,7 @@ namespace QuariDor
                     if (r.Name.Contains("_") == true)
                     {
                         var _arr = r.Name.Split('_');
-                        if (rdxSoruId != Convert.ToInt32(_arr[0]))
+                        if (oncekiSoruId != Convert.ToInt32(_arr[0]))
                         {
                             try
                             {
@@ -333,7 +333,7 @@ namespace QuariDor
                                 sheet1.Cells[1, r.Index - 1] = "";
                             }
                         }
-                        rdxSoruId = Convert.ToInt32(_arr[0]);
+                        oncekiSoruId = Convert.ToInt32(_arr[0]);
                     }
 
                     // Grid column n maps to sheet column n-1, and row 2 holds the grid header
