@@ -236,11 +236,11 @@ namespace QuariDor
                     adp.Fill(tbl);
                     if (tbl.Rows.Count > 0)
                     {
-                        string arn = tbl.Rows[0].Field<long>("Id").ToString();
+                        string katilimciId = tbl.Rows[0].Field<long>("Id").ToString();
                         // The tag is cleared so that DgvAnket_SelectionChanged does not skip on
                         // "Bekle".
                         dgvAnket.Tag = "";
-                        KayitListele(arn);
+                        KayitListele(katilimciId);
                         dgvAnket.Tag = "";
                     }
 
