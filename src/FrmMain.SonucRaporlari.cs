@@ -155,9 +155,9 @@ namespace QuariDor
             {
                 CmbGrupSeviye2.DropDownItems.Clear();
 
-                var ribbonButton1 = new RibbonButton();
-                InitSeviye2YokButton(ribbonButton1);
-                CmbGrupSeviye2.DropDownItems.Add(ribbonButton1);
+                var yokButonu = new RibbonButton();
+                InitSeviye2YokButton(yokButonu);
+                CmbGrupSeviye2.DropDownItems.Add(yokButonu);
                 foreach (DataRow dR in MyFunctions.MyBolumTable.Rows)
                 {
                     // Level 2 offers only single-answer questions and excludes the one chosen at
@@ -204,9 +204,9 @@ namespace QuariDor
             {
                 CmbGrupSeviye3.DropDownItems.Clear();
 
-                var ribbonButton1 = new RibbonButton();
-                InitSeviye3YokButton(ribbonButton1);
-                CmbGrupSeviye3.DropDownItems.Add(ribbonButton1);
+                var yokButonu = new RibbonButton();
+                InitSeviye3YokButton(yokButonu);
+                CmbGrupSeviye3.DropDownItems.Add(yokButonu);
                 foreach (DataRow dR in MyFunctions.MyBolumTable.Rows)
                 {
                     // Level 3 excludes the questions chosen at levels 1 and 2, and multi-answer
