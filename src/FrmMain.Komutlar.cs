@@ -81,57 +81,57 @@ namespace QuariDor
                 Frm.Show(this);
                 // The node name holds the survey Id; level-0 nodes are surveys and level-1 nodes
                 // are sessions.
-                long lng = Convert.ToInt32(TrvAnket.SelectedNode.Name);
+                long anketId = Convert.ToInt32(TrvAnket.SelectedNode.Name);
                 // Deletes run child tables first, and Alanlar goes while Formlar rows still exist,
                 // because its subquery looks them up. FormulSorular and Yorumlar must likewise go
                 // before Formuller, and Anketler goes last. Each delete is a separate command with
                 // no transaction, so a failure partway leaves the earlier tables already emptied
                 // for this survey.
-                String stx = "Delete from Alanlar where FormId in (Select Id from Formlar where AnketId=" + lng.ToString() + ")";
+                String stx = "Delete from Alanlar where FormId in (Select Id from Formlar where AnketId=" + anketId.ToString() + ")";
                 SqlCommand Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                stx = "Delete from OzelAlanlar where FormId in (Select Id from Formlar where AnketId=" + lng.ToString() + ")";
+                stx = "Delete from OzelAlanlar where FormId in (Select Id from Formlar where AnketId=" + anketId.ToString() + ")";
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                stx = "Delete from Barkodlar where FormId in (Select Id from Formlar where AnketId=" + lng.ToString() + ")";
+                stx = "Delete from Barkodlar where FormId in (Select Id from Formlar where AnketId=" + anketId.ToString() + ")";
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                stx = "Delete from FormulSorular where FormulId in (Select Id from Formuller where AnketId=" + lng.ToString() + ")";
+                stx = "Delete from FormulSorular where FormulId in (Select Id from Formuller where AnketId=" + anketId.ToString() + ")";
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                stx = "Delete from Yorumlar where FormulId in (Select Id from Formuller where AnketId=" + lng.ToString() + ")";
+                stx = "Delete from Yorumlar where FormulId in (Select Id from Formuller where AnketId=" + anketId.ToString() + ")";
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                stx = "Delete from Secenekler where AnketId=" + lng.ToString();
+                stx = "Delete from Secenekler where AnketId=" + anketId.ToString();
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                stx = "Delete from Formuller where AnketId=" + lng.ToString();
+                stx = "Delete from Formuller where AnketId=" + anketId.ToString();
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                stx = "Delete from KatilimciCevaplar where AnketId=" + lng.ToString();
+                stx = "Delete from KatilimciCevaplar where AnketId=" + anketId.ToString();
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                stx = "Delete from Katilimcilar where AnketId=" + lng.ToString();
+                stx = "Delete from Katilimcilar where AnketId=" + anketId.ToString();
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                stx = "Delete from Uygulamalar where AnketId=" + lng.ToString();
+                stx = "Delete from Uygulamalar where AnketId=" + anketId.ToString();
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                stx = "Delete from Formlar where AnketId=" + lng.ToString();
+                stx = "Delete from Formlar where AnketId=" + anketId.ToString();
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
-                stx = "Delete from Anketler where Id=" + lng.ToString();
+                stx = "Delete from Anketler where Id=" + anketId.ToString();
                 Cmd = new SqlCommand(stx, MyFunctions.MyConn);
                 Cmd.ExecuteNonQuery();
                 Frm.prbIslem.Value += 1;
