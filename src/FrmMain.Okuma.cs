@@ -224,13 +224,12 @@ namespace QuariDor
                     mygraphics.Clear(Color.White);
 
                     {
-                        var withBlock = mygraphics;
-                        withBlock.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-                        withBlock.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-                        withBlock.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
-                        withBlock.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                        withBlock.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
-                        withBlock.DrawImage(myBitmap, 0, 0, 10, 10);
+                        mygraphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+                        mygraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                        mygraphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
+                        mygraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                        mygraphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
+                        mygraphics.DrawImage(myBitmap, 0, 0, 10, 10);
                     }
 
                     long redValue;
@@ -287,9 +286,8 @@ namespace QuariDor
                 dgvAnket.Tag = "";
                 KayitListele("");
                 {
-                    var withBlock1 = this;
-                    withBlock1.Cursor = Cursors.Default;
-                    withBlock1.Enabled = true;
+                    Cursor = Cursors.Default;
+                    Enabled = true;
                     frmIslem.prbIslem.Value = 0;
                     frmIslem.Close();
                     if (MyTopluOkuma & MyHataRaporu.Length > 0)
