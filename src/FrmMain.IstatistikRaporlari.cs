@@ -134,28 +134,28 @@ namespace QuariDor
             cmdt.ExecuteNonQuery();
 
             string s2 = "";
-            long gr1 = 0;
+            long grupSoruId = 0;
             // Group levels nest: level 2 is read only when level 1 is set, and level 3 only when
             // level 2 is set. The question Id is the part after the first "_" of the item name, so
             // "X_12" gives 12.
             if (CmbGrupSeviye1.SelectedItem.Name != "Seviye1Yok")
             {
-                gr1 = Convert.ToInt32(VB.Strings.Split(CmbGrupSeviye1.SelectedItem.Name, "_")[1]);
+                grupSoruId = Convert.ToInt32(VB.Strings.Split(CmbGrupSeviye1.SelectedItem.Name, "_")[1]);
                 // A grouping question may yield several rows per participant, and top 1 takes one
                 // of them as that participant's group value.
-                s2 = "Update AnaTablo set Grup1=(Select top 1 Cevap from TopluSonuc where KatilimciId=AnaTablo.KatilimciId and SoruId=" + gr1 + ") from TopluSonuc as AnaTablo";
+                s2 = "Update AnaTablo set Grup1=(Select top 1 Cevap from TopluSonuc where KatilimciId=AnaTablo.KatilimciId and SoruId=" + grupSoruId + ") from TopluSonuc as AnaTablo";
                 cmdt = new SqlCommand(s2, tempcon);
                 cmdt.ExecuteNonQuery();
                 if (CmbGrupSeviye2.SelectedItem.Name != "Seviye2Yok")
                 {
-                    gr1 = Convert.ToInt32(VB.Strings.Split(CmbGrupSeviye2.SelectedItem.Name, "_")[1]);
-                    s2 = "Update AnaTablo set Grup2=(Select top 1 Cevap from TopluSonuc where KatilimciId=AnaTablo.KatilimciId and SoruId=" + gr1 + ") from TopluSonuc as AnaTablo";
+                    grupSoruId = Convert.ToInt32(VB.Strings.Split(CmbGrupSeviye2.SelectedItem.Name, "_")[1]);
+                    s2 = "Update AnaTablo set Grup2=(Select top 1 Cevap from TopluSonuc where KatilimciId=AnaTablo.KatilimciId and SoruId=" + grupSoruId + ") from TopluSonuc as AnaTablo";
                     cmdt = new SqlCommand(s2, tempcon);
                     cmdt.ExecuteNonQuery();
                     if (CmbGrupSeviye3.SelectedItem.Name != "Seviye3Yok")
                     {
-                        gr1 = Convert.ToInt32(VB.Strings.Split(CmbGrupSeviye3.SelectedItem.Name, "_")[1]);
-                        s2 = "Update AnaTablo set Grup3=(Select top 1 Cevap from TopluSonuc where KatilimciId=AnaTablo.KatilimciId and SoruId=" + gr1 + ") from TopluSonuc as AnaTablo";
+                        grupSoruId = Convert.ToInt32(VB.Strings.Split(CmbGrupSeviye3.SelectedItem.Name, "_")[1]);
+                        s2 = "Update AnaTablo set Grup3=(Select top 1 Cevap from TopluSonuc where KatilimciId=AnaTablo.KatilimciId and SoruId=" + grupSoruId + ") from TopluSonuc as AnaTablo";
                         cmdt = new SqlCommand(s2, tempcon);
                         cmdt.ExecuteNonQuery();
                     }
@@ -377,23 +377,23 @@ namespace QuariDor
             objbulk.WriteToServer(tbl);
 
             string s2 = "";
-            long gr1 = 0;
+            long grupSoruId = 0;
             if (CmbGrupSeviye1.SelectedItem.Name != "Seviye1Yok")
             {
-                gr1 = Convert.ToInt32(VB.Strings.Split(CmbGrupSeviye1.SelectedItem.Name, "_")[1]);
-                s2 = "Update AnaTablo set Grup1=(Select top 1 Cevap from FormulSonuc where KatilimciId=AnaTablo.KatilimciId and SoruId=" + gr1 + ") from FormulSonuc as AnaTablo";
+                grupSoruId = Convert.ToInt32(VB.Strings.Split(CmbGrupSeviye1.SelectedItem.Name, "_")[1]);
+                s2 = "Update AnaTablo set Grup1=(Select top 1 Cevap from FormulSonuc where KatilimciId=AnaTablo.KatilimciId and SoruId=" + grupSoruId + ") from FormulSonuc as AnaTablo";
                 cmdt = new SqlCommand(s2, tempcon);
                 cmdt.ExecuteNonQuery();
                 if (CmbGrupSeviye2.SelectedItem.Name != "Seviye2Yok")
                 {
-                    gr1 = Convert.ToInt32(VB.Strings.Split(CmbGrupSeviye2.SelectedItem.Name, "_")[1]);
-                    s2 = "Update AnaTablo set Grup2=(Select top 1 Cevap from FormulSonuc where KatilimciId=AnaTablo.KatilimciId and SoruId=" + gr1 + ") from FormulSonuc as AnaTablo";
+                    grupSoruId = Convert.ToInt32(VB.Strings.Split(CmbGrupSeviye2.SelectedItem.Name, "_")[1]);
+                    s2 = "Update AnaTablo set Grup2=(Select top 1 Cevap from FormulSonuc where KatilimciId=AnaTablo.KatilimciId and SoruId=" + grupSoruId + ") from FormulSonuc as AnaTablo";
                     cmdt = new SqlCommand(s2, tempcon);
                     cmdt.ExecuteNonQuery();
                     if (CmbGrupSeviye3.SelectedItem.Name != "Seviye3Yok")
                     {
-                        gr1 = Convert.ToInt32(VB.Strings.Split(CmbGrupSeviye3.SelectedItem.Name, "_")[1]);
-                        s2 = "Update AnaTablo set Grup3=(Select top 1 Cevap from FormulSonuc where KatilimciId=AnaTablo.KatilimciId and SoruId=" + gr1 + ") from FormulSonuc as AnaTablo";
+                        grupSoruId = Convert.ToInt32(VB.Strings.Split(CmbGrupSeviye3.SelectedItem.Name, "_")[1]);
+                        s2 = "Update AnaTablo set Grup3=(Select top 1 Cevap from FormulSonuc where KatilimciId=AnaTablo.KatilimciId and SoruId=" + grupSoruId + ") from FormulSonuc as AnaTablo";
                         cmdt = new SqlCommand(s2, tempcon);
                         cmdt.ExecuteNonQuery();
                     }
