@@ -81,7 +81,7 @@ namespace QuariDor
             this.DgvFormul.Name = "DgvFormul";
             this.DgvFormul.Size = new System.Drawing.Size(534, 304);
             this.DgvFormul.TabIndex = 32;
-            this.DgvFormul.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvSecenek_CellContentClick);
+            this.DgvFormul.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvFormul_CellContentClick);
             this.DgvFormul.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.DgvFormul_CellValidating);
             this.DgvFormul.CurrentCellDirtyStateChanged += new System.EventHandler(this.DgvFormul_CurrentCellDirtyStateChanged);
             this.DgvFormul.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.DgvFormul_EditingControlShowing);
@@ -228,8 +228,8 @@ namespace QuariDor
             this.Name = "FrmFormulEkle";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Formüller";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmBolumEkle_FormClosed);
-            this.Load += new System.EventHandler(this.FrmBolumEkle_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmFormulEkle_FormClosed);
+            this.Load += new System.EventHandler(this.FrmFormulEkle_Load);
             ((System.ComponentModel.ISupportInitialize)(this.DgvFormul)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).EndInit();
             this.ResumeLayout(false);

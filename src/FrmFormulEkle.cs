@@ -21,7 +21,7 @@ namespace QuariDor
         public Int64 MyKayitId = 0;
         string[] MySorulDizi;
 
-        private void FrmBolumEkle_Load(object sender, EventArgs e)
+        private void FrmFormulEkle_Load(object sender, EventArgs e)
         {
             // Handlers here call Tag.ToString(), so both Tags must be non-null before any event
             // fires. The value "Bekle" tells those handlers to skip their work while the code
@@ -91,7 +91,7 @@ namespace QuariDor
             CmbFormul.Tag = "";
         }
 
-        private void FrmBolumEkle_FormClosed(object sender, FormClosedEventArgs e)
+        private void FrmFormulEkle_FormClosed(object sender, FormClosedEventArgs e)
         {
             // FrmMain is looked up by name among open forms. If it is not open, nothing is
             // re-enabled.
@@ -258,7 +258,7 @@ namespace QuariDor
             DgvFormul.AllowUserToAddRows = true;
         }
 
-        private void DgvSecenek_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void DgvFormul_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
 
         }
