@@ -30,11 +30,11 @@ namespace QuariDor
             this.CmbFormul = new System.Windows.Forms.ComboBox();
             this.CmdEkle = new System.Windows.Forms.Button();
             this.CmdSil = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
-            this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
-            this.button2 = new System.Windows.Forms.Button();
+            this.CmdAdDegistir = new System.Windows.Forms.Button();
+            this.nudDeger = new System.Windows.Forms.NumericUpDown();
+            this.CmdUygula = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.DgvFormul)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudDeger)).BeginInit();
             this.SuspendLayout();
             // 
             // cmdKapat
@@ -170,52 +170,52 @@ namespace QuariDor
             this.CmdSil.UseVisualStyleBackColor = true;
             this.CmdSil.Click += new System.EventHandler(this.CmdSil_Click);
             // 
-            // button1
+            // CmdAdDegistir
             // 
-            this.button1.Image = ((System.Drawing.Image)(resources.GetObject("button1.Image")));
-            this.button1.Location = new System.Drawing.Point(504, 6);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(33, 33);
-            this.button1.TabIndex = 36;
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.CmdAdDegistir.Image = ((System.Drawing.Image)(resources.GetObject("CmdAdDegistir.Image")));
+            this.CmdAdDegistir.Location = new System.Drawing.Point(504, 6);
+            this.CmdAdDegistir.Name = "CmdAdDegistir";
+            this.CmdAdDegistir.Size = new System.Drawing.Size(33, 33);
+            this.CmdAdDegistir.TabIndex = 36;
+            this.CmdAdDegistir.UseVisualStyleBackColor = true;
+            this.CmdAdDegistir.Click += new System.EventHandler(this.CmdAdDegistir_Click);
             // 
-            // numericUpDown1
+            // nudDeger
             // 
-            this.numericUpDown1.DecimalPlaces = 2;
-            this.numericUpDown1.Location = new System.Drawing.Point(3, 372);
-            this.numericUpDown1.Maximum = new decimal(new int[] {
+            this.nudDeger.DecimalPlaces = 2;
+            this.nudDeger.Location = new System.Drawing.Point(3, 372);
+            this.nudDeger.Maximum = new decimal(new int[] {
             1000,
             0,
             0,
             0});
-            this.numericUpDown1.Minimum = new decimal(new int[] {
+            this.nudDeger.Minimum = new decimal(new int[] {
             1000,
             0,
             0,
             -2147483648});
-            this.numericUpDown1.Name = "numericUpDown1";
-            this.numericUpDown1.Size = new System.Drawing.Size(82, 24);
-            this.numericUpDown1.TabIndex = 37;
+            this.nudDeger.Name = "nudDeger";
+            this.nudDeger.Size = new System.Drawing.Size(82, 24);
+            this.nudDeger.TabIndex = 37;
             // 
-            // button2
+            // CmdUygula
             // 
-            this.button2.Location = new System.Drawing.Point(91, 360);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(129, 48);
-            this.button2.TabIndex = 38;
-            this.button2.Text = "Seçili Tüm Hücrelere Uygula";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.Button2_Click);
+            this.CmdUygula.Location = new System.Drawing.Point(91, 360);
+            this.CmdUygula.Name = "CmdUygula";
+            this.CmdUygula.Size = new System.Drawing.Size(129, 48);
+            this.CmdUygula.TabIndex = 38;
+            this.CmdUygula.Text = "Seçili Tüm Hücrelere Uygula";
+            this.CmdUygula.UseVisualStyleBackColor = true;
+            this.CmdUygula.Click += new System.EventHandler(this.CmdUygula_Click);
             // 
             // FrmFormulEkle
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(544, 416);
-            this.Controls.Add(this.button2);
-            this.Controls.Add(this.numericUpDown1);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.CmdUygula);
+            this.Controls.Add(this.nudDeger);
+            this.Controls.Add(this.CmdAdDegistir);
             this.Controls.Add(this.CmdSil);
             this.Controls.Add(this.CmdEkle);
             this.Controls.Add(this.CmbFormul);
@@ -231,7 +231,7 @@ namespace QuariDor
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmFormulEkle_FormClosed);
             this.Load += new System.EventHandler(this.FrmFormulEkle_Load);
             ((System.ComponentModel.ISupportInitialize)(this.DgvFormul)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudDeger)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -242,7 +242,7 @@ namespace QuariDor
         private System.Windows.Forms.ComboBox CmbFormul;
         private System.Windows.Forms.Button CmdEkle;
         private System.Windows.Forms.Button CmdSil;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button CmdAdDegistir;
         private System.Windows.Forms.DataGridViewTextBoxColumn DgvFormul_ID;
         private System.Windows.Forms.DataGridViewTextBoxColumn DgvFormul_SoruId;
         private System.Windows.Forms.DataGridViewComboBoxColumn DgvFormul_SoruAdi;
@@ -251,7 +251,7 @@ namespace QuariDor
         private System.Windows.Forms.DataGridViewTextBoxColumn DgvFormul_SecenekNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn DgvFormul_Carp;
         private System.Windows.Forms.DataGridViewTextBoxColumn DgvFormul_Topla;
-        private System.Windows.Forms.NumericUpDown numericUpDown1;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.NumericUpDown nudDeger;
+        private System.Windows.Forms.Button CmdUygula;
     }
 }

@@ -336,7 +336,7 @@ namespace QuariDor
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void CmdAdDegistir_Click(object sender, EventArgs e)
         {
             // With no formula there is nothing to rename.
             if (CmbFormul.SelectedIndex == -1) return;
@@ -454,7 +454,7 @@ namespace QuariDor
             DgvFormul.AllowUserToAddRows = true;
         }
 
-        private void Button2_Click(object sender, EventArgs e)
+        private void CmdUygula_Click(object sender, EventArgs e)
         {
             // Writes the spinner value into every selected number cell. The Id, question Id and
             // question name columns come first and keep their values when whole rows are
@@ -462,7 +462,7 @@ namespace QuariDor
             foreach (DataGridViewCell Cell in DgvFormul.SelectedCells)
             {
                 if (Cell.ColumnIndex > DgvFormul_SoruAdi.Index)
-                    Cell.Value = numericUpDown1.Value;
+                    Cell.Value = nudDeger.Value;
             }
 
         }

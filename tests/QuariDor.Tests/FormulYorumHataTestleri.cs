@@ -51,7 +51,7 @@ namespace QuariDor.Tests
                 sil.PerformClick();
                 Assert.Equal(0, Ortam.Sayi("Select count(*) from Formuller"));
                 sil.PerformClick();
-                Ortam.Alan<Button>(formul, "button1").PerformClick();
+                Ortam.Alan<Button>(formul, "CmdAdDegistir").PerformClick();
                 Assert.Equal(0, Ortam.Sayi("Select count(*) from Formuller"));
             }
         }
@@ -64,8 +64,8 @@ namespace QuariDor.Tests
                 var tablo = Ac("RbbFormuller_Click", "FrmFormulEkle", "DgvFormul", out Form formul, "Insert into FormulSorular(FormulId,SoruId,SoruNoIlk,SoruNoSon,SecenekNo,Carp,Topla) values(1,1,1,5,0,1,0)");
                 // The whole row is selected, as a click on its header does.
                 tablo.Rows[0].Selected = true;
-                Ortam.Alan<NumericUpDown>(formul, "numericUpDown1").Value = 2;
-                Ortam.Alan<Button>(formul, "button2").PerformClick();
+                Ortam.Alan<NumericUpDown>(formul, "nudDeger").Value = 2;
+                Ortam.Alan<Button>(formul, "CmdUygula").PerformClick();
                 Ortam.Isle(formul, "cmdKaydet_Click");
                 Assert.Equal(new[] { "Formül başarıyla kaydedilmiştir." }, y.Mesajlar);
                 Assert.Equal("Sorular", tablo.Rows[0].Cells["DgvFormul_SoruAdi"].Value);
