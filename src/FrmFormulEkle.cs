@@ -19,7 +19,7 @@ namespace QuariDor
         /// before the form loads.
         /// </summary>
         public Int64 MyKayitId = 0;
-        string[] MySorulDizi;
+        string[] MySoruIdleri;
 
         private void FrmFormulEkle_Load(object sender, EventArgs e)
         {
@@ -34,16 +34,16 @@ namespace QuariDor
             SqlDataAdapter MyDa = new SqlDataAdapter(MyQuery, MyFunctions.MyConn);
             DataTable MyDt = new DataTable();
             MyDa.Fill(MyDt);
-            MySorulDizi=new string[MyDt.Rows.Count];
+            MySoruIdleri=new string[MyDt.Rows.Count];
             int Index = 0;
             foreach (DataRow MyDr in MyDt.Rows)
             {
                 DgvFormul_SoruAdi.Items.Add(MyDr.Field<string>("SoruAdi"));
-                // MySorulDizi runs parallel to the combo column's Items: index i holds the Id of
+                // MySoruIdleri runs parallel to the combo column's Items: index i holds the Id of
                 // the question named at Items[i]. Both are filled in this one loop, and lookups go
                 // from name to index to Id. If two questions share a name, IndexOf always returns
                 // the first one.
-                MySorulDizi[Index] = MyDr.Field<Int64>("Id").ToString();
+                MySoruIdleri[Index] = MyDr.Field<Int64>("Id").ToString();
                 Index++;
             }
 
@@ -202,7 +202,7 @@ namespace QuariDor
                     return;
                 }
             }
-            string temp = "";
+            string MyKalanlar = "";
             foreach (DataGridViewRow MyRow in DgvFormul.Rows)
             {
                 // An Id of 0 marks a row that has never been saved. It gets that value in
@@ -221,7 +221,7 @@ namespace QuariDor
 
                     // Reads back the Id just inserted and writes it into the row. A second save
                     // then updates that row instead of inserting it again. The Id also goes into
-                    // temp so the delete below keeps it.
+                    // MyKalanlar so the delete below keeps it.
                     MyQuery = "Select Max(Id) from FormulSorular where FormulId="+CmbFormul.SelectedValue;
                     SqlDataAdapter MyDa = new SqlDataAdapter(MyQuery, MyFunctions.MyConn);
                     DataTable MyDt=new DataTable();
@@ -229,11 +229,11 @@ namespace QuariDor
 
                     MyRow.Cells[DgvFormul_ID.Index].Value = MyDt.Rows[0].Field<Int64>(0);
 
-                    temp += (temp.Length > 0 ? "," : "") + MyDt.Rows[0].Field<Int64>(0).ToString();
+                    MyKalanlar += (MyKalanlar.Length > 0 ? "," : "") + MyDt.Rows[0].Field<Int64>(0).ToString();
                 }
                 else
                 {
-                    temp += (temp.Length > 0 ? "," : "") + MyRow.Cells[DgvFormul_ID.Index].Value.ToString();
+                    MyKalanlar += (MyKalanlar.Length > 0 ? "," : "") + MyRow.Cells[DgvFormul_ID.Index].Value.ToString();
 
                     string MyQuery = "Update FormulSorular set FormulId=" + CmbFormul.SelectedValue + ",SoruId=" + Convert.ToInt64(MyRow.Cells[DgvFormul_SoruId.Index].Value) + ",SoruNoIlk=" + Convert.ToInt32(MyRow.Cells[DgvFormul_SoruNoIlk.Index].Value) + ",SoruNoSon=" + Convert.ToInt32(MyRow.Cells[DgvFormul_SoruNoSon.Index].Value) + ",SecenekNo=" + Convert.ToInt16(MyRow.Cells[DgvFormul_SecenekNo.Index].Value) + ",Carp=@Carp,Topla=@Topla where Id=" + Convert.ToInt64(MyRow.Cells[DgvFormul_ID.Index].Value);
                     SqlCommand MyCmd = new SqlCommand(MyQuery, MyFunctions.MyConn);
@@ -243,13 +243,13 @@ namespace QuariDor
                 }
             }
 
-            if(temp.Length>0)
+            if(MyKalanlar.Length>0)
             {
-                // temp holds the Id of every row now in the grid, including the ones just
+                // MyKalanlar holds the Id of every row now in the grid, including the ones just
                 // inserted. Any stored row of this formula that is not in the list was removed
                 // from the grid, so it is deleted here. For example, with grid Ids 5 and 7 plus a
                 // new row that gets 9, every other row of the formula is removed.
-                string MyQuery = "Delete from FormulSorular where FormulId=" + CmbFormul.SelectedValue+ " and Id not in ("+temp+")";
+                string MyQuery = "Delete from FormulSorular where FormulId=" + CmbFormul.SelectedValue+ " and Id not in ("+MyKalanlar+")";
                 SqlCommand MyCmd = new SqlCommand(MyQuery, MyFunctions.MyConn);
                 MyCmd.ExecuteNonQuery();
             }
@@ -275,15 +275,15 @@ namespace QuariDor
             // New rows reuse the question picked most recently (SonSoruIndex). At 0, or -1 for a
             // loaded row whose question is not in the list, they start on the first question. A
             // survey without question groups leaves the question empty.
-            if (SonSoruIndex <= 0 & MySorulDizi.Length > 0)
+            if (SonSoruIndex <= 0 & MySoruIdleri.Length > 0)
             {
                 DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruAdi.Index].Value =DgvFormul_SoruAdi.Items[0];
-                DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruId.Index].Value = MySorulDizi[0];
+                DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruId.Index].Value = MySoruIdleri[0];
             }
             else if (SonSoruIndex > 0)
             {
                 DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruAdi.Index].Value = DgvFormul_SoruAdi.Items[(int)SonSoruIndex];
-                DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruId.Index].Value = MySorulDizi[SonSoruIndex];
+                DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruId.Index].Value = MySoruIdleri[SonSoruIndex];
             }
 
 
@@ -349,7 +349,7 @@ namespace QuariDor
             MyCmd.Parameters.AddWithValue("@FormulAdi", MyNewAd);
             MyCmd.ExecuteNonQuery();
 
-            Int64 MyTemp = Convert.ToInt32(CmbFormul.SelectedValue );
+            Int64 MyFormulId = Convert.ToInt32(CmbFormul.SelectedValue );
 
             MyQuery = "Select * from Formuller where AnketId=" + MyKayitId.ToString();
             SqlDataAdapter MyDa = new SqlDataAdapter(MyQuery, MyFunctions.MyConn);
@@ -362,7 +362,7 @@ namespace QuariDor
             CmbFormul.DataSource = MyDt;
             CmbFormul.ValueMember = "Id";
             CmbFormul.DisplayMember = "FormulAdi";
-            CmbFormul.SelectedValue =MyTemp ;
+            CmbFormul.SelectedValue =MyFormulId ;
             CmbFormul.Tag = "";
         }
 
@@ -373,7 +373,7 @@ namespace QuariDor
             if (DgvFormul.IsCurrentCellInEditMode && DgvFormul_SoruAdi.Items.Contains(e.FormattedValue) && e.ColumnIndex == DgvFormul_SoruAdi.Index)
             {
                 // Keeps the hidden SoruId cell in step with the name chosen in the combo column.
-                DgvFormul[DgvFormul_SoruId.Index, e.RowIndex].Value = MySorulDizi[DgvFormul_SoruAdi.Items.IndexOf(e.FormattedValue)];
+                DgvFormul[DgvFormul_SoruId.Index, e.RowIndex].Value = MySoruIdleri[DgvFormul_SoruAdi.Items.IndexOf(e.FormattedValue)];
                 // Remembers this question so the next added row defaults to it.
                 SonSoruIndex = DgvFormul_SoruAdi.Items.IndexOf(e.FormattedValue);
             }
