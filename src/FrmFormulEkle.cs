@@ -186,7 +186,7 @@ namespace QuariDor
                     return;
                 }
 
-                if (Convert.ToInt16(MyRow.Cells[DgvFormul_SoruNoSon.Index].Value) > Convert.ToInt16(MyDt.Rows[0].Field<int>("SoruSayisi").ToString()))
+                if (Convert.ToInt16(MyRow.Cells[DgvFormul_SoruNoSon.Index].Value) > Convert.ToInt16(MyDt.Rows[0].Field<int>("SoruSayisi")))
                 {
                     MessageBox.Show(this, "Son soru numarası soru sayısından büyük olamaz.", "Uyarı", MessageBoxButtons.OK);
                     DgvFormul.CurrentCell = MyRow.Cells[DgvFormul_SoruNoSon.Index];
@@ -194,7 +194,7 @@ namespace QuariDor
                     return;
                 }
 
-                if (Convert.ToInt16(MyRow.Cells[DgvFormul_SecenekNo.Index].Value) > Convert.ToInt16(MyDt.Rows[0].Field<int>("SecenekSayisi").ToString()))
+                if (Convert.ToInt16(MyRow.Cells[DgvFormul_SecenekNo.Index].Value) > Convert.ToInt16(MyDt.Rows[0].Field<int>("SecenekSayisi")))
                 {
                     MessageBox.Show(this, "Secenek numarası secenek sayısından büyük olamaz.", "Uyarı", MessageBoxButtons.OK);
                     DgvFormul.CurrentCell = MyRow.Cells[DgvFormul_SecenekNo.Index];
@@ -263,7 +263,7 @@ namespace QuariDor
 
         }
 
-         Int64 SonSoruIndex = 0;
+         int SonSoruIndex = 0;
 
         private void DgvFormul_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
@@ -282,7 +282,7 @@ namespace QuariDor
             }
             else if (SonSoruIndex > 0)
             {
-                DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruAdi.Index].Value = DgvFormul_SoruAdi.Items[(int)SonSoruIndex];
+                DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruAdi.Index].Value = DgvFormul_SoruAdi.Items[SonSoruIndex];
                 DgvFormul.Rows[e.RowIndex].Cells[DgvFormul_SoruId.Index].Value = MySoruIdleri[SonSoruIndex];
             }
 
