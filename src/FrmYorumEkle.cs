@@ -24,11 +24,11 @@ namespace QuariDor
 		{
 			DgvYorum.Tag = "";
 			CmbFormul.Tag = "";
-			string MyDelete = "Select * from Formuller where AnketId=@AnketId";
-			SqlDataAdapter MyCommand = new SqlDataAdapter(MyDelete, MyFunctions.MyConn);
-			MyCommand.SelectCommand.Parameters.AddWithValue("@AnketId", MyKayitId);
+			string MyQuery = "Select * from Formuller where AnketId=@AnketId";
+			SqlDataAdapter MyDa = new SqlDataAdapter(MyQuery, MyFunctions.MyConn);
+			MyDa.SelectCommand.Parameters.AddWithValue("@AnketId", MyKayitId);
 			DataTable dt = new DataTable();
-			MyCommand.Fill(dt);
+			MyDa.Fill(dt);
 			if (dt.Rows.Count == 0)
 			{
 				MessageBox.Show(this, "Yorum eklemeden önce formül eklemeliziniz.", "Uyarı", MessageBoxButtons.OK);
@@ -47,11 +47,11 @@ namespace QuariDor
 			if (CmbFormul.Items.Count > 0)
 			{
 				CmbFormul.SelectedIndex = 0;
-				MyDelete = "Select * from Yorumlar where FormulId=@FormulId";
-				MyCommand = new SqlDataAdapter(MyDelete, MyFunctions.MyConn);
-				MyCommand.SelectCommand.Parameters.AddWithValue("@FormulId", CmbFormul.SelectedValue);
+				MyQuery = "Select * from Yorumlar where FormulId=@FormulId";
+				MyDa = new SqlDataAdapter(MyQuery, MyFunctions.MyConn);
+				MyDa.SelectCommand.Parameters.AddWithValue("@FormulId", CmbFormul.SelectedValue);
 				dt = new DataTable();
-				MyCommand.Fill(dt);
+				MyDa.Fill(dt);
 				DgvYorum.Tag = "Bekle";
 				DgvYorum.AllowUserToAddRows = false;
 				foreach (DataRow MyRow in dt.Rows)
@@ -81,11 +81,11 @@ namespace QuariDor
 			// so that changing the selection does not reload the grid.
 			if (CmbFormul.Tag.ToString() == "Bekle")
 				return;
-			string MyDelete = "Select * from Yorumlar where FormulId=@FormulId";
-			SqlDataAdapter MyCommand = new SqlDataAdapter(MyDelete, MyFunctions.MyConn);
-			MyCommand.SelectCommand.Parameters.AddWithValue("@FormulId", CmbFormul.SelectedValue);
+			string MyQuery = "Select * from Yorumlar where FormulId=@FormulId";
+			SqlDataAdapter MyDa = new SqlDataAdapter(MyQuery, MyFunctions.MyConn);
+			MyDa.SelectCommand.Parameters.AddWithValue("@FormulId", CmbFormul.SelectedValue);
 			DataTable dt = new DataTable();
-			MyCommand.Fill(dt);
+			MyDa.Fill(dt);
 			DgvYorum.Tag = "Bekle";
 			DgvYorum.AllowUserToAddRows = false;
 			DgvYorum.Rows.Clear();
@@ -155,8 +155,8 @@ namespace QuariDor
 				// rows keep their database id and are updated.
 				if (Convert.ToInt64(MyRow.Cells[DgvYorum_ID.Index].Value) == 0L)
 				{
-					string MyDelete = "Insert into Yorumlar(FormulId,Puan1,Puan2,Yorum) values(@FormulId,@Puan1,@Puan2,@Yorum)";
-					SqlCommand Cmd = new SqlCommand(MyDelete, MyFunctions.MyConn);
+					string MyQuery = "Insert into Yorumlar(FormulId,Puan1,Puan2,Yorum) values(@FormulId,@Puan1,@Puan2,@Yorum)";
+					SqlCommand Cmd = new SqlCommand(MyQuery, MyFunctions.MyConn);
 					Cmd.Parameters.AddWithValue("@FormulId", CmbFormul.SelectedValue);
 					Cmd.Parameters.AddWithValue("@Puan1", Convert.ToDecimal(MyRow.Cells[DgvYorum_IlkDeger.Index].Value));
 					Cmd.Parameters.AddWithValue("@Puan2", Convert.ToDecimal(MyRow.Cells[DgvYorum_SonDeger.Index].Value));
@@ -166,8 +166,8 @@ namespace QuariDor
 				}
 				else
 				{
-					string MyDelete = "Update Yorumlar set FormulId=@FormulId,Puan1=@Puan1,Puan2=@Puan2,Yorum=@Yorum where Id=@Id";
-					SqlCommand Cmd = new SqlCommand(MyDelete, MyFunctions.MyConn);
+					string MyQuery = "Update Yorumlar set FormulId=@FormulId,Puan1=@Puan1,Puan2=@Puan2,Yorum=@Yorum where Id=@Id";
+					SqlCommand Cmd = new SqlCommand(MyQuery, MyFunctions.MyConn);
 					Cmd.Parameters.AddWithValue("@FormulId", CmbFormul.SelectedValue);
 					Cmd.Parameters.AddWithValue("@Puan1", Convert.ToDecimal(MyRow.Cells[DgvYorum_IlkDeger.Index].Value));
 					Cmd.Parameters.AddWithValue("@Puan2", Convert.ToDecimal(MyRow.Cells[DgvYorum_SonDeger.Index].Value));
@@ -182,8 +182,8 @@ namespace QuariDor
 
 			if (AktifSonucYorumlar.Length > 0)
 			{
-				string MyDelete = "Delete from Yorumlar where FormulId=@FormulId and Id not in (" + AktifSonucYorumlar + ")";
-				SqlCommand Cmd = new SqlCommand(MyDelete, MyFunctions.MyConn);
+				string MyQuery = "Delete from Yorumlar where FormulId=@FormulId and Id not in (" + AktifSonucYorumlar + ")";
+				SqlCommand Cmd = new SqlCommand(MyQuery, MyFunctions.MyConn);
 				Cmd.Parameters.AddWithValue("@FormulId", CmbFormul.SelectedValue);
 				Cmd.ExecuteNonQuery();
 			}
@@ -233,8 +233,8 @@ namespace QuariDor
 
 			// Every comment of every formula in the survey is removed before the grid rows are
 			// written to each formula.
-			string MyDelete = "Delete from Yorumlar where FormulId in (Select Id from Formuller where AnketId=@AnketId)";
-			SqlCommand Cmd = new SqlCommand(MyDelete, MyFunctions.MyConn);
+			string MyQuery = "Delete from Yorumlar where FormulId in (Select Id from Formuller where AnketId=@AnketId)";
+			SqlCommand Cmd = new SqlCommand(MyQuery, MyFunctions.MyConn);
 			Cmd.Parameters.AddWithValue("@AnketId", MyFunctions.AnketId);
 			Cmd.ExecuteNonQuery();
 
@@ -249,8 +249,8 @@ namespace QuariDor
 					CmbFormul.SelectedIndex = i - 1;
 					foreach (DataGridViewRow MyRow in DgvYorum.Rows)
 					{
-						MyDelete = "Insert into Yorumlar(FormulId,Puan1,Puan2,Yorum) values(@FormulId,@Puan1,@Puan2,@Yorum)";
-						Cmd = new SqlCommand(MyDelete, MyFunctions.MyConn);
+						MyQuery = "Insert into Yorumlar(FormulId,Puan1,Puan2,Yorum) values(@FormulId,@Puan1,@Puan2,@Yorum)";
+						Cmd = new SqlCommand(MyQuery, MyFunctions.MyConn);
 						Cmd.Parameters.AddWithValue("@FormulId", CmbFormul.SelectedValue);
 						Cmd.Parameters.AddWithValue("@Puan1", Convert.ToDecimal(MyRow.Cells[DgvYorum_IlkDeger.Index].Value));
 						Cmd.Parameters.AddWithValue("@Puan2", Convert.ToDecimal(MyRow.Cells[DgvYorum_SonDeger.Index].Value));
