@@ -42,8 +42,8 @@ namespace QuariDor
 			CmbFormul = new ComboBox();
 			CmbFormul.SelectedIndexChanged += new EventHandler(CmbFormul_SelectedIndexChanged);
 			label1 = new Label();
-			button1 = new Button();
-			button1.Click += new EventHandler(Button1_Click);
+			CmdTumFormullereUygula = new Button();
+			CmdTumFormullereUygula.Click += new EventHandler(CmdTumFormullereUygula_Click);
 			((System.ComponentModel.ISupportInitialize)DgvYorum).BeginInit();
 			SuspendLayout();
 			// 
@@ -127,21 +127,21 @@ namespace QuariDor
 			label1.TabIndex = 41;
 			label1.Text = "Formül:";
 			// 
-			// button1
+			// CmdTumFormullereUygula
 			// 
-			button1.Location = new Point(13, 365);
-			button1.Name = "button1";
-			button1.Size = new Size(148, 46);
-			button1.TabIndex = 42;
-			button1.Text = "Bu Yapıyı Tüm Formüllere Uygula";
-			button1.UseVisualStyleBackColor = true;
+			CmdTumFormullereUygula.Location = new Point(13, 365);
+			CmdTumFormullereUygula.Name = "CmdTumFormullereUygula";
+			CmdTumFormullereUygula.Size = new Size(148, 46);
+			CmdTumFormullereUygula.TabIndex = 42;
+			CmdTumFormullereUygula.Text = "Bu Yapıyı Tüm Formüllere Uygula";
+			CmdTumFormullereUygula.UseVisualStyleBackColor = true;
 			// 
 			// FrmYorumEkle
 			// 
 			AutoScaleDimensions = new SizeF(9f, 18f);
 			AutoScaleMode = AutoScaleMode.Font;
 			ClientSize = new Size(552, 415);
-			Controls.Add(button1);
+			Controls.Add(CmdTumFormullereUygula);
 			Controls.Add(label1);
 			Controls.Add(DgvYorum);
 			Controls.Add(cmdKapat);
@@ -170,6 +170,6 @@ namespace QuariDor
 		private DataGridViewTextBoxColumn DgvYorum_IlkDeger;
 		private DataGridViewTextBoxColumn DgvYorum_SonDeger;
 		private DataGridViewTextBoxColumn DgvYorum_Yorum;
-		private Button button1;
+		private Button CmdTumFormullereUygula;
 	}
 }

@@ -203,7 +203,7 @@ namespace QuariDor
 			Application.OpenForms["FrmMain"].Enabled = true;
 		}
 
-		private void Button1_Click(object sender, EventArgs e)
+		private void CmdTumFormullereUygula_Click(object sender, EventArgs e)
 		{
 			DgvYorum.AllowUserToAddRows = false;
 			if (DgvYorum.Rows.Count == 0)

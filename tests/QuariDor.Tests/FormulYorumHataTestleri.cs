@@ -122,7 +122,7 @@ namespace QuariDor.Tests
             using (var y = new Yanitlayici { Cevap = metin => DialogResult.Yes })
             {
                 var tablo = Ac("RbbYorumlar_Click", "FrmYorumEkle", "DgvYorum", out Form yorum, "Insert into Yorumlar(FormulId,Puan1,Puan2,Yorum) values(1,0,10,'Düşük')");
-                var uygula = Ortam.Alan<Button>(yorum, "button1");
+                var uygula = Ortam.Alan<Button>(yorum, "CmdTumFormullereUygula");
                 // A value that is not a number is refused before anything is deleted.
                 Ortam.Yaz(tablo, tablo.NewRowIndex, 1, "on bir", "25", "Yüksek");
                 uygula.PerformClick();
