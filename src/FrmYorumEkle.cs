@@ -177,7 +177,7 @@ namespace QuariDor
 				}
 				// Ids of all rows are joined with commas, e.g. ids 4 and 9 give "4,9", for the NOT
 				// IN list below.
-				AktifSonucYorumlar += (AktifSonucYorumlar.Length > 0 ? "," : "").ToString() + Convert.ToInt64(MyRow.Cells[DgvYorum_ID.Index].Value).ToString();
+				AktifSonucYorumlar += (AktifSonucYorumlar.Length > 0 ? "," : "") + Convert.ToInt64(MyRow.Cells[DgvYorum_ID.Index].Value).ToString();
 			}
 
 			if (AktifSonucYorumlar.Length > 0)
@@ -238,25 +238,22 @@ namespace QuariDor
 			Cmd.Parameters.AddWithValue("@AnketId", MyFunctions.AnketId);
 			Cmd.ExecuteNonQuery();
 
+			for (int i = 1, loopTo = CmbFormul.Items.Count; (i <= loopTo); i++)
 			{
-				var withBlock = CmbFormul;
-				for (int i = 1, loopTo = withBlock.Items.Count; (i <= loopTo); i++)
+				// Tag "Bekle" makes the SelectedIndexChanged handler return early, so the grid
+				// is not reloaded from the database and its current rows are inserted for each
+				// formula in turn.
+				CmbFormul.Tag = "Bekle";
+				CmbFormul.SelectedIndex = i - 1;
+				foreach (DataGridViewRow MyRow in DgvYorum.Rows)
 				{
-					// Tag "Bekle" makes the SelectedIndexChanged handler return early, so the grid
-					// is not reloaded from the database and its current rows are inserted for each
-					// formula in turn.
-					CmbFormul.Tag = "Bekle";
-					CmbFormul.SelectedIndex = i - 1;
-					foreach (DataGridViewRow MyRow in DgvYorum.Rows)
-					{
-						MyQuery = "Insert into Yorumlar(FormulId,Puan1,Puan2,Yorum) values(@FormulId,@Puan1,@Puan2,@Yorum)";
-						Cmd = new SqlCommand(MyQuery, MyFunctions.MyConn);
-						Cmd.Parameters.AddWithValue("@FormulId", CmbFormul.SelectedValue);
-						Cmd.Parameters.AddWithValue("@Puan1", Convert.ToDecimal(MyRow.Cells[DgvYorum_IlkDeger.Index].Value));
-						Cmd.Parameters.AddWithValue("@Puan2", Convert.ToDecimal(MyRow.Cells[DgvYorum_SonDeger.Index].Value));
-						Cmd.Parameters.AddWithValue("@Yorum", MyRow.Cells[DgvYorum_Yorum.Index].Value);
-						Cmd.ExecuteNonQuery();
-					}
+					MyQuery = "Insert into Yorumlar(FormulId,Puan1,Puan2,Yorum) values(@FormulId,@Puan1,@Puan2,@Yorum)";
+					Cmd = new SqlCommand(MyQuery, MyFunctions.MyConn);
+					Cmd.Parameters.AddWithValue("@FormulId", CmbFormul.SelectedValue);
+					Cmd.Parameters.AddWithValue("@Puan1", Convert.ToDecimal(MyRow.Cells[DgvYorum_IlkDeger.Index].Value));
+					Cmd.Parameters.AddWithValue("@Puan2", Convert.ToDecimal(MyRow.Cells[DgvYorum_SonDeger.Index].Value));
+					Cmd.Parameters.AddWithValue("@Yorum", MyRow.Cells[DgvYorum_Yorum.Index].Value);
+					Cmd.ExecuteNonQuery();
 				}
 			}
 			// With no formula selected while the Tag is set, and then the Tag cleared, moving back
