@@ -37,7 +37,7 @@ namespace QuariDor.SabitListe
             // The path is only taken when the dialog was opened from cmdDosya_Click.
             if (ExcelDosyaTuru == 0)
             {
-                txtDosya.Text = ofdExcel.FileName.ToString();
+                txtDosya.Text = ofdExcel.FileName;
             }
         }
 
@@ -105,27 +105,27 @@ namespace QuariDor.SabitListe
             }
 
             // Access the first worksheet of the workbook. Note that the Worksheets collection is 1-based.
-            Microsoft.Office.Interop.Excel.Worksheet nextSheet = workbook.Worksheets[1];
+            Microsoft.Office.Interop.Excel.Worksheet sheet = workbook.Worksheets[1];
             Cursor = Cursors.WaitCursor;
-            for (int s = 1, loopTo = 5000; s <= loopTo; s++)
+            for (int s = 1; s <= 5000; s++)
             {
                 // Row 1 holds the headings written by cmdSablon_Click, so data starts at row 2 and
                 // covers at most rows 2 to 5001. The first row with an empty participant number
                 // ends the import, so any rows after a gap are skipped.
-                if (nextSheet.Cells[s + 1, 1] == null || nextSheet.Cells[s + 1, 1].Text == "")
+                if (sheet.Cells[s + 1, 1] == null || sheet.Cells[s + 1, 1].Text == "")
                 {
                     break;
                 }
                 string AdiSoyadi;
                 if (chkAdiSoyadi.Checked)
                 {
-                    AdiSoyadi = Conversions.ToString(Strings.Trim(nextSheet.Cells[s + 1, 4].Text));
+                    AdiSoyadi = Conversions.ToString(Strings.Trim(sheet.Cells[s + 1, 4].Text));
                 }
                 else
                 {
                     // With the box unchecked, columns D and E are joined with one space. For
                     // example, "A" and "B" give "A B", and an empty E leaves a trailing space.
-                    AdiSoyadi = Conversions.ToString(Strings.Trim(nextSheet.Cells[s + 1, 4].Text)) + " " + Conversions.ToString(Strings.Trim(nextSheet.Cells[s + 1, 5].Text));
+                    AdiSoyadi = Conversions.ToString(Strings.Trim(sheet.Cells[s + 1, 4].Text)) + " " + Conversions.ToString(Strings.Trim(sheet.Cells[s + 1, 5].Text));
                 }
                 // The name is cut to its first 50 characters, so a 60-character name loses its
                 // last 10.
@@ -137,21 +137,21 @@ namespace QuariDor.SabitListe
                 string Meslek = "";
                 string Email = "";
                 string Cinsiyet = "";
-                KimlikNo = Conversions.ToString(Strings.Trim(nextSheet.Cells[s + 1, 6].Text));
-                TelNo = Conversions.ToString(Strings.Trim(nextSheet.Cells[s + 1, 7].Text));
-                Cinsiyet = Conversions.ToString(Strings.Trim(nextSheet.Cells[s + 1, 8].Text));
+                KimlikNo = Conversions.ToString(Strings.Trim(sheet.Cells[s + 1, 6].Text));
+                TelNo = Conversions.ToString(Strings.Trim(sheet.Cells[s + 1, 7].Text));
+                Cinsiyet = Conversions.ToString(Strings.Trim(sheet.Cells[s + 1, 8].Text));
                 // Column numbers follow the template headings: J is Meslek and K is E-Mail.
-                Email = Conversions.ToString(Strings.Trim(nextSheet.Cells[s + 1, 11].Text));
-                Meslek = Conversions.ToString(Strings.Trim(nextSheet.Cells[s + 1, 10].Text));
+                Email = Conversions.ToString(Strings.Trim(sheet.Cells[s + 1, 11].Text));
+                Meslek = Conversions.ToString(Strings.Trim(sheet.Cells[s + 1, 10].Text));
                 string Grup = "";
                 string AltGrup = "";
-                Grup = Conversions.ToString(Strings.Trim(nextSheet.Cells[s + 1, 2].Text));
-                AltGrup = Conversions.ToString(Strings.Trim(nextSheet.Cells[s + 1, 3].Text));
-                if (Information.IsNumeric(Strings.Trim(nextSheet.Cells[s + 1, 9].Text)))
+                Grup = Conversions.ToString(Strings.Trim(sheet.Cells[s + 1, 2].Text));
+                AltGrup = Conversions.ToString(Strings.Trim(sheet.Cells[s + 1, 3].Text));
+                if (Information.IsNumeric(Strings.Trim(sheet.Cells[s + 1, 9].Text)))
                 {
-                    Yas = Conversions.ToInteger(Strings.Trim(nextSheet.Cells[s + 1, 9].Text));
+                    Yas = Conversions.ToInteger(Strings.Trim(sheet.Cells[s + 1, 9].Text));
                 }
-                string KatilimciNo = Conversions.ToString(Strings.Trim(nextSheet.Cells[s + 1, 1].Text));
+                string KatilimciNo = Conversions.ToString(Strings.Trim(sheet.Cells[s + 1, 1].Text));
                 string cmd = "";
                 // The delete runs before the insert so that each participant number keeps only one
                 // entry per institution. If the sheet repeats a number, the later row wins.
@@ -175,7 +175,7 @@ namespace QuariDor.SabitListe
                 comm.Parameters.AddWithValue("@Email", Email);
                 comm.ExecuteNonQuery();
                 // Shows the last imported name as progress.
-                lblDurum.Text = Conversions.ToString(AdiSoyadi);
+                lblDurum.Text = AdiSoyadi;
             }
 
             lblDurum.Text = "";
@@ -184,7 +184,7 @@ namespace QuariDor.SabitListe
             exc.Quit();
             Marshal.ReleaseComObject(exc);
             Marshal.ReleaseComObject(workbook);
-            Marshal.ReleaseComObject(nextSheet);
+            Marshal.ReleaseComObject(sheet);
             // This path is shown again in txtDosya the next time the form loads.
             QuariDor.Properties.Settings.Default.ExcelSonDosya = txtDosya.Text;
             // FrmSabitListe must be open here. Its list is reset to show all classes so the
@@ -212,20 +212,20 @@ namespace QuariDor.SabitListe
             Microsoft.Office.Interop.Excel.Workbook workbook = exc.Workbooks.Add();
 
             // Access the first worksheet of the workbook. Note that the Worksheets collection  is 1-based.
-            Microsoft.Office.Interop.Excel.Worksheet nextSheet = workbook.ActiveSheet;
+            Microsoft.Office.Interop.Excel.Worksheet sheet = workbook.ActiveSheet;
 
             // Write something to the A1 cell of the worksheet.
-            nextSheet.Range["A1"].Value = "Katılımcı No";
-            nextSheet.Range["B1"].Value = "Grup";
-            nextSheet.Range["C1"].Value = "Alt Grup";
-            nextSheet.Range["D1"].Value = "Adı (Adı Soyadı)";
-            nextSheet.Range["E1"].Value = "Soyadı";
-            nextSheet.Range["F1"].Value = "Kimlik No";
-            nextSheet.Range["G1"].Value = "Tel. No";
-            nextSheet.Range["H1"].Value = "Cinsiyet";
-            nextSheet.Range["I1"].Value = "Yaş";
-            nextSheet.Range["J1"].Value = "Meslek";
-            nextSheet.Range["K1"].Value = "E-Mail";
+            sheet.Range["A1"].Value = "Katılımcı No";
+            sheet.Range["B1"].Value = "Grup";
+            sheet.Range["C1"].Value = "Alt Grup";
+            sheet.Range["D1"].Value = "Adı (Adı Soyadı)";
+            sheet.Range["E1"].Value = "Soyadı";
+            sheet.Range["F1"].Value = "Kimlik No";
+            sheet.Range["G1"].Value = "Tel. No";
+            sheet.Range["H1"].Value = "Cinsiyet";
+            sheet.Range["I1"].Value = "Yaş";
+            sheet.Range["J1"].Value = "Meslek";
+            sheet.Range["K1"].Value = "E-Mail";
 
             // Make the Excel Visible to the user.
             DateTime ts;
@@ -253,7 +253,7 @@ namespace QuariDor.SabitListe
             // Clean up
             Marshal.ReleaseComObject(exc);
             Marshal.ReleaseComObject(workbook);
-            Marshal.ReleaseComObject(nextSheet);
+            Marshal.ReleaseComObject(sheet);
             Cursor = Cursors.Default;
         }
 
