@@ -67,8 +67,8 @@ namespace QuariDor
             dgvOgrenci.SelectionChanged += new EventHandler(dgvOgrenci_SelectionChanged_1);
             dgvOgrenci.UserAddedRow += new DataGridViewRowEventHandler(dgvOgrenci_UserAddedRow_1);
             tsOgrenci = new ToolStrip();
-            Ekle = new ToolStripButton();
-            Ekle.Click += new EventHandler(Ekle_Click);
+            Kaydet = new ToolStripButton();
+            Kaydet.Click += new EventHandler(Kaydet_Click);
             Sil = new ToolStripButton();
             Sil.Click += new EventHandler(Sil_Click);
             ExceldenAl = new ToolStripButton();
@@ -256,7 +256,7 @@ namespace QuariDor
             tsOgrenci.BackColor = Color.Transparent;
             tsOgrenci.GripStyle = ToolStripGripStyle.Hidden;
             tsOgrenci.ImageScalingSize = new Size(32, 32);
-            tsOgrenci.Items.AddRange(new ToolStripItem[] { Ekle, Sil, ExceldenAl, ToolStripSeparator2, ToolStripLabel1, cmbOkul, ToolStripButton1, ToolStripLabel3, TsOgrenci_Sinif, ToolStripSeparator3, Secim, ToolStripSeparator1, ToolStripLabel2, ToolStripTextBox1, ToolStripSeparator6, cmdNumaraDuzeni });
+            tsOgrenci.Items.AddRange(new ToolStripItem[] { Kaydet, Sil, ExceldenAl, ToolStripSeparator2, ToolStripLabel1, cmbOkul, ToolStripButton1, ToolStripLabel3, TsOgrenci_Sinif, ToolStripSeparator3, Secim, ToolStripSeparator1, ToolStripLabel2, ToolStripTextBox1, ToolStripSeparator6, cmdNumaraDuzeni });
             tsOgrenci.Location = new Point(0, 0);
             tsOgrenci.Name = "tsOgrenci";
             tsOgrenci.Padding = new Padding(0, 0, 2, 0);
@@ -264,19 +264,19 @@ namespace QuariDor
             tsOgrenci.TabIndex = 10;
             tsOgrenci.Text = "ToolStrip1";
             // 
-            // Ekle
+            // Kaydet
             // 
-            Ekle.AutoSize = false;
-            Ekle.Enabled = false;
-            Ekle.Font = new Font("Segoe UI", 11.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
-            Ekle.Image = (Image)resources.GetObject("Ekle.Image");
-            Ekle.ImageTransparentColor = Color.FromArgb(0, 0, 0, 0);
-            Ekle.Name = "Ekle";
-            Ekle.Size = new Size(60, 88);
-            Ekle.Text = "Kaydet";
-            Ekle.TextAlign = ContentAlignment.BottomCenter;
-            Ekle.TextImageRelation = TextImageRelation.ImageAboveText;
-            Ekle.ToolTipText = "Kaydet";
+            Kaydet.AutoSize = false;
+            Kaydet.Enabled = false;
+            Kaydet.Font = new Font("Segoe UI", 11.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            Kaydet.Image = (Image)resources.GetObject("Kaydet.Image");
+            Kaydet.ImageTransparentColor = Color.FromArgb(0, 0, 0, 0);
+            Kaydet.Name = "Kaydet";
+            Kaydet.Size = new Size(60, 88);
+            Kaydet.Text = "Kaydet";
+            Kaydet.TextAlign = ContentAlignment.BottomCenter;
+            Kaydet.TextImageRelation = TextImageRelation.ImageAboveText;
+            Kaydet.ToolTipText = "Kaydet";
             // 
             // Sil
             // 
@@ -432,7 +432,7 @@ namespace QuariDor
         internal FolderBrowserDialog fbdOgrenci;
         internal DataGridView dgvOgrenci;
         internal ToolStrip tsOgrenci;
-        internal ToolStripButton Ekle;
+        internal ToolStripButton Kaydet;
         internal ToolStripButton Sil;
         internal ToolStripButton ExceldenAl;
         internal ToolStripSeparator ToolStripSeparator2;

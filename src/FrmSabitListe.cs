@@ -332,7 +332,7 @@ namespace QuariDor
                 cmbOkul.SelectedIndex = 0;
             cmbOkul.Tag = "";
         }
-        void Ekle_Click(object sender, EventArgs e)
+        void Kaydet_Click(object sender, EventArgs e)
         {
             sbOgrenciKaydet();
         }
@@ -365,7 +365,7 @@ namespace QuariDor
                 // Clears the row states so the same changes are not sent twice.
                 dsOgrenci.AcceptChanges();
                 sbSinifYenile();
-                Ekle.Enabled = false;
+                Kaydet.Enabled = false;
                 Cursor = Cursors.Default;
             }
         }
@@ -405,7 +405,7 @@ namespace QuariDor
                 // Rebuilds the group list again, this time without selecting an entry.
                 sbSinifYenile(false);
                 Cursor = Cursors.Default;
-                Ekle.Enabled = false;
+                Kaydet.Enabled = false;
             }
         }
         void ExceldenAl_Click(object sender, EventArgs e)
@@ -421,7 +421,7 @@ namespace QuariDor
             if ((string)cmbOkul.Tag == "Bekle")
                 return;
 
-            if (Ekle.Enabled == true)
+            if (Kaydet.Enabled == true)
             {
                 if (Interaction.MsgBox("Yaptığınız değişiklikleri kaydetmek istiyor musunuz?", MsgBoxStyle.YesNo, "Uyarı") == MsgBoxResult.Yes)
                     sbOgrenciKaydet();
@@ -468,7 +468,7 @@ namespace QuariDor
             // selecting in sbSinifYenile, do not reload the list.
             if (!TsOgrenci_Sinif.Focused)
                 return;
-            if (Ekle.Enabled == true)
+            if (Kaydet.Enabled == true)
             {
                 if (Interaction.MsgBox("Yaptığınız değişiklikleri kaydetmek istiyor musunuz?", MsgBoxStyle.YesNo, "Uyarı") == MsgBoxResult.Yes)
                     sbOgrenciKaydet();
@@ -520,7 +520,7 @@ namespace QuariDor
             }
 
             this.dgvOgrenci.CurrentRow.Cells["KurumKodu"].Value = MyFunctions.MyKurumKodu;
-            this.Ekle.Enabled = true;
+            this.Kaydet.Enabled = true;
         }
 
         private void ToolStripTextBox1_TextChanged(object sender, EventArgs e)
@@ -529,12 +529,12 @@ namespace QuariDor
                 return;
             // Choosing No disables the save button, and the reload below then drops the pending
             // edits.
-            if (Ekle.Enabled == true)
+            if (Kaydet.Enabled == true)
             {
                 if (Interaction.MsgBox("Yaptığınız değişiklikleri kaydetmek istiyor musunuz?", MsgBoxStyle.YesNo, "Uyarı") == MsgBoxResult.Yes)
                     sbOgrenciKaydet();
                 else
-                    Ekle.Enabled = false;
+                    Kaydet.Enabled = false;
             }
 
             if (cmbOkul.Text == "Tümü")
@@ -554,7 +554,7 @@ namespace QuariDor
         private void dgvOgrenci_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             if (MyEskiDeger != Interaction.IIf(dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null, "", dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value).ToString())
-                Ekle.Enabled = true;
+                Kaydet.Enabled = true;
         }
 
         private void cmbOkul_EnabledChanged(object sender, EventArgs e)
@@ -606,7 +606,7 @@ namespace QuariDor
             sbNumaraDuzeni(10);
         }
 
-        private void Ekle_Click_1(object sender, EventArgs e)
+        private void Kaydet_Click_1(object sender, EventArgs e)
         {
         }
 
@@ -627,7 +627,7 @@ namespace QuariDor
             if ((string)cmbOkul.Tag == "Bekle")
                 return;
 
-            if (Ekle.Enabled == true)
+            if (Kaydet.Enabled == true)
             {
                 if (Interaction.MsgBox("Yaptığınız değişiklikleri kaydetmek istiyor musunuz?", MsgBoxStyle.YesNo, "Uyarı") == MsgBoxResult.Yes)
                     sbOgrenciKaydet();
@@ -747,7 +747,7 @@ namespace QuariDor
             // began.
             if (MyEskiDeger != Interaction.IIf(dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null, "", dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value).ToString())
             {
-                Ekle.Enabled = true;
+                Kaydet.Enabled = true;
                 MyBosSatirlar.Remove((dgvOgrenci.Rows[e.RowIndex].DataBoundItem as DataRowView)?.Row);
             }
         }
@@ -766,7 +766,7 @@ namespace QuariDor
             // A new row always gets the current institution code, which is empty while "Tümü" is
             // chosen.
             this.dgvOgrenci.CurrentRow.Cells["KurumKodu"].Value = MyFunctions.MyKurumKodu;
-            this.Ekle.Enabled = true;
+            this.Kaydet.Enabled = true;
 
             // Under Mono the grid adds the bound row as soon as its new row is entered, at times
             // after a first one that it leaves empty, and goes on taking it for its new row, so

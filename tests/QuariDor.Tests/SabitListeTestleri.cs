@@ -79,7 +79,7 @@ namespace QuariDor.Tests
                 Yaz(tablo, "Grup", "6");
                 Yaz(tablo, "AltGrup", "B");
                 tablo.CurrentCell = tablo.CurrentRow.Cells["KimlikNo"];
-                liste.Ekle.PerformClick();
+                liste.Kaydet.PerformClick();
                 Assert.Equal(new[] { "K1:5:A:101:Ali", "K1:5:A:102:Can", "K1:5:A:103:Ece", "K2:6:B:104:Ela", "K2:6:B:105:Nur" }, Kayitlar());
             }
         }
@@ -94,7 +94,7 @@ namespace QuariDor.Tests
                 tablo.CurrentCell = tablo.Rows[0].Cells["AdiSoyadi"];
                 Yaz(tablo, "AdiSoyadi", "Ali Veli");
                 tablo.CurrentCell = tablo.CurrentRow.Cells["KimlikNo"];
-                liste.Ekle.PerformClick();
+                liste.Kaydet.PerformClick();
                 Assert.Equal(new[] { "K1:5:A:101:Ali Veli", "K1:5:A:102:Can", "K1:5:A:103:Ece" }, Kayitlar());
             }
         }
@@ -130,7 +130,7 @@ namespace QuariDor.Tests
                 tablo.CurrentCell = tablo.Rows[1].Cells["AdiSoyadi"];
                 Yaz(tablo, "AdiSoyadi", "Can Ak");
                 tablo.CurrentCell = tablo.Rows[0].Cells["AdiSoyadi"];
-                liste.Ekle.PerformClick();
+                liste.Kaydet.PerformClick();
                 Assert.Equal(new[] { "K1:5:A:00101:Ali", "K1:5:A:00102:Can Ak", "K1:5:A:00103:Ece Su" }, Kayitlar());
             }
         }
@@ -149,12 +149,12 @@ namespace QuariDor.Tests
                 Yaz(tablo, "KatilimciNo", "104");
                 Yaz(tablo, "AdiSoyadi", "Ela");
                 tablo.CurrentCell = tablo.CurrentRow.Cells["KimlikNo"];
-                liste.Ekle.PerformClick();
+                liste.Kaydet.PerformClick();
                 System.Func<DataGridViewRow> satir = () => tablo.Rows.Cast<DataGridViewRow>().Single(r => "104".Equals(r.Cells["KatilimciNo"].Value));
                 tablo.CurrentCell = satir().Cells["AdiSoyadi"];
                 Yaz(tablo, "AdiSoyadi", "Ela Su");
                 tablo.CurrentCell = tablo.Rows[0].Cells["AdiSoyadi"];
-                liste.Ekle.PerformClick();
+                liste.Kaydet.PerformClick();
                 Assert.Equal("K1:::104:Ela Su", Kayitlar().Last());
                 Tikla(tablo, satir().Cells["AdiSoyadi"]);
                 liste.Sil.PerformClick();
@@ -174,7 +174,7 @@ namespace QuariDor.Tests
                 DataGridView tablo = liste.dgvOgrenci;
                 Tikla(tablo, tablo.Rows[tablo.NewRowIndex].Cells["AdiSoyadi"]);
                 Tikla(tablo, tablo.Rows[0].Cells["AdiSoyadi"]);
-                liste.Ekle.PerformClick();
+                liste.Kaydet.PerformClick();
                 Assert.Equal(new[] { "K1:5:A:101:Ali", "K1:5:A:102:Can", "K1:5:A:103:Ece" }, Kayitlar());
             }
         }
@@ -194,7 +194,7 @@ namespace QuariDor.Tests
                 Yaz(tablo, "KatilimciNo", "104");
                 Yaz(tablo, "Grup", "6");
                 tablo.CurrentCell = tablo.CurrentRow.Cells["KimlikNo"];
-                liste.Ekle.PerformClick();
+                liste.Kaydet.PerformClick();
                 Assert.Equal("K1:6::104:", Kayitlar().Last());
                 Assert.Equal(new[] { "Tümü", "5//A" }, liste.TsOgrenci_Sinif.Items.Cast<string>());
             }

@@ -83,7 +83,7 @@ namespace QuariDor.Tests
                 tablo.Rows.Add(yeni);
                 tablo.Select("KatilimciNo='100'")[0]["AdiSoyadi"] = "Ali Can";
                 tablo.Select("KatilimciNo='200'")[0].Delete();
-                Ortam.Isle(liste, "Ekle_Click");
+                Ortam.Isle(liste, "Kaydet_Click");
                 Assert.Equal(new[] { "100:Ali Can:", "300:Ayşe:30" }, Ortam.Tablo("Select KatilimciNo,AdiSoyadi,Yas from SabitListe order by KatilimciNo").Rows.Cast<DataRow>().Select(r => string.Join(":", r.ItemArray)));
             }
         }
