@@ -35,7 +35,7 @@ namespace QuariDor
             var DataGridViewCellStyle3 = new DataGridViewCellStyle();
             ofdOgrenci = new OpenFileDialog();
             ToolStripLabel2 = new ToolStripLabel();
-            ToolStripTextBox1 = new ToolStripTextBox();
+            txtArama = new ToolStripTextBox();
             ToolStripSeparator6 = new ToolStripSeparator();
             cmdNumaraDuzeni = new ToolStripDropDownButton();
             HaneliToolStripMenuItem = new ToolStripMenuItem();
@@ -78,8 +78,8 @@ namespace QuariDor
             cmbOkul = new ToolStripComboBox();
             cmbOkul.Click += new EventHandler(cmbOkul_Click);
             cmbOkul.SelectedIndexChanged += new EventHandler(cmbOkul_SelectedIndexChanged);
-            ToolStripButton1 = new ToolStripButton();
-            ToolStripButton1.Click += new EventHandler(ToolStripButton1_Click);
+            cmdKurumlar = new ToolStripButton();
+            cmdKurumlar.Click += new EventHandler(cmdKurumlar_Click);
             ToolStripLabel3 = new ToolStripLabel();
             TsOgrenci_Sinif = new ToolStripComboBox();
             TsOgrenci_Sinif.Click += new EventHandler(TsOgrenci_Sinif_Click_1);
@@ -107,14 +107,14 @@ namespace QuariDor
             ToolStripLabel2.Size = new Size(45, 87);
             ToolStripLabel2.Text = "Arama:";
             // 
-            // ToolStripTextBox1
+            // txtArama
             // 
-            ToolStripTextBox1.Font = new Font("Segoe UI", 11.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
-            ToolStripTextBox1.Name = "ToolStripTextBox1";
-            ToolStripTextBox1.Size = new Size(80, 90);
-            ToolStripTextBox1.ToolTipText = "Arama yapmak için yazınız...";
-            ToolStripTextBox1.Click += new EventHandler(ToolStripTextBox1_Click);
-            ToolStripTextBox1.TextChanged += new EventHandler(ToolStripTextBox1_TextChanged);
+            txtArama.Font = new Font("Segoe UI", 11.25f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            txtArama.Name = "txtArama";
+            txtArama.Size = new Size(80, 90);
+            txtArama.ToolTipText = "Arama yapmak için yazınız...";
+            txtArama.Click += new EventHandler(txtArama_Click);
+            txtArama.TextChanged += new EventHandler(txtArama_TextChanged);
             // 
             // ToolStripSeparator6
             // 
@@ -256,7 +256,7 @@ namespace QuariDor
             tsOgrenci.BackColor = Color.Transparent;
             tsOgrenci.GripStyle = ToolStripGripStyle.Hidden;
             tsOgrenci.ImageScalingSize = new Size(32, 32);
-            tsOgrenci.Items.AddRange(new ToolStripItem[] { Kaydet, Sil, ExceldenAl, ToolStripSeparator2, ToolStripLabel1, cmbOkul, ToolStripButton1, ToolStripLabel3, TsOgrenci_Sinif, ToolStripSeparator3, Secim, ToolStripSeparator1, ToolStripLabel2, ToolStripTextBox1, ToolStripSeparator6, cmdNumaraDuzeni });
+            tsOgrenci.Items.AddRange(new ToolStripItem[] { Kaydet, Sil, ExceldenAl, ToolStripSeparator2, ToolStripLabel1, cmbOkul, cmdKurumlar, ToolStripLabel3, TsOgrenci_Sinif, ToolStripSeparator3, Secim, ToolStripSeparator1, ToolStripLabel2, txtArama, ToolStripSeparator6, cmdNumaraDuzeni });
             tsOgrenci.Location = new Point(0, 0);
             tsOgrenci.Name = "tsOgrenci";
             tsOgrenci.Padding = new Padding(0, 0, 2, 0);
@@ -320,17 +320,17 @@ namespace QuariDor
             cmbOkul.Name = "cmbOkul";
             cmbOkul.Size = new Size(223, 90);
             // 
-            // ToolStripButton1
+            // cmdKurumlar
             // 
-            ToolStripButton1.AutoSize = false;
-            ToolStripButton1.BackColor = Color.DeepSkyBlue;
-            ToolStripButton1.DisplayStyle = ToolStripItemDisplayStyle.Text;
-            ToolStripButton1.ImageTransparentColor = Color.Magenta;
-            ToolStripButton1.Name = "ToolStripButton1";
-            ToolStripButton1.Size = new Size(25, 25);
-            ToolStripButton1.Text = "...";
-            ToolStripButton1.TextImageRelation = TextImageRelation.TextAboveImage;
-            ToolStripButton1.ToolTipText = "Okulları düzenlemek için tıklayınız.";
+            cmdKurumlar.AutoSize = false;
+            cmdKurumlar.BackColor = Color.DeepSkyBlue;
+            cmdKurumlar.DisplayStyle = ToolStripItemDisplayStyle.Text;
+            cmdKurumlar.ImageTransparentColor = Color.Magenta;
+            cmdKurumlar.Name = "cmdKurumlar";
+            cmdKurumlar.Size = new Size(25, 25);
+            cmdKurumlar.Text = "...";
+            cmdKurumlar.TextImageRelation = TextImageRelation.TextAboveImage;
+            cmdKurumlar.ToolTipText = "Okulları düzenlemek için tıklayınız.";
             // 
             // ToolStripLabel3
             // 
@@ -413,7 +413,7 @@ namespace QuariDor
         private SqlCommandBuilder scbOgrenci;
         internal OpenFileDialog ofdOgrenci;
         internal ToolStripLabel ToolStripLabel2;
-        internal ToolStripTextBox ToolStripTextBox1;
+        internal ToolStripTextBox txtArama;
         internal ToolStripSeparator ToolStripSeparator6;
         internal ToolStripDropDownButton cmdNumaraDuzeni;
         internal ToolStripMenuItem HaneliToolStripMenuItem;
@@ -438,7 +438,7 @@ namespace QuariDor
         internal ToolStripSeparator ToolStripSeparator2;
         internal ToolStripLabel ToolStripLabel1;
         internal ToolStripComboBox cmbOkul;
-        internal ToolStripButton ToolStripButton1;
+        internal ToolStripButton cmdKurumlar;
         internal ToolStripLabel ToolStripLabel3;
         internal ToolStripComboBox TsOgrenci_Sinif;
         internal ToolStripSeparator ToolStripSeparator3;

@@ -245,9 +245,9 @@ namespace QuariDor
                 sbEk1 = "";
             else
                 sbEk1 = "Grup=@Grup and AltGrup=@AltGrup";
-            if (ToolStripTextBox1.Text == "")
+            if (txtArama.Text == "")
                 sbEk2 = "";
-            else if (Information.IsNumeric(ToolStripTextBox1.Text))
+            else if (Information.IsNumeric(txtArama.Text))
                 sbEk2 = " KatilimciNo=@Arama ";
             else
                 sbEk2 = " AdiSoyadi like @Arama ";
@@ -282,7 +282,7 @@ namespace QuariDor
             // Numeric text is matched exactly against KatilimciNo, and other text is wrapped as
             // "%text%" for LIKE. All four parameters are always added, whether or not the SQL text
             // uses them.
-            sdaOgrenci.SelectCommand.Parameters.AddWithValue("@Arama", Information.IsNumeric(ToolStripTextBox1.Text) ? ToolStripTextBox1.Text : "%" + ToolStripTextBox1.Text + "%");
+            sdaOgrenci.SelectCommand.Parameters.AddWithValue("@Arama", Information.IsNumeric(txtArama.Text) ? txtArama.Text : "%" + txtArama.Text + "%");
             sdaOgrenci.SelectCommand.Parameters.AddWithValue("@KurumKodu", MyFunctions.MyKurumKodu ?? "");
             // The builder is rebuilt so that sbOgrenciKaydet updates through the adapter that
             // filled the current table.
@@ -452,7 +452,7 @@ namespace QuariDor
             // still applies.
             sbSinifGoster("Tümü", "Tümü");
         }
-        void ToolStripButton1_Click(object sender, EventArgs e)
+        void cmdKurumlar_Click(object sender, EventArgs e)
         {
             Enabled = false;
             var FrmKurumlar = new SabitListe.FrmKurumlar();
@@ -523,9 +523,9 @@ namespace QuariDor
             this.Kaydet.Enabled = true;
         }
 
-        private void ToolStripTextBox1_TextChanged(object sender, EventArgs e)
+        private void txtArama_TextChanged(object sender, EventArgs e)
         {
-            if (!ToolStripTextBox1.Focused)
+            if (!txtArama.Focused)
                 return;
             // Choosing No disables the save button, and the reload below then drops the pending
             // edits.
@@ -618,7 +618,7 @@ namespace QuariDor
         {
         }
 
-        private void ToolStripButton1_Click_1(object sender, EventArgs e)
+        private void cmdKurumlar_Click_1(object sender, EventArgs e)
         {
         }
 
@@ -671,11 +671,11 @@ namespace QuariDor
         {
         }
 
-        private void ToolStripTextBox1_Click(object sender, EventArgs e)
+        private void txtArama_Click(object sender, EventArgs e)
         {
         }
 
-        private void ToolStripTextBox1_TextChanged_1(object sender, EventArgs e)
+        private void txtArama_TextChanged_1(object sender, EventArgs e)
         {
         }
 

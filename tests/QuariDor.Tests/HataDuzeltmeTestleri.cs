@@ -265,7 +265,7 @@ namespace QuariDor.Tests
             {
                 FrmSabitListe liste = SabitListeAc();
                 liste.cmbOkul.SelectedIndex = 2;
-                Ortam.Isle(liste, "ToolStripButton1_Click");
+                Ortam.Isle(liste, "cmdKurumlar_Click");
                 Ortam.Isle(Application.OpenForms["FrmKurumlar"], "cmdKapat_Click");
                 Assert.Equal("K2", MyFunctions.MyKurumKodu);
                 Assert.Equal("K2//Bilim Okulu", liste.cmbOkul.Text);

@@ -30,8 +30,8 @@ namespace QuariDor.Tests
                 liste.dgvOgrenci.Rows[1].Selected = true;
                 liste.Sil.PerformClick();
                 // Sil leaves no group chosen; the search is typed next.
-                liste.ToolStripTextBox1.Focus();
-                liste.ToolStripTextBox1.Text = "Ali";
+                liste.txtArama.Focus();
+                liste.txtArama.Text = "Ali";
                 Assert.Equal(new[] { "101" }, liste.dgvOgrenci.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["KatilimciNo"].Value));
             }
         }

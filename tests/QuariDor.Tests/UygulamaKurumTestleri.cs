@@ -32,7 +32,7 @@ namespace QuariDor.Tests
             FrmMain frm = Ortam.Baslat();
             Ortam.Isle(frm, "CmdSabitListe_Click_1");
             liste = (FrmSabitListe)Application.OpenForms["FrmSabitListe"];
-            Ortam.Isle(liste, "ToolStripButton1_Click");
+            Ortam.Isle(liste, "cmdKurumlar_Click");
             Assert.False(liste.Enabled);
             return (SabitListe.FrmKurumlar)Application.OpenForms["FrmKurumlar"];
         }
