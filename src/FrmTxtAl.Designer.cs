@@ -37,7 +37,7 @@ namespace QuariDor
 			this.lblCevaplar1 = new System.Windows.Forms.Label();
 			this.cmdKapat = new System.Windows.Forms.Button();
 			this.dgvVeri = new System.Windows.Forms.DataGridView();
-			this.Button1 = new System.Windows.Forms.Button();
+			this.cmdListele = new System.Windows.Forms.Button();
 			this.cmdAyarKaydet = new System.Windows.Forms.Button();
 			this.cmdKaydet = new System.Windows.Forms.Button();
 			this.StatusStrip1 = new System.Windows.Forms.StatusStrip();
@@ -118,16 +118,16 @@ namespace QuariDor
 			this.dgvVeri.Size = new System.Drawing.Size(692, 457);
 			this.dgvVeri.TabIndex = 65;
 			// 
-			// Button1
+			// cmdListele
 			// 
-			this.Button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.Button1.Location = new System.Drawing.Point(1027, 8);
-			this.Button1.Name = "Button1";
-			this.Button1.Size = new System.Drawing.Size(65, 56);
-			this.Button1.TabIndex = 64;
-			this.Button1.Text = "Listele\r\nVVV";
-			this.Button1.UseVisualStyleBackColor = true;
-			this.Button1.Click += new System.EventHandler(this.Button1_Click);
+			this.cmdListele.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.cmdListele.Location = new System.Drawing.Point(1027, 8);
+			this.cmdListele.Name = "cmdListele";
+			this.cmdListele.Size = new System.Drawing.Size(65, 56);
+			this.cmdListele.TabIndex = 64;
+			this.cmdListele.Text = "Listele\r\nVVV";
+			this.cmdListele.UseVisualStyleBackColor = true;
+			this.cmdListele.Click += new System.EventHandler(this.CmdListele_Click);
 			// 
 			// cmdAyarKaydet
 			// 
@@ -308,7 +308,7 @@ namespace QuariDor
 			this.ClientSize = new System.Drawing.Size(1104, 623);
 			this.Controls.Add(this.cmdKapat);
 			this.Controls.Add(this.dgvVeri);
-			this.Controls.Add(this.Button1);
+			this.Controls.Add(this.cmdListele);
 			this.Controls.Add(this.cmdAyarKaydet);
 			this.Controls.Add(this.cmdKaydet);
 			this.Controls.Add(this.StatusStrip1);
@@ -337,7 +337,7 @@ namespace QuariDor
 
         internal Button cmdKapat;
         internal DataGridView dgvVeri;
-        internal Button Button1;
+        internal Button cmdListele;
         internal Button cmdAyarKaydet;
         internal Button cmdKaydet;
         internal StatusStrip StatusStrip1;

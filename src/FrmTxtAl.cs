@@ -110,7 +110,7 @@ namespace QuariDor
 		}
 
 
-		private void Button1_Click(object sender, EventArgs e)
+		private void CmdListele_Click(object sender, EventArgs e)
 		{
 			if (MyDosya.Length == 0)
 			{

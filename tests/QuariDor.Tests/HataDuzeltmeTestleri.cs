@@ -138,7 +138,7 @@ namespace QuariDor.Tests
                 txt.pnlAlanlar.Controls["txtCevaplar" + i + "Ilk"].Text = aralik[2 * i];
                 txt.pnlAlanlar.Controls["txtCevaplar" + i + "Son"].Text = aralik[2 * i + 1];
             }
-            Ortam.Isle(txt, "Button1_Click");
+            Ortam.Isle(txt, "CmdListele_Click");
             txt.dgvVeri.SelectAll();
             Ortam.Isle(txt, "CmdKaydet_Click");
             Assert.Equal("Kayıtlar başarıyla aktarılmıştır.", y.Mesajlar.Last());

@@ -127,7 +127,7 @@ namespace QuariDor.Tests
                 txt.txtOgrenciNoSon.Text = "3";
                 txt.txtCevaplar1Ilk.Text = "4";
                 txt.txtCevaplar1Son.Text = "6";
-                Ortam.Isle(txt, "Button1_Click");
+                Ortam.Isle(txt, "CmdListele_Click");
                 txt.dgvVeri.SelectAll();
                 Ortam.Isle(txt, "CmdKaydet_Click");
                 Assert.Equal(new[] { "101:ED:200", "102::200" }, kayitli);
