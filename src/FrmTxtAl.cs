@@ -119,8 +119,8 @@ namespace QuariDor
 			}
 
 			System.Text.Encoding enc = System.Text.Encoding.UTF8;
-			string[] dr = System.IO.File.ReadAllLines(MyDosya, enc);
-			if (dr.Count() == 0)
+			string[] Satirlar = System.IO.File.ReadAllLines(MyDosya, enc);
+			if (Satirlar.Count() == 0)
 			{
 				Interaction.MsgBox("Hiç bir veri buluanamadı.", MsgBoxStyle.OkOnly, "Uyarı");
 				return;
@@ -128,7 +128,7 @@ namespace QuariDor
 
 			this.Cursor = Cursors.WaitCursor;
 
-			prbDurum.Maximum = dr.Count();
+			prbDurum.Maximum = Satirlar.Count();
 			prbDurum.Value = 0;
 			string str = "";
 			string ou = "";
@@ -146,7 +146,7 @@ namespace QuariDor
 				// açılacak okuma bölümü sayısı kadar sütun eklenir
 				MyTxtTable.Columns.Add("Cevaplar" + i.ToString(), System.Type.GetType("System.String"));
 
-			foreach (string I in dr)
+			foreach (string Satir in Satirlar)
 			{
 				ou = "";
 				s = new string[MyFunctions.MyBolumTable.Rows.Count];
@@ -155,9 +155,9 @@ namespace QuariDor
 				{
 					// Ilk must be nonnegative and below Son, and Son must not pass the line
 					// length. Son is an exclusive end, so Son minus Ilk is the field length.
-					if (System.Convert.ToInt32(txtOgrenciNoIlk.Text) < System.Convert.ToInt32(txtOgrenciNoSon.Text) & System.Convert.ToInt32(txtOgrenciNoSon.Text) <= I.Length & System.Convert.ToInt32(txtOgrenciNoIlk.Text) >= 0)
+					if (System.Convert.ToInt32(txtOgrenciNoIlk.Text) < System.Convert.ToInt32(txtOgrenciNoSon.Text) & System.Convert.ToInt32(txtOgrenciNoSon.Text) <= Satir.Length & System.Convert.ToInt32(txtOgrenciNoIlk.Text) >= 0)
 					{
-						ou = I.Substring(System.Convert.ToInt32(txtOgrenciNoIlk.Text), System.Convert.ToInt32(txtOgrenciNoSon.Text) - System.Convert.ToInt32(txtOgrenciNoIlk.Text));
+						ou = Satir.Substring(System.Convert.ToInt32(txtOgrenciNoIlk.Text), System.Convert.ToInt32(txtOgrenciNoSon.Text) - System.Convert.ToInt32(txtOgrenciNoIlk.Text));
 
 						// sistemdeki kayrıtları otomatik doldur
 						if (QuariDor.Properties.Settings.Default.EkSabitListe & ou.Length > 0)
@@ -192,8 +192,8 @@ namespace QuariDor
 				// 1. Bölümün cevaplarını alır
 				if (Information.IsNumeric(txtCevaplar1Ilk.Text) & Information.IsNumeric(txtCevaplar1Son.Text))
 				{
-					if (Conversion.Val(txtCevaplar1Ilk.Text) < Conversion.Val(txtCevaplar1Son.Text) & Conversion.Val(txtCevaplar1Son.Text) <= I.Length & Conversion.Val(txtCevaplar1Ilk.Text) >= 0)
-						s[0] = I.Substring(System.Convert.ToInt32(txtCevaplar1Ilk.Text), System.Convert.ToInt32(txtCevaplar1Son.Text) - System.Convert.ToInt32(txtCevaplar1Ilk.Text));
+					if (Conversion.Val(txtCevaplar1Ilk.Text) < Conversion.Val(txtCevaplar1Son.Text) & Conversion.Val(txtCevaplar1Son.Text) <= Satir.Length & Conversion.Val(txtCevaplar1Ilk.Text) >= 0)
+						s[0] = Satir.Substring(System.Convert.ToInt32(txtCevaplar1Ilk.Text), System.Convert.ToInt32(txtCevaplar1Son.Text) - System.Convert.ToInt32(txtCevaplar1Ilk.Text));
 				}
 
 
@@ -201,8 +201,8 @@ namespace QuariDor
 				{
 					if (Information.IsNumeric(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Ilk"]).Text) & Information.IsNumeric(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Son"]).Text))
 					{
-						if (Conversion.Val(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Ilk"]).Text) < Conversion.Val(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Son"]).Text) & Conversion.Val(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Son"]).Text) <= I.Length & Conversion.Val(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Ilk"]).Text) >= 0)
-							s[i - 1] = (I.Substring(System.Convert.ToInt32(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Ilk"]).Text), System.Convert.ToInt32(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Son"]).Text) - System.Convert.ToInt32(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Ilk"]).Text)));
+						if (Conversion.Val(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Ilk"]).Text) < Conversion.Val(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Son"]).Text) & Conversion.Val(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Son"]).Text) <= Satir.Length & Conversion.Val(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Ilk"]).Text) >= 0)
+							s[i - 1] = (Satir.Substring(System.Convert.ToInt32(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Ilk"]).Text), System.Convert.ToInt32(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Son"]).Text) - System.Convert.ToInt32(((TextBox)pnlAlanlar.Controls["txtCevaplar" + i.ToString() + "Ilk"]).Text)));
 					}
 				}
 
