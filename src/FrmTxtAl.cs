@@ -310,7 +310,6 @@ namespace QuariDor
 				int c = 0;
 				long K = 0;
 				string katsoc = "";
-				int t = 0;
 				string kn = "";
 				// Position in MyOkunacakBolumler picks the grid column: the c-th id reads
 				// Cevaplar(c+1). The array must list sections in the same order as MyBolumTable.
@@ -392,7 +391,6 @@ namespace QuariDor
 				com.Parameters.AddWithValue("@KatilimciNo", Strings.Trim(kn));
 
 				c = 0;
-				t = 0;
 				foreach (long I in MyOkunacakBolumler)
 				{
 					c = c + 1;
