@@ -91,7 +91,7 @@ namespace QuariDor
                     nud.Minimum = 1m;
                     // Ranges from 1 to SoruSayisi and selects one 40-character slot in the packed
                     // answer.
-                    nud.Maximum = (decimal)bolum.Field<int>("SoruSayisi");
+                    nud.Maximum = bolum.Field<int>("SoruSayisi");
                     nud.Top = cmb.Top;
                     nud.Left = cmb.Left + cmb.Width + 10;
                     nud.Width = 40;
@@ -148,15 +148,15 @@ namespace QuariDor
 
                     var cmd = new SqlCommand(Qr, MyFunctions.MyConn);
                     cmd.Parameters.AddWithValue("@Cevap", Strings.Trim(c.Text));
-                    var a = new SqlDataAdapter();
-                    a.SelectCommand = cmd;
-                    var d = new DataTable();
-                    a.Fill(d);
+                    var da = new SqlDataAdapter();
+                    da.SelectCommand = cmd;
+                    var dt = new DataTable();
+                    da.Fill(dt);
                     // Each filter keeps only the participants that the filters before it left, so
                     // every filter must match. For example, one filter matching 5 and 7 and
                     // another matching 7 yields "7".
                     string lstEslesen = "";
-                    foreach (DataRow r in d.Rows)
+                    foreach (DataRow r in dt.Rows)
                     {
                         if (bIlkFiltre || Strings.Split(lstKalanKatilimcilar, ",").Contains(Conversions.ToString(r.Field<long>("KatilimciId"))))
                             lstEslesen = lstEslesen + (lstEslesen.Length > 0 ? "," : "") + Conversions.ToString(r.Field<long>("KatilimciId"));
