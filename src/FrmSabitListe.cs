@@ -245,9 +245,9 @@ namespace QuariDor
                 sbEk1 = "";
             else
                 sbEk1 = "Grup=@Grup and AltGrup=@AltGrup";
-            if (ToolStripTextBox1.Text == "")
+            if (txtArama.Text == "")
                 sbEk2 = "";
-            else if (Information.IsNumeric(ToolStripTextBox1.Text))
+            else if (Information.IsNumeric(txtArama.Text))
                 sbEk2 = " KatilimciNo=@Arama ";
             else
                 sbEk2 = " AdiSoyadi like @Arama ";
@@ -282,7 +282,7 @@ namespace QuariDor
             // Numeric text is matched exactly against KatilimciNo, and other text is wrapped as
             // "%text%" for LIKE. All four parameters are always added, whether or not the SQL text
             // uses them.
-            sdaOgrenci.SelectCommand.Parameters.AddWithValue("@Arama", Information.IsNumeric(ToolStripTextBox1.Text) ? ToolStripTextBox1.Text : "%" + ToolStripTextBox1.Text + "%");
+            sdaOgrenci.SelectCommand.Parameters.AddWithValue("@Arama", Information.IsNumeric(txtArama.Text) ? txtArama.Text : "%" + txtArama.Text + "%");
             sdaOgrenci.SelectCommand.Parameters.AddWithValue("@KurumKodu", MyFunctions.MyKurumKodu ?? "");
             // The builder is rebuilt so that sbOgrenciKaydet updates through the adapter that
             // filled the current table.
@@ -332,7 +332,7 @@ namespace QuariDor
                 cmbOkul.SelectedIndex = 0;
             cmbOkul.Tag = "";
         }
-        void Ekle_Click(object sender, EventArgs e)
+        void Kaydet_Click(object sender, EventArgs e)
         {
             sbOgrenciKaydet();
         }
@@ -365,7 +365,7 @@ namespace QuariDor
                 // Clears the row states so the same changes are not sent twice.
                 dsOgrenci.AcceptChanges();
                 sbSinifYenile();
-                Ekle.Enabled = false;
+                Kaydet.Enabled = false;
                 Cursor = Cursors.Default;
             }
         }
@@ -405,7 +405,7 @@ namespace QuariDor
                 // Rebuilds the group list again, this time without selecting an entry.
                 sbSinifYenile(false);
                 Cursor = Cursors.Default;
-                Ekle.Enabled = false;
+                Kaydet.Enabled = false;
             }
         }
         void ExceldenAl_Click(object sender, EventArgs e)
@@ -421,7 +421,7 @@ namespace QuariDor
             if ((string)cmbOkul.Tag == "Bekle")
                 return;
 
-            if (Ekle.Enabled == true)
+            if (Kaydet.Enabled == true)
             {
                 if (Interaction.MsgBox("Yaptığınız değişiklikleri kaydetmek istiyor musunuz?", MsgBoxStyle.YesNo, "Uyarı") == MsgBoxResult.Yes)
                     sbOgrenciKaydet();
@@ -452,7 +452,7 @@ namespace QuariDor
             // still applies.
             sbSinifGoster("Tümü", "Tümü");
         }
-        void ToolStripButton1_Click(object sender, EventArgs e)
+        void cmdKurumlar_Click(object sender, EventArgs e)
         {
             Enabled = false;
             var FrmKurumlar = new SabitListe.FrmKurumlar();
@@ -468,7 +468,7 @@ namespace QuariDor
             // selecting in sbSinifYenile, do not reload the list.
             if (!TsOgrenci_Sinif.Focused)
                 return;
-            if (Ekle.Enabled == true)
+            if (Kaydet.Enabled == true)
             {
                 if (Interaction.MsgBox("Yaptığınız değişiklikleri kaydetmek istiyor musunuz?", MsgBoxStyle.YesNo, "Uyarı") == MsgBoxResult.Yes)
                     sbOgrenciKaydet();
@@ -520,21 +520,21 @@ namespace QuariDor
             }
 
             this.dgvOgrenci.CurrentRow.Cells["KurumKodu"].Value = MyFunctions.MyKurumKodu;
-            this.Ekle.Enabled = true;
+            this.Kaydet.Enabled = true;
         }
 
-        private void ToolStripTextBox1_TextChanged(object sender, EventArgs e)
+        private void txtArama_TextChanged(object sender, EventArgs e)
         {
-            if (!ToolStripTextBox1.Focused)
+            if (!txtArama.Focused)
                 return;
             // Choosing No disables the save button, and the reload below then drops the pending
             // edits.
-            if (Ekle.Enabled == true)
+            if (Kaydet.Enabled == true)
             {
                 if (Interaction.MsgBox("Yaptığınız değişiklikleri kaydetmek istiyor musunuz?", MsgBoxStyle.YesNo, "Uyarı") == MsgBoxResult.Yes)
                     sbOgrenciKaydet();
                 else
-                    Ekle.Enabled = false;
+                    Kaydet.Enabled = false;
             }
 
             if (cmbOkul.Text == "Tümü")
@@ -554,7 +554,7 @@ namespace QuariDor
         private void dgvOgrenci_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             if (MyEskiDeger != Interaction.IIf(dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null, "", dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value).ToString())
-                Ekle.Enabled = true;
+                Kaydet.Enabled = true;
         }
 
         private void cmbOkul_EnabledChanged(object sender, EventArgs e)
@@ -606,7 +606,7 @@ namespace QuariDor
             sbNumaraDuzeni(10);
         }
 
-        private void Ekle_Click_1(object sender, EventArgs e)
+        private void Kaydet_Click_1(object sender, EventArgs e)
         {
         }
 
@@ -618,7 +618,7 @@ namespace QuariDor
         {
         }
 
-        private void ToolStripButton1_Click_1(object sender, EventArgs e)
+        private void cmdKurumlar_Click_1(object sender, EventArgs e)
         {
         }
 
@@ -627,7 +627,7 @@ namespace QuariDor
             if ((string)cmbOkul.Tag == "Bekle")
                 return;
 
-            if (Ekle.Enabled == true)
+            if (Kaydet.Enabled == true)
             {
                 if (Interaction.MsgBox("Yaptığınız değişiklikleri kaydetmek istiyor musunuz?", MsgBoxStyle.YesNo, "Uyarı") == MsgBoxResult.Yes)
                     sbOgrenciKaydet();
@@ -671,11 +671,11 @@ namespace QuariDor
         {
         }
 
-        private void ToolStripTextBox1_Click(object sender, EventArgs e)
+        private void txtArama_Click(object sender, EventArgs e)
         {
         }
 
-        private void ToolStripTextBox1_TextChanged_1(object sender, EventArgs e)
+        private void txtArama_TextChanged_1(object sender, EventArgs e)
         {
         }
 
@@ -747,7 +747,7 @@ namespace QuariDor
             // began.
             if (MyEskiDeger != Interaction.IIf(dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null, "", dgvOgrenci.Rows[e.RowIndex].Cells[e.ColumnIndex].Value).ToString())
             {
-                Ekle.Enabled = true;
+                Kaydet.Enabled = true;
                 MyBosSatirlar.Remove((dgvOgrenci.Rows[e.RowIndex].DataBoundItem as DataRowView)?.Row);
             }
         }
@@ -766,7 +766,7 @@ namespace QuariDor
             // A new row always gets the current institution code, which is empty while "Tümü" is
             // chosen.
             this.dgvOgrenci.CurrentRow.Cells["KurumKodu"].Value = MyFunctions.MyKurumKodu;
-            this.Ekle.Enabled = true;
+            this.Kaydet.Enabled = true;
 
             // Under Mono the grid adds the bound row as soon as its new row is entered, at times
             // after a first one that it leaves empty, and goes on taking it for its new row, so

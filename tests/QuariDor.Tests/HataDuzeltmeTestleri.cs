@@ -138,7 +138,7 @@ namespace QuariDor.Tests
                 txt.pnlAlanlar.Controls["txtCevaplar" + i + "Ilk"].Text = aralik[2 * i];
                 txt.pnlAlanlar.Controls["txtCevaplar" + i + "Son"].Text = aralik[2 * i + 1];
             }
-            Ortam.Isle(txt, "Button1_Click");
+            Ortam.Isle(txt, "CmdListele_Click");
             txt.dgvVeri.SelectAll();
             Ortam.Isle(txt, "CmdKaydet_Click");
             Assert.Equal("Kayıtlar başarıyla aktarılmıştır.", y.Mesajlar.Last());
@@ -265,7 +265,7 @@ namespace QuariDor.Tests
             {
                 FrmSabitListe liste = SabitListeAc();
                 liste.cmbOkul.SelectedIndex = 2;
-                Ortam.Isle(liste, "ToolStripButton1_Click");
+                Ortam.Isle(liste, "cmdKurumlar_Click");
                 Ortam.Isle(Application.OpenForms["FrmKurumlar"], "cmdKapat_Click");
                 Assert.Equal("K2", MyFunctions.MyKurumKodu);
                 Assert.Equal("K2//Bilim Okulu", liste.cmbOkul.Text);

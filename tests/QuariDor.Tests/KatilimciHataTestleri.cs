@@ -30,8 +30,8 @@ namespace QuariDor.Tests
                 liste.dgvOgrenci.Rows[1].Selected = true;
                 liste.Sil.PerformClick();
                 // Sil leaves no group chosen; the search is typed next.
-                liste.ToolStripTextBox1.Focus();
-                liste.ToolStripTextBox1.Text = "Ali";
+                liste.txtArama.Focus();
+                liste.txtArama.Text = "Ali";
                 Assert.Equal(new[] { "101" }, liste.dgvOgrenci.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells["KatilimciNo"].Value));
             }
         }
@@ -127,7 +127,7 @@ namespace QuariDor.Tests
                 txt.txtOgrenciNoSon.Text = "3";
                 txt.txtCevaplar1Ilk.Text = "4";
                 txt.txtCevaplar1Son.Text = "6";
-                Ortam.Isle(txt, "Button1_Click");
+                Ortam.Isle(txt, "CmdListele_Click");
                 txt.dgvVeri.SelectAll();
                 Ortam.Isle(txt, "CmdKaydet_Click");
                 Assert.Equal(new[] { "101:ED:200", "102::200" }, kayitli);
