@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace QuariDor
 {
     /// <summary>
-    /// Splash window shown while Form1_Load connects and loads; it is closed by its name.
+    /// Splash window shown while FrmMain connects and loads; FrmMain closes it by its name.
     /// </summary>
     public partial class frmAcilis : Form
     {
