@@ -35,7 +35,7 @@ namespace QuariDor
         internal TableLayoutPanel TableLayoutPanel1;
         internal Label lblDescription;
         internal Label ApplicationTitle;
-        private LinkLabel linkLabel2;
+        private LinkLabel lnkWebAdresi;
         private LinkLabel linkLabel1;
         [DebuggerStepThrough()]
         private void InitializeComponent()
@@ -48,7 +48,7 @@ namespace QuariDor
             lblDescription = new Label();
             ApplicationTitle = new Label();
             linkLabel1 = new LinkLabel();
-            linkLabel2 = new LinkLabel();
+            lnkWebAdresi = new LinkLabel();
             MainLayoutPanel.SuspendLayout();
             DetailsLayoutPanel.SuspendLayout();
             TableLayoutPanel1.SuspendLayout();
@@ -76,7 +76,7 @@ namespace QuariDor
             DetailsLayoutPanel.BackColor = System.Drawing.Color.Transparent;
             DetailsLayoutPanel.ColumnCount = 1;
             DetailsLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 247f));
-            DetailsLayoutPanel.Controls.Add(linkLabel2, 0, 1);
+            DetailsLayoutPanel.Controls.Add(lnkWebAdresi, 0, 1);
             DetailsLayoutPanel.Controls.Add(Version, 0, 0);
             DetailsLayoutPanel.Location = new System.Drawing.Point(211, 143);
             DetailsLayoutPanel.Name = "DetailsLayoutPanel";
@@ -153,18 +153,18 @@ namespace QuariDor
             linkLabel1.TabStop = true;
             linkLabel1.Text = "linkLabel1";
             // 
-            // linkLabel2
+            // lnkWebAdresi
             // 
-            linkLabel2.AutoSize = true;
-            linkLabel2.Dock = DockStyle.Fill;
-            linkLabel2.Location = new System.Drawing.Point(3, 33);
-            linkLabel2.Name = "linkLabel2";
-            linkLabel2.Size = new System.Drawing.Size(241, 41);
-            linkLabel2.TabIndex = 2;
-            linkLabel2.TabStop = true;
-            linkLabel2.Text = "www.anket-yazilim.example";
-            linkLabel2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            linkLabel2.LinkClicked += new LinkLabelLinkClickedEventHandler(LinkLabel2_LinkClicked);
+            lnkWebAdresi.AutoSize = true;
+            lnkWebAdresi.Dock = DockStyle.Fill;
+            lnkWebAdresi.Location = new System.Drawing.Point(3, 33);
+            lnkWebAdresi.Name = "lnkWebAdresi";
+            lnkWebAdresi.Size = new System.Drawing.Size(241, 41);
+            lnkWebAdresi.TabIndex = 2;
+            lnkWebAdresi.TabStop = true;
+            lnkWebAdresi.Text = "www.anket-yazilim.example";
+            lnkWebAdresi.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            lnkWebAdresi.LinkClicked += new LinkLabelLinkClickedEventHandler(lnkWebAdresi_LinkClicked);
             // 
             // frmHakkinda
             // 

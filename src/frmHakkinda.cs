@@ -6,7 +6,7 @@ namespace QuariDor
 {
     public partial class frmHakkinda
     {
-        private void LinkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void lnkWebAdresi_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string adres = "http://www.anket-yazilim.example";
             // Hands the URL to the shell, which opens the default browser.
