@@ -8,9 +8,8 @@ namespace QuariDor
     {
         private void lnkWebAdresi_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string adres = "http://www.anket-yazilim.example";
             // Hands the URL to the shell, which opens the default browser.
-            Process.Start(adres);
+            Process.Start("http://www.anket-yazilim.example");
         }
 
         private void FrmHakkinda_Load(object sender, EventArgs e)
