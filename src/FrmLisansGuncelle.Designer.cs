@@ -20,7 +20,7 @@ namespace QuariDor
             GroupBox2 = new System.Windows.Forms.GroupBox();
             txtMail = new System.Windows.Forms.TextBox();
             Label4 = new System.Windows.Forms.Label();
-            Button1 = new System.Windows.Forms.Button();
+            cmdMailGonder = new System.Windows.Forms.Button();
             cmdLisansGuncelle = new System.Windows.Forms.Button();
             Label1 = new System.Windows.Forms.Label();
             txtLisansNo = new System.Windows.Forms.TextBox();
@@ -35,7 +35,7 @@ namespace QuariDor
             // 
             GroupBox2.Controls.Add(txtMail);
             GroupBox2.Controls.Add(Label4);
-            GroupBox2.Controls.Add(Button1);
+            GroupBox2.Controls.Add(cmdMailGonder);
             GroupBox2.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 162);
             GroupBox2.Location = new System.Drawing.Point(12, 157);
             GroupBox2.Name = "GroupBox2";
@@ -61,16 +61,16 @@ namespace QuariDor
             Label4.TabIndex = 12;
             Label4.Text = resources.GetString("Label4.Text");
             // 
-            // Button1
+            // cmdMailGonder
             // 
-            Button1.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 162);
-            Button1.Location = new System.Drawing.Point(419, 119);
-            Button1.Name = "Button1";
-            Button1.Size = new System.Drawing.Size(94, 39);
-            Button1.TabIndex = 1;
-            Button1.Text = "Gönder";
-            Button1.UseVisualStyleBackColor = true;
-            Button1.Click += new System.EventHandler(Button1_Click);
+            cmdMailGonder.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 162);
+            cmdMailGonder.Location = new System.Drawing.Point(419, 119);
+            cmdMailGonder.Name = "cmdMailGonder";
+            cmdMailGonder.Size = new System.Drawing.Size(94, 39);
+            cmdMailGonder.TabIndex = 1;
+            cmdMailGonder.Text = "Gönder";
+            cmdMailGonder.UseVisualStyleBackColor = true;
+            cmdMailGonder.Click += new System.EventHandler(cmdMailGonder_Click);
             // 
             // cmdLisansGuncelle
             // 
@@ -166,7 +166,7 @@ namespace QuariDor
         internal System.Windows.Forms.GroupBox GroupBox2;
         internal System.Windows.Forms.TextBox txtMail;
         internal System.Windows.Forms.Label Label4;
-        internal System.Windows.Forms.Button Button1;
+        internal System.Windows.Forms.Button cmdMailGonder;
         internal System.Windows.Forms.Button cmdLisansGuncelle;
         internal System.Windows.Forms.Label Label1;
         internal System.Windows.Forms.TextBox txtLisansNo;

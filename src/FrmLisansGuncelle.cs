@@ -83,7 +83,7 @@ namespace QuariDor
             Application.OpenForms["FrmKyt"].Enabled = true;
         }
 
-        private void Button1_Click(object sender, EventArgs e)
+        private void cmdMailGonder_Click(object sender, EventArgs e)
         {
             if (Strings.Trim(txtMail.Text).Length < 5)
             {
