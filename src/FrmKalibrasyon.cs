@@ -41,20 +41,20 @@ namespace QuariDor
 			picIzgara.Top = 0;
 			picForm.Visible = false;
 			picIzgara.Visible = false;
-			trbDoluluk.Value = (int)(Properties.Settings.Default.DolulukOrani);
+			trbDoluluk.Value = Properties.Settings.Default.DolulukOrani;
 			txtDoluluk.Text = Properties.Settings.Default.DolulukOrani.ToString();
-			trbRenk.Value = (int)(Properties.Settings.Default.RenkHassasiyet);
+			trbRenk.Value = Properties.Settings.Default.RenkHassasiyet;
 			Color myColor = Color.FromArgb(255, trbRenk.Value, trbRenk.Value, trbRenk.Value);
 			txtRenk.BackColor = myColor;
 			txtRenk.Text = trbRenk.Value.ToString();
-			trbDuseyKaydirma.Value = (int)(Properties.Settings.Default.DuseyKaydirma);
+			trbDuseyKaydirma.Value = Properties.Settings.Default.DuseyKaydirma;
 			txtDuseyKaydirma.Text = trbDuseyKaydirma.Value.ToString();
-			trbYatayKaydirma.Value = (int)(Properties.Settings.Default.YatayKaydirma);
+			trbYatayKaydirma.Value = Properties.Settings.Default.YatayKaydirma;
 			txtYatayKaydirma.Text = trbYatayKaydirma.Value.ToString();
 			ImageConverter myConverter = new ImageConverter();
 			// Width fixed at 1050 with height kept in proportion: 2480×3508 becomes 1050×1485.
 			// sbFormAnaliz scales from this width.
-			MyFunctions.MyOptikBitmap = (Bitmap)myConverter.ConvertFrom(MyFunctions.fncResizeImage(MyFunctions.MyOptikBitmap, 1050, (int)(MyFunctions.MyOptikBitmap.Height * 1050 / MyFunctions.MyOptikBitmap.Width)));
+			MyFunctions.MyOptikBitmap = (Bitmap)myConverter.ConvertFrom(MyFunctions.fncResizeImage(MyFunctions.MyOptikBitmap, 1050, MyFunctions.MyOptikBitmap.Height * 1050 / MyFunctions.MyOptikBitmap.Width));
 			sbFormAnaliz();
 			this.Cursor = Cursors.Default;
 		}
@@ -96,7 +96,7 @@ namespace QuariDor
 			// Dark window around the sensitivity, shifted by how far the average page brightness
 			// differs from 235, then clamped to 0–255. Worked: MyOrtRenk 235 and sensitivity 150
 			// give Renk 115 (strictly dark) and Renk1 185 (dark enough to continue a mark).
-			long RenkAlt = (long)(MyFunctions.MyOrtRenk - 235);
+			long RenkAlt = MyFunctions.MyOrtRenk - 235;
 			
 			long Renk = Properties.Settings.Default.RenkHassasiyet + RenkAlt - 35;
 			long Renk1 = Properties.Settings.Default.RenkHassasiyet + RenkAlt + 35;
@@ -137,14 +137,14 @@ namespace QuariDor
 			// qualifies, tmpBarkodGenislik stays 0.
 			for (; MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? Satir >= MyFunctions.MyOptikBitmap.Width / 2 : Satir <= MyFunctions.MyOptikBitmap.Width / 2; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1) {
 				TaramaSayac = 0;
-				for (int Sutun = (int)(3 * MyFunctions.MyOptikBitmap.Height / 4); Sutun >= MyFunctions.MyOptikBitmap.Height / 10; Sutun += -1) {
-					Tarama = MyFunctions.fncRenkBul((int)Satir, (int)Sutun);
+				for (int Sutun = 3 * MyFunctions.MyOptikBitmap.Height / 4; Sutun >= MyFunctions.MyOptikBitmap.Height / 10; Sutun += -1) {
+					Tarama = MyFunctions.fncRenkBul(Satir, Sutun);
 					if (Tarama < Renk)
 						TaramaSayac += 1;
 					if (TaramaSayac > 1) {
 						TaramaSayac = 0;
 						for (Konum = (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? Satir - 1 : Satir + 1); (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? Konum >= Satir - 10 : Konum <= Satir + 10); Konum += (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1)) {
-							Tarama = MyFunctions.fncRenkBul((int)Konum, Sutun);
+							Tarama = MyFunctions.fncRenkBul(Konum, Sutun);
 							if (Tarama < Renk1)
 								TaramaSayac += 1;
 							if (TaramaSayac > 7) {
@@ -262,7 +262,7 @@ namespace QuariDor
 					// The canvas grows by the drift in width and by the same ratio in height, and
 					// the uncovered area stays white. Worked: 1050×1485 with a 10 px drift becomes
 					// 1060×1499.
-					Image MyB = new Bitmap(Convert.ToInt32(MyFunctions.MyOptikBitmap.Width + BarkodBaslangic), Convert.ToInt32(MyFunctions.MyOptikBitmap.Height + MyFunctions.MyOptikBitmap.Height * BarkodBaslangic / MyFunctions.MyOptikBitmap.Width));
+					Image MyB = new Bitmap(MyFunctions.MyOptikBitmap.Width + BarkodBaslangic, MyFunctions.MyOptikBitmap.Height + MyFunctions.MyOptikBitmap.Height * BarkodBaslangic / MyFunctions.MyOptikBitmap.Width);
 					myG.Dispose();
 					myG = Graphics.FromImage(MyB);
 					myG.Clear(System.Drawing.Color.White);
@@ -299,7 +299,7 @@ namespace QuariDor
 						if (TaramaSayac > 1) {
 							TaramaSayac = 0;
 							for (Konum = (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? Satir - 1 : Satir + 1); (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? Konum >= Satir - 10 : Konum <= Satir + 10); Konum += (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1)) {
-								Tarama = MyFunctions.fncRenkBul((int)Konum, Sutun);
+								Tarama = MyFunctions.fncRenkBul(Konum, Sutun);
 								if (Tarama > -1L & Tarama < Renk1)
 									TaramaSayac += 1;
 								if (TaramaSayac > 7) {
@@ -409,18 +409,18 @@ namespace QuariDor
 			
 			Bulundu = false;
 			for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= tmpBarkodGenislik + 200 : Satir >= tmpBarkodGenislik - 200; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
-				Tarama = MyFunctions.fncRenkBul(Satir, Convert.ToInt32(MyList.Items[Convert.ToInt32(MyList.Items.Count / 2)]));
+				Tarama = MyFunctions.fncRenkBul(Satir, Convert.ToInt32(MyList.Items[MyList.Items.Count / 2]));
 				if (Tarama < Renk) {
 					TaramaSayac = 0;
-					for (int TaramaSatir = (int)(MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir + 1 : Satir - 1); (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? TaramaSatir <= (int)Satir + 10 : TaramaSatir >= (int)Satir - 10); TaramaSatir += (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)) {
-						Tarama = MyFunctions.fncRenkBul(TaramaSatir, Convert.ToInt32(MyList.Items[Convert.ToInt32(MyList.Items.Count / 2)]));
-						if (Tarama < (int)Renk1)
+					for (int TaramaSatir = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir + 1 : Satir - 1; (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? TaramaSatir <= Satir + 10 : TaramaSatir >= Satir - 10); TaramaSatir += (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)) {
+						Tarama = MyFunctions.fncRenkBul(TaramaSatir, Convert.ToInt32(MyList.Items[MyList.Items.Count / 2]));
+						if (Tarama < Renk1)
 							TaramaSayac += 1;
 					}
 					if (TaramaSayac > 3) {
 						MyFunctions.MyOptikForm.BarkodBaslangic = Satir;
-						for (int TaramaSatir = (int)(MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir + 11 : Satir - 11); (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? TaramaSatir <= (int)Satir + 45 : TaramaSatir >= (int)Satir - 45); TaramaSatir += (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)) {
-							Tarama = MyFunctions.fncRenkBul(TaramaSatir, Convert.ToInt32(MyList.Items[Convert.ToInt32(MyList.Items.Count / 2)]));
+						for (int TaramaSatir = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir + 11 : Satir - 11; (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? TaramaSatir <= Satir + 45 : TaramaSatir >= Satir - 45); TaramaSatir += (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)) {
+							Tarama = MyFunctions.fncRenkBul(TaramaSatir, Convert.ToInt32(MyList.Items[MyList.Items.Count / 2]));
 							if (Tarama > Renk1) {
 								MyFunctions.MyOptikForm.BarkodBitis = TaramaSatir;
 								Bulundu = true;
@@ -460,14 +460,14 @@ namespace QuariDor
 			
 			// Sütun sayısini hesapla
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
-				MyFunctions.MyOptikForm.SutunSayisi = Convert.ToInt32(((long)MyFunctions.MyOptikBitmap.Width - MyFunctions.MyOptikForm.BarkodBitis - 4 - MyFunctions.MyOptikForm.BarkodAraligi) / MyFunctions.MyOptikForm.BarkodAraligi) + 1;
+				MyFunctions.MyOptikForm.SutunSayisi = Convert.ToInt32((MyFunctions.MyOptikBitmap.Width - MyFunctions.MyOptikForm.BarkodBitis - 4 - MyFunctions.MyOptikForm.BarkodAraligi) / MyFunctions.MyOptikForm.BarkodAraligi) + 1;
 			else
 				MyFunctions.MyOptikForm.SutunSayisi = Convert.ToInt32((MyFunctions.MyOptikForm.BarkodBitis - 4 - MyFunctions.MyOptikForm.BarkodAraligi) / MyFunctions.MyOptikForm.BarkodAraligi) + 1;
 			
 			// Spacing 20 gives radius 8 (7.5 rounds to even) and PixelSayisi 256.
 			MyFunctions.YariCap = Convert.ToInt32(0.375 * MyFunctions.MyOptikForm.BarkodAraligi);
 			
-			MyFunctions.PixelSayisi = (long)(MyFunctions.YariCap * 2 * (MyFunctions.YariCap * 2));
+			MyFunctions.PixelSayisi = MyFunctions.YariCap * 2 * (MyFunctions.YariCap * 2);
 			
 			// Doluluk oranini test et
 			
@@ -500,9 +500,9 @@ namespace QuariDor
 							
 							MyR.Y = Convert.ToInt32(Convert.ToInt32(MyList.Items[Satir - 1]) - MyR.Height / 2.0 + MyFunctions.MyOptikForm.DuseyKaydirma);
 							if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
-								MyR.X = (int)((long)MyFunctions.MyOptikForm.BarkodBitis + 2 + (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
+								MyR.X = (int)(MyFunctions.MyOptikForm.BarkodBitis + 2 + (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
 							else
-								MyR.X = (int)((long)MyFunctions.MyOptikForm.BarkodBitis - 2 - MyR.Width - (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
+								MyR.X = (int)(MyFunctions.MyOptikForm.BarkodBitis - 2 - MyR.Width - (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
 							// Vertical skew. With DuseySapmaVar the shift scales with both
 							// y/height and x/width; otherwise it scales with x/width only,
 							// reaching the full DuseyKaydirma at the far side. Worked: width 700,
@@ -562,17 +562,17 @@ namespace QuariDor
 								int Sutun = (int)(Interaction.IIf(MyFunctions.MyOptikForm.BarkodYeri == "Sol", tmpRow.Field<int>("Sutun") + tmpOzel.Field<int>("SutunNo") - 1, tmpRow.Field<int>("Sutun") - tmpOzel.Field<int>("SutunNo") + 1));
 								
 								
-								MyR.Y = Convert.ToInt32(Convert.ToInt32(MyList.Items[Satir - 1]) - MyR.Height / 2 + MyFunctions.MyOptikForm.DuseyKaydirma);
+								MyR.Y = Convert.ToInt32(MyList.Items[Satir - 1]) - MyR.Height / 2 + MyFunctions.MyOptikForm.DuseyKaydirma;
 								if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
-									MyR.X = (int)((long)MyFunctions.MyOptikForm.BarkodBitis + 2 + (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
+									MyR.X = (int)(MyFunctions.MyOptikForm.BarkodBitis + 2 + (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
 								else
-									MyR.X = (int)((long)MyFunctions.MyOptikForm.BarkodBitis - 2 - MyR.Width - (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
+									MyR.X = (int)(MyFunctions.MyOptikForm.BarkodBitis - 2 - MyR.Width - (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
 								if (Properties.Settings.Default.DuseySapmaVar)
 									MyR.Y = Convert.ToInt32(MyR.Y + MyR.Y / (double)MyFunctions.MyOptikBitmap.Height * (MyR.X / (double)MyFunctions.MyOptikBitmap.Width) * Properties.Settings.Default.DuseyKaydirma);
 								else
 									MyR.Y = Convert.ToInt32(MyR.Y + MyR.X / (double)MyFunctions.MyOptikBitmap.Width * Properties.Settings.Default.DuseyKaydirma);
 								
-								MyR.X = (int)(MyR.X + MyR.X * Properties.Settings.Default.YatayKaydirma / 1000);
+								MyR.X = MyR.X + MyR.X * Properties.Settings.Default.YatayKaydirma / 1000;
 
                                 if (!(fncKareKontrol(MyR.X, MyR.Y) < Properties.Settings.Default.DolulukOrani))
                                 {
@@ -603,11 +603,11 @@ namespace QuariDor
 
 								Satir = tmpRow.Field<int>("Satir") + tmpOzel.Field<int>("SutunNo") - 1;
 								
-								MyR.Y = (int)(Convert.ToInt32(MyList.Items[Satir - 1]) - MyR.Height / 2 + MyFunctions.MyOptikForm.DuseyKaydirma);
+								MyR.Y = Convert.ToInt32(MyList.Items[Satir - 1]) - MyR.Height / 2 + MyFunctions.MyOptikForm.DuseyKaydirma;
 								if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
-									MyR.X = (int)((long)MyFunctions.MyOptikForm.BarkodBitis + 2 + (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
+									MyR.X = (int)(MyFunctions.MyOptikForm.BarkodBitis + 2 + (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
 								else
-									MyR.X = (int)((long)MyFunctions.MyOptikForm.BarkodBitis - 2 - MyR.Width - (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
+									MyR.X = (int)(MyFunctions.MyOptikForm.BarkodBitis - 2 - MyR.Width - (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
 								if (Properties.Settings.Default.DuseySapmaVar)
 									MyR.Y = Convert.ToInt32(MyR.Y + MyR.Y / (double)MyFunctions.MyOptikBitmap.Height * (MyR.X / (double)MyFunctions.MyOptikBitmap.Width) * Properties.Settings.Default.DuseyKaydirma);
 								else
@@ -714,10 +714,10 @@ namespace QuariDor
 					
 					R = new Rectangle();
 					
-					R.Height = Convert.ToInt32(tmpRow.Field<int>("H"));
-					R.Width = Convert.ToInt32(tmpRow.Field<int>("W"));
-					R.X = Convert.ToInt32(tmpRow.Field<int>("X"));
-					R.Y = Convert.ToInt32(tmpRow.Field<int>("Y"));
+					R.Height = tmpRow.Field<int>("H");
+					R.Width = tmpRow.Field<int>("W");
+					R.X = tmpRow.Field<int>("X");
+					R.Y = tmpRow.Field<int>("Y");
 					
 					if (!(fncKareKontrol(R.X, R.Y) < Properties.Settings.Default.DolulukOrani))
 					{
@@ -864,7 +864,7 @@ namespace QuariDor
 			SonKareSutun = 0;
 			foreach (DataRow tmpRow in MyKareTable.Rows) {
 				
-				if (sX > tmpRow.Field<int>("X") & sX < Convert.ToInt32(tmpRow.Field<int>("X") + tmpRow.Field<int>("W")) & sY > tmpRow.Field<int>("Y") & sY < tmpRow.Field<int>("Y") + tmpRow.Field<int>("H")) {
+				if (sX > tmpRow.Field<int>("X") & sX < tmpRow.Field<int>("X") + tmpRow.Field<int>("W") & sY > tmpRow.Field<int>("Y") & sY < tmpRow.Field<int>("Y") + tmpRow.Field<int>("H")) {
 					SonKareX = tmpRow.Field<int>("X");
 					SonKareY = tmpRow.Field<int>("Y");
 					
@@ -990,7 +990,7 @@ namespace QuariDor
 
 			// The next MyOptikBitmap is the calibrated image at 1050 px wide; the old one is
 			// disposed first.
-			MyFunctions.MyOptikBitmap = (Bitmap)myConverter.ConvertFrom(MyFunctions.fncResizeImage(btmp, 1050, (int)(btmp.Height * 1050 / btmp.Width)));
+			MyFunctions.MyOptikBitmap = (Bitmap)myConverter.ConvertFrom(MyFunctions.fncResizeImage(btmp, 1050, btmp.Height * 1050 / btmp.Width));
 			btmp.Dispose();
 			MyFormu.sbOkuma();
 			MyFormu.dgvAnket.Tag = "";
@@ -1035,8 +1035,8 @@ namespace QuariDor
                     // used for mark detection; lighter probes count as 0.
                     if (MyFunctions.fncRenkBul(SatirTara, SutunTara) <= Properties.Settings.Default.RenkHassasiyet)
                     {
-                        if (MyFunctions.fncPixelTest(Convert.ToInt64(SatirTara), Convert.ToInt64(SutunTara)) == true)
-                            MyR = MyFunctions.fncKodlamaTara(Convert.ToInt64(SatirTara), Convert.ToInt64(SutunTara), true);
+                        if (MyFunctions.fncPixelTest(SatirTara, SutunTara) == true)
+                            MyR = MyFunctions.fncKodlamaTara(SatirTara, SutunTara, true);
                         else
                             MyR = 0;
                     }
