@@ -44,8 +44,7 @@ namespace QuariDor
 			trbDoluluk.Value = Properties.Settings.Default.DolulukOrani;
 			txtDoluluk.Text = Properties.Settings.Default.DolulukOrani.ToString();
 			trbRenk.Value = Properties.Settings.Default.RenkHassasiyet;
-			Color myColor = Color.FromArgb(255, trbRenk.Value, trbRenk.Value, trbRenk.Value);
-			txtRenk.BackColor = myColor;
+			txtRenk.BackColor = Color.FromArgb(255, trbRenk.Value, trbRenk.Value, trbRenk.Value);
 			txtRenk.Text = trbRenk.Value.ToString();
 			trbDuseyKaydirma.Value = Properties.Settings.Default.DuseyKaydirma;
 			txtDuseyKaydirma.Text = trbDuseyKaydirma.Value.ToString();
@@ -246,7 +245,7 @@ namespace QuariDor
 						}
 					}
 					// Zero means the edge was not found, and the next column is tried.
-					if (IlkKenar == 0 | IlkKenar == 0 | SonKenar == 0 | SonKenar == 0)
+					if (IlkKenar == 0 | SonKenar == 0)
 						continue;
 					double MyAci;
 					// Slope of the strip edge per pixel of height, converted to degrees. Worked: a
@@ -395,8 +394,8 @@ namespace QuariDor
 			// becomes 200.
 			tmpBarkodGenislik = Convert.ToInt32(20 * tmpBarkodGenislik / BarkodAralik);
 			TaramaSayac = 0;
-			for (Tarama = 1; Tarama <= MyList.Items.Count; Tarama++)
-				MyList.Items[(int)Tarama - 1] = 20 * (Convert.ToDouble(MyList.Items[(int)Tarama - 1]) / BarkodAralik);
+			for (int Sira = 1; Sira <= MyList.Items.Count; Sira++)
+				MyList.Items[Sira - 1] = 20 * (Convert.ToDouble(MyList.Items[Sira - 1]) / BarkodAralik);
 			MyFunctions.MyOptikBitmap = (Bitmap)picForm.Image;
 			// At the middle mark's y, searches up to 200 px for the strip. BarkodBaslangic is the
 			// first dark pixel reached after more than 3 dark pixels have been counted in the
@@ -663,8 +662,7 @@ namespace QuariDor
 		{
 			Rectangle MyRect = new Rectangle(0, 0, bmp.Width, bmp.Height);
 			MyFunctions.MyOptikBitmapData = bmp.LockBits(MyRect, ImageLockMode.ReadOnly, bmp.PixelFormat);
-			long Kod = MyFunctions.MyOptikBitmapData.Stride;
-			MyFunctions.MyPixelBasinaDeger = (int)(Kod / bmp.Width);
+			MyFunctions.MyPixelBasinaDeger = MyFunctions.MyOptikBitmapData.Stride / bmp.Width;
 			int byteCount = MyFunctions.MyOptikBitmapData.Stride * MyFunctions.MyOptikBitmapData.Height;
 			
 			Array.Resize(ref MyFunctions.MyOptikRgbValues, byteCount);
@@ -811,8 +809,7 @@ namespace QuariDor
 			txtDoluluk.Text = "40";
 			trbRenk.Value = 180;
 			txtRenk.Text = "180";
-			Color myColor = Color.FromArgb(255, trbRenk.Value, trbRenk.Value, trbRenk.Value);
-			txtRenk.BackColor = myColor;
+			txtRenk.BackColor = Color.FromArgb(255, trbRenk.Value, trbRenk.Value, trbRenk.Value);
 			trbDuseyKaydirma.Value = 0;
 			trbYatayKaydirma.Value = 0;
 			txtDuseyKaydirma.Text = "0";
@@ -965,12 +962,7 @@ namespace QuariDor
 			for (int y = 1; y <= MyB.Width; y++) {
 				for (int x = 1; x <= MyB.Height; x++) {
 					Color MyC = MyB.GetPixel(x - 1, y - 1);
-					long tmpR = MyC.R;
-					long tmpG = MyC.G;
-					long tmpB = MyC.B;
-					long tmpRenk = tmpR + tmpG + tmpB;
-					tmpRenk = tmpRenk / 3;
-					MyFunctions.MyOrtRenk += tmpRenk;
+					MyFunctions.MyOrtRenk += (MyC.R + MyC.G + MyC.B) / 3;
 				}
 			}
 			
@@ -1017,7 +1009,6 @@ namespace QuariDor
         /// </summary>
         public int fncKareKontrol(int fX, int fY)
         {
-            int MyOran = 0;
             long MyMaksimumDolu = 0;
             long MyR = 0;
 
