@@ -18,10 +18,10 @@ namespace QuariDor
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmKalibrasyon));
 			this.txtCozum = new System.Windows.Forms.TextBox();
 			this.RadioButton2 = new System.Windows.Forms.RadioButton();
-			this.Button3 = new System.Windows.Forms.Button();
-			this.Button2 = new System.Windows.Forms.Button();
+			this.cmdVarsayilan = new System.Windows.Forms.Button();
+			this.cmdYenidenCiz = new System.Windows.Forms.Button();
 			this.chkSapma = new System.Windows.Forms.CheckBox();
-			this.Button1 = new System.Windows.Forms.Button();
+			this.cmdDuzeltmeUygula = new System.Windows.Forms.Button();
 			this.txtRenk = new System.Windows.Forms.TextBox();
 			this.Label4 = new System.Windows.Forms.Label();
 			this.txtYatayKaydirma = new System.Windows.Forms.TextBox();
@@ -82,27 +82,27 @@ namespace QuariDor
 			this.RadioButton2.Text = "Bazı boş alanlar işaretliymiş gibi algılanıyor.";
 			this.RadioButton2.UseVisualStyleBackColor = true;
 			// 
-			// Button3
+			// cmdVarsayilan
 			// 
-			this.Button3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.Button3.Location = new System.Drawing.Point(16, 460);
-			this.Button3.Name = "Button3";
-			this.Button3.Size = new System.Drawing.Size(269, 36);
-			this.Button3.TabIndex = 19;
-			this.Button3.Text = "Varsayılan Ayarları Yükle";
-			this.Button3.UseVisualStyleBackColor = true;
-			this.Button3.Click += new System.EventHandler(this.Button3_Click);
+			this.cmdVarsayilan.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.cmdVarsayilan.Location = new System.Drawing.Point(16, 460);
+			this.cmdVarsayilan.Name = "cmdVarsayilan";
+			this.cmdVarsayilan.Size = new System.Drawing.Size(269, 36);
+			this.cmdVarsayilan.TabIndex = 19;
+			this.cmdVarsayilan.Text = "Varsayılan Ayarları Yükle";
+			this.cmdVarsayilan.UseVisualStyleBackColor = true;
+			this.cmdVarsayilan.Click += new System.EventHandler(this.cmdVarsayilan_Click);
 			// 
-			// Button2
+			// cmdYenidenCiz
 			// 
-			this.Button2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.Button2.Location = new System.Drawing.Point(16, 417);
-			this.Button2.Name = "Button2";
-			this.Button2.Size = new System.Drawing.Size(269, 36);
-			this.Button2.TabIndex = 18;
-			this.Button2.Text = "Yeni Ayarlarla Formu Tekrar Analiz Et";
-			this.Button2.UseVisualStyleBackColor = true;
-			this.Button2.Click += new System.EventHandler(this.Button2_Click);
+			this.cmdYenidenCiz.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.cmdYenidenCiz.Location = new System.Drawing.Point(16, 417);
+			this.cmdYenidenCiz.Name = "cmdYenidenCiz";
+			this.cmdYenidenCiz.Size = new System.Drawing.Size(269, 36);
+			this.cmdYenidenCiz.TabIndex = 18;
+			this.cmdYenidenCiz.Text = "Yeni Ayarlarla Formu Tekrar Analiz Et";
+			this.cmdYenidenCiz.UseVisualStyleBackColor = true;
+			this.cmdYenidenCiz.Click += new System.EventHandler(this.cmdYenidenCiz_Click);
 			// 
 			// chkSapma
 			// 
@@ -114,15 +114,15 @@ namespace QuariDor
 			this.chkSapma.Text = "Sapma aşağıda doğru artmaktadır";
 			this.chkSapma.UseVisualStyleBackColor = true;
 			// 
-			// Button1
+			// cmdDuzeltmeUygula
 			// 
-			this.Button1.Location = new System.Drawing.Point(16, 310);
-			this.Button1.Name = "Button1";
-			this.Button1.Size = new System.Drawing.Size(269, 36);
-			this.Button1.TabIndex = 16;
-			this.Button1.Text = "Yatay ve Düşey Düzeltmeleri Uygula";
-			this.Button1.UseVisualStyleBackColor = true;
-			this.Button1.Click += new System.EventHandler(this.Button1_Click);
+			this.cmdDuzeltmeUygula.Location = new System.Drawing.Point(16, 310);
+			this.cmdDuzeltmeUygula.Name = "cmdDuzeltmeUygula";
+			this.cmdDuzeltmeUygula.Size = new System.Drawing.Size(269, 36);
+			this.cmdDuzeltmeUygula.TabIndex = 16;
+			this.cmdDuzeltmeUygula.Text = "Yatay ve Düşey Düzeltmeleri Uygula";
+			this.cmdDuzeltmeUygula.UseVisualStyleBackColor = true;
+			this.cmdDuzeltmeUygula.Click += new System.EventHandler(this.cmdDuzeltmeUygula_Click);
 			// 
 			// txtRenk
 			// 
@@ -388,10 +388,10 @@ namespace QuariDor
 			// 
 			this.tbpKayit.AutoScroll = true;
 			this.tbpKayit.Controls.Add(this.cmdOku);
-			this.tbpKayit.Controls.Add(this.Button3);
-			this.tbpKayit.Controls.Add(this.Button2);
+			this.tbpKayit.Controls.Add(this.cmdVarsayilan);
+			this.tbpKayit.Controls.Add(this.cmdYenidenCiz);
 			this.tbpKayit.Controls.Add(this.chkSapma);
-			this.tbpKayit.Controls.Add(this.Button1);
+			this.tbpKayit.Controls.Add(this.cmdDuzeltmeUygula);
 			this.tbpKayit.Controls.Add(this.txtRenk);
 			this.tbpKayit.Controls.Add(this.Label4);
 			this.tbpKayit.Controls.Add(this.txtYatayKaydirma);
@@ -474,10 +474,10 @@ namespace QuariDor
 
 		internal System.Windows.Forms.TextBox txtCozum;
 		internal System.Windows.Forms.RadioButton RadioButton2;
-		internal System.Windows.Forms.Button Button3;
-		internal System.Windows.Forms.Button Button2;
+		internal System.Windows.Forms.Button cmdVarsayilan;
+		internal System.Windows.Forms.Button cmdYenidenCiz;
 		internal System.Windows.Forms.CheckBox chkSapma;
-		internal System.Windows.Forms.Button Button1;
+		internal System.Windows.Forms.Button cmdDuzeltmeUygula;
 		internal System.Windows.Forms.TextBox txtRenk;
 		internal System.Windows.Forms.Label Label4;
 		internal System.Windows.Forms.TextBox txtYatayKaydirma;

@@ -79,7 +79,7 @@ namespace QuariDor
 		
 		private void trbDuseyKaydirma_Scroll(object sender, EventArgs e)
 		{
-			// Only the text changes here; the boxes move when Button1 runs sbDuzeltmeYap.
+			// Only the text changes here; the boxes move when cmdDuzeltmeUygula runs sbDuzeltmeYap.
 			txtDuseyKaydirma.Text = trbDuseyKaydirma.Value.ToString();
 		}
 		
@@ -371,7 +371,7 @@ namespace QuariDor
 				picForm.Image = MyFunctions.MyOptikBitmap;
 				picForm.Visible = true;
 				picIzgara.Visible = false;
-				this.Button1.Enabled = false;
+				this.cmdDuzeltmeUygula.Enabled = false;
 				this.RadioButton1.Enabled = false;
 				this.RadioButton2.Enabled = false;
 				this.RadioButton3.Enabled = false;
@@ -680,7 +680,7 @@ namespace QuariDor
 		public DataTable MyKareTable;
 		
 		
-		private void Button1_Click(object sender, EventArgs e)
+		private void cmdDuzeltmeUygula_Click(object sender, EventArgs e)
 		{
 			
 			this.Cursor = Cursors.WaitCursor;
@@ -795,14 +795,14 @@ namespace QuariDor
 		}
 		
 		
-		private void Button2_Click(object sender, EventArgs e)
+		private void cmdYenidenCiz_Click(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.WaitCursor;
 			sbYenidenCiz();
 			this.Cursor = Cursors.Default;
 		}
 		
-		private void Button3_Click(object sender, EventArgs e)
+		private void cmdVarsayilan_Click(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.WaitCursor;
 			trbDoluluk.Value = 40;
@@ -824,7 +824,7 @@ namespace QuariDor
 
 		/// <summary>
 		/// DolulukOrani and RenkHassasiyet are already in the settings from their scroll handlers;
-		/// this applies the offsets and mode to the boxes, as Button1 does, so the settings hold
+		/// this applies the offsets and mode to the boxes, as cmdDuzeltmeUygula does, so the settings hold
 		/// what the boxes show, then persists everything.
 		/// </summary>
 		private void cmdKaydet_Click(object sender, EventArgs e)

@@ -176,7 +176,7 @@ namespace QuariDor.Tests
                 int[] ilk = kal.MyKareTable.Rows.Cast<System.Data.DataRow>().Select(r => (int)r["X"]).ToArray();
                 kal.trbYatayKaydirma.Value = 15;
                 kal.cmdKaydet.PerformClick();
-                kal.Button1.PerformClick();
+                kal.cmdDuzeltmeUygula.PerformClick();
                 // Stretched by 1.5 %, as Uygula alone gives: 58 becomes 59.
                 Assert.Equal(ilk.Select(x => Convert.ToInt32(x + x * 15 / 1000.0)), kal.MyKareTable.Rows.Cast<System.Data.DataRow>().Select(r => (int)r["X"]));
             }
@@ -195,7 +195,7 @@ namespace QuariDor.Tests
                 var kal = (FrmKalibrasyon)Application.OpenForms["FrmKalibrasyon"];
                 Application.DoEvents();
                 Assert.Null(kal.MyKareTable);
-                foreach (Button dugme in new[] { kal.Button3, kal.Button2, kal.cmdKaydet })
+                foreach (Button dugme in new[] { kal.cmdVarsayilan, kal.cmdYenidenCiz, kal.cmdKaydet })
                     dugme.PerformClick();
                 Assert.Equal(0, QuariDor.Properties.Settings.Default.YatayKaydirma);
             }

@@ -76,7 +76,7 @@ namespace QuariDor.Tests
                 var kal = (FrmKalibrasyon)Application.OpenForms["FrmKalibrasyon"];
                 Application.DoEvents();
                 // The bottom buttons lie inside their tab page (Mono once carried them off it).
-                foreach (Button dugme in new[] { "cmdOku", "Button2", "Button3", "cmdKaydet" }.Select(ad => (Button)kal.tbpKayit.Controls[ad]))
+                foreach (Button dugme in new[] { "cmdOku", "cmdYenidenCiz", "cmdVarsayilan", "cmdKaydet" }.Select(ad => (Button)kal.tbpKayit.Controls[ad]))
                     Assert.True(kal.tbpKayit.ClientRectangle.Contains(dugme.Bounds), dugme.Text + " " + dugme.Bounds);
                 var izgara = (Bitmap)kal.picIzgara.Image;
                 // Each box's colour in the overlay: red (filled) or blue (empty).

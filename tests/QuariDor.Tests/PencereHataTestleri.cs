@@ -59,9 +59,9 @@ namespace QuariDor.Tests
                 string ilk = Kutular();
                 kal.trbYatayKaydirma.Value = 10;
                 kal.trbDuseyKaydirma.Value = 10;
-                kal.Button1.PerformClick();
+                kal.cmdDuzeltmeUygula.PerformClick();
                 Assert.NotEqual(ilk, Kutular());
-                kal.Button3.PerformClick();
+                kal.cmdVarsayilan.PerformClick();
                 Assert.Equal(ilk, Kutular());
             }
         }
