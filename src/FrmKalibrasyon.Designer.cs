@@ -42,12 +42,12 @@ namespace QuariDor
 			this.trbRenk = new System.Windows.Forms.TrackBar();
 			this.Label7 = new System.Windows.Forms.Label();
 			this.Label6 = new System.Windows.Forms.Label();
-			this.tbpAlanlar = new System.Windows.Forms.TabPage();
+			this.tbpYardim = new System.Windows.Forms.TabPage();
 			this.Button4 = new System.Windows.Forms.Button();
 			this.trbDoluluk = new System.Windows.Forms.TrackBar();
 			this.cmdKaydet = new System.Windows.Forms.Button();
 			this.StatusStrip1 = new System.Windows.Forms.StatusStrip();
-			this.tbpKayit = new System.Windows.Forms.TabPage();
+			this.tbpAyarlar = new System.Windows.Forms.TabPage();
 			this.TabControl1 = new System.Windows.Forms.TabControl();
 			this.cmdOku = new System.Windows.Forms.Button();
 			((System.ComponentModel.ISupportInitialize)(this.trbYatayKaydirma)).BeginInit();
@@ -56,10 +56,10 @@ namespace QuariDor
 			((System.ComponentModel.ISupportInitialize)(this.picForm)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.trbDuseyKaydirma)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.trbRenk)).BeginInit();
-			this.tbpAlanlar.SuspendLayout();
+			this.tbpYardim.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.trbDoluluk)).BeginInit();
 			this.StatusStrip1.SuspendLayout();
-			this.tbpKayit.SuspendLayout();
+			this.tbpAyarlar.SuspendLayout();
 			this.TabControl1.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -320,23 +320,23 @@ namespace QuariDor
 			this.Label6.TabIndex = 6;
 			this.Label6.Text = resources.GetString("Label6.Text");
 			// 
-			// tbpAlanlar
+			// tbpYardim
 			// 
-			this.tbpAlanlar.AutoScroll = true;
-			this.tbpAlanlar.Controls.Add(this.Label7);
-			this.tbpAlanlar.Controls.Add(this.Label6);
-			this.tbpAlanlar.Controls.Add(this.Button4);
-			this.tbpAlanlar.Controls.Add(this.txtCozum);
-			this.tbpAlanlar.Controls.Add(this.RadioButton3);
-			this.tbpAlanlar.Controls.Add(this.RadioButton2);
-			this.tbpAlanlar.Controls.Add(this.RadioButton1);
-			this.tbpAlanlar.Controls.Add(this.Label5);
-			this.tbpAlanlar.Location = new System.Drawing.Point(28, 4);
-			this.tbpAlanlar.Name = "tbpAlanlar";
-			this.tbpAlanlar.Size = new System.Drawing.Size(295, 515);
-			this.tbpAlanlar.TabIndex = 2;
-			this.tbpAlanlar.Text = "Yardım";
-			this.tbpAlanlar.UseVisualStyleBackColor = true;
+			this.tbpYardim.AutoScroll = true;
+			this.tbpYardim.Controls.Add(this.Label7);
+			this.tbpYardim.Controls.Add(this.Label6);
+			this.tbpYardim.Controls.Add(this.Button4);
+			this.tbpYardim.Controls.Add(this.txtCozum);
+			this.tbpYardim.Controls.Add(this.RadioButton3);
+			this.tbpYardim.Controls.Add(this.RadioButton2);
+			this.tbpYardim.Controls.Add(this.RadioButton1);
+			this.tbpYardim.Controls.Add(this.Label5);
+			this.tbpYardim.Location = new System.Drawing.Point(28, 4);
+			this.tbpYardim.Name = "tbpYardim";
+			this.tbpYardim.Size = new System.Drawing.Size(295, 515);
+			this.tbpYardim.TabIndex = 2;
+			this.tbpYardim.Text = "Yardım";
+			this.tbpYardim.UseVisualStyleBackColor = true;
 			// 
 			// Button4
 			// 
@@ -384,41 +384,41 @@ namespace QuariDor
 			this.StatusStrip1.TabIndex = 5;
 			this.StatusStrip1.Text = "StatusStrip1";
 			// 
-			// tbpKayit
+			// tbpAyarlar
 			// 
-			this.tbpKayit.AutoScroll = true;
-			this.tbpKayit.Controls.Add(this.cmdOku);
-			this.tbpKayit.Controls.Add(this.cmdVarsayilan);
-			this.tbpKayit.Controls.Add(this.cmdYenidenCiz);
-			this.tbpKayit.Controls.Add(this.chkSapma);
-			this.tbpKayit.Controls.Add(this.cmdDuzeltmeUygula);
-			this.tbpKayit.Controls.Add(this.txtRenk);
-			this.tbpKayit.Controls.Add(this.Label4);
-			this.tbpKayit.Controls.Add(this.txtYatayKaydirma);
-			this.tbpKayit.Controls.Add(this.trbYatayKaydirma);
-			this.tbpKayit.Controls.Add(this.Label3);
-			this.tbpKayit.Controls.Add(this.txtDuseyKaydirma);
-			this.tbpKayit.Controls.Add(this.trbDuseyKaydirma);
-			this.tbpKayit.Controls.Add(this.Label2);
-			this.tbpKayit.Controls.Add(this.Label1);
-			this.tbpKayit.Controls.Add(this.txtDoluluk);
-			this.tbpKayit.Controls.Add(this.trbRenk);
-			this.tbpKayit.Controls.Add(this.trbDoluluk);
-			this.tbpKayit.Controls.Add(this.cmdKaydet);
-			this.tbpKayit.Location = new System.Drawing.Point(28, 4);
-			this.tbpKayit.Name = "tbpKayit";
-			this.tbpKayit.Padding = new System.Windows.Forms.Padding(3);
-			this.tbpKayit.Size = new System.Drawing.Size(295, 578);
-			this.tbpKayit.TabIndex = 0;
-			this.tbpKayit.Text = "Ayarlar";
-			this.tbpKayit.UseVisualStyleBackColor = true;
+			this.tbpAyarlar.AutoScroll = true;
+			this.tbpAyarlar.Controls.Add(this.cmdOku);
+			this.tbpAyarlar.Controls.Add(this.cmdVarsayilan);
+			this.tbpAyarlar.Controls.Add(this.cmdYenidenCiz);
+			this.tbpAyarlar.Controls.Add(this.chkSapma);
+			this.tbpAyarlar.Controls.Add(this.cmdDuzeltmeUygula);
+			this.tbpAyarlar.Controls.Add(this.txtRenk);
+			this.tbpAyarlar.Controls.Add(this.Label4);
+			this.tbpAyarlar.Controls.Add(this.txtYatayKaydirma);
+			this.tbpAyarlar.Controls.Add(this.trbYatayKaydirma);
+			this.tbpAyarlar.Controls.Add(this.Label3);
+			this.tbpAyarlar.Controls.Add(this.txtDuseyKaydirma);
+			this.tbpAyarlar.Controls.Add(this.trbDuseyKaydirma);
+			this.tbpAyarlar.Controls.Add(this.Label2);
+			this.tbpAyarlar.Controls.Add(this.Label1);
+			this.tbpAyarlar.Controls.Add(this.txtDoluluk);
+			this.tbpAyarlar.Controls.Add(this.trbRenk);
+			this.tbpAyarlar.Controls.Add(this.trbDoluluk);
+			this.tbpAyarlar.Controls.Add(this.cmdKaydet);
+			this.tbpAyarlar.Location = new System.Drawing.Point(28, 4);
+			this.tbpAyarlar.Name = "tbpAyarlar";
+			this.tbpAyarlar.Padding = new System.Windows.Forms.Padding(3);
+			this.tbpAyarlar.Size = new System.Drawing.Size(295, 578);
+			this.tbpAyarlar.TabIndex = 0;
+			this.tbpAyarlar.Text = "Ayarlar";
+			this.tbpAyarlar.UseVisualStyleBackColor = true;
 			// 
 			// TabControl1
 			// 
 			this.TabControl1.Alignment = System.Windows.Forms.TabAlignment.Left;
 			this.TabControl1.Size = new System.Drawing.Size(327, 586);
-			this.TabControl1.Controls.Add(this.tbpKayit);
-			this.TabControl1.Controls.Add(this.tbpAlanlar);
+			this.TabControl1.Controls.Add(this.tbpAyarlar);
+			this.TabControl1.Controls.Add(this.tbpYardim);
 			this.TabControl1.Dock = System.Windows.Forms.DockStyle.Left;
 			this.TabControl1.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
 			this.TabControl1.Location = new System.Drawing.Point(0, 0);
@@ -459,13 +459,13 @@ namespace QuariDor
 			((System.ComponentModel.ISupportInitialize)(this.picForm)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.trbDuseyKaydirma)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.trbRenk)).EndInit();
-			this.tbpAlanlar.ResumeLayout(false);
-			this.tbpAlanlar.PerformLayout();
+			this.tbpYardim.ResumeLayout(false);
+			this.tbpYardim.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.trbDoluluk)).EndInit();
 			this.StatusStrip1.ResumeLayout(false);
 			this.StatusStrip1.PerformLayout();
-			this.tbpKayit.ResumeLayout(false);
-			this.tbpKayit.PerformLayout();
+			this.tbpAyarlar.ResumeLayout(false);
+			this.tbpAyarlar.PerformLayout();
 			this.TabControl1.ResumeLayout(false);
 			this.ResumeLayout(false);
 			this.PerformLayout();
@@ -498,12 +498,12 @@ namespace QuariDor
 		internal System.Windows.Forms.TrackBar trbRenk;
 		internal System.Windows.Forms.Label Label7;
 		internal System.Windows.Forms.Label Label6;
-		internal System.Windows.Forms.TabPage tbpAlanlar;
+		internal System.Windows.Forms.TabPage tbpYardim;
 		internal System.Windows.Forms.Button Button4;
 		internal System.Windows.Forms.TrackBar trbDoluluk;
 		internal System.Windows.Forms.Button cmdKaydet;
 		internal System.Windows.Forms.StatusStrip StatusStrip1;
-		internal System.Windows.Forms.TabPage tbpKayit;
+		internal System.Windows.Forms.TabPage tbpAyarlar;
 		internal System.Windows.Forms.TabControl TabControl1;
 		private System.Windows.Forms.Button cmdOku;
 	}

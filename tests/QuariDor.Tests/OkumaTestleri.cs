@@ -76,8 +76,8 @@ namespace QuariDor.Tests
                 var kal = (FrmKalibrasyon)Application.OpenForms["FrmKalibrasyon"];
                 Application.DoEvents();
                 // The bottom buttons lie inside their tab page (Mono once carried them off it).
-                foreach (Button dugme in new[] { "cmdOku", "cmdYenidenCiz", "cmdVarsayilan", "cmdKaydet" }.Select(ad => (Button)kal.tbpKayit.Controls[ad]))
-                    Assert.True(kal.tbpKayit.ClientRectangle.Contains(dugme.Bounds), dugme.Text + " " + dugme.Bounds);
+                foreach (Button dugme in new[] { "cmdOku", "cmdYenidenCiz", "cmdVarsayilan", "cmdKaydet" }.Select(ad => (Button)kal.tbpAyarlar.Controls[ad]))
+                    Assert.True(kal.tbpAyarlar.ClientRectangle.Contains(dugme.Bounds), dugme.Text + " " + dugme.Bounds);
                 var izgara = (Bitmap)kal.picIzgara.Image;
                 // Each box's colour in the overlay: red (filled) or blue (empty).
                 var kutular = kal.MyKareTable.Rows.Cast<System.Data.DataRow>().ToDictionary(
@@ -85,7 +85,7 @@ namespace QuariDor.Tests
                     r => izgara.GetPixel((int)r["X"] + (int)r["W"] / 2, (int)r["Y"] + (int)r["H"] / 2).R > 0);
                 Assert.True(kutular[2 * 100 + 1] && kutular[3 * 100 + 2] && kutular[4 * 100 + 3] && kutular[12 * 100 + 1] && kutular[16 * 100 + 5]);
                 Assert.Equal(8, kutular.Count(k => k.Value));
-                ((Button)kal.tbpKayit.Controls["cmdOku"]).PerformClick();
+                ((Button)kal.tbpAyarlar.Controls["cmdOku"]).PerformClick();
                 var okunan = Okunanlar();
                 Assert.Equal("123", okunan.Rows[0][0]);
                 Assert.Equal(Cevap("A", "B", "C", "D", "E"), okunan.Rows[0][1]);
