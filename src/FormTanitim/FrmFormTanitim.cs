@@ -116,8 +116,8 @@ namespace QuariDor.FormTanitim
 			// Threshold example: MyOrtRenk 245 and RenkHassasiyet 120 give genislik 10, RenkA 95
 			// and RenkS 165. RenkA marks a pixel as clearly dark and RenkS as dark enough, and
 			// both are clamped to 0..255.
-			int genislik = System.Convert.ToInt32(MyOrtRenk - 235);
-			int RenkA = System.Convert.ToInt32(Settings.Default.RenkHassasiyet) + genislik - 35;
+			int genislik = MyOrtRenk - 235;
+			int RenkA = Settings.Default.RenkHassasiyet + genislik - 35;
 			int RenkS = Settings.Default.RenkHassasiyet + genislik + 35;
 			if (RenkA < 0)
 				RenkA = 0;
@@ -155,15 +155,15 @@ namespace QuariDor.FormTanitim
 				for (y = 3 * MyFunctions.MyOptikBitmap.Height / 4; y >= MyFunctions.MyOptikBitmap.Height / 10; y += -1)
 				{
 					MinRenk = MyFunctions.fncRenkBul(x, y);
-					if (MinRenk < System.Convert.ToDouble(RenkA))
+					if (MinRenk < RenkA)
 						sa++;
 					if (sa > 1)
 					{
 						sa = 0;
 						for (m = MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? x - 1 : x + 1; MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? m >= x - 10 : m <= x + 10; m += MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1)
 						{
-							MinRenk = MyFunctions.fncRenkBul(System.Convert.ToInt32(m), y);
-							if (MinRenk < System.Convert.ToDouble(RenkS))
+							MinRenk = MyFunctions.fncRenkBul(m, y);
+							if (MinRenk < RenkS)
 								sa++;
 							if (sa > 7)
 							{
@@ -203,17 +203,17 @@ namespace QuariDor.FormTanitim
 						break;
 					}
 					MinRenk = MyFunctions.fncRenkBul(x, y);
-					if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkA))
+					if (MinRenk > -1 & MinRenk < RenkA)
 					{
 						sc += 1;
 						sb = 0;
 					}
-					if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkS))
+					if (MinRenk > -1 & MinRenk < RenkS)
 					{
 						sa += 1;
 						sb = 0;
 					}
-					if (MinRenk > System.Convert.ToDouble(RenkS))
+					if (MinRenk > RenkS)
 						sb += 1;
 					// A run counts as ended after three consecutive pixels lighter than RenkS, so
 					// one or two light pixels inside a mark do not split it.
@@ -237,13 +237,13 @@ namespace QuariDor.FormTanitim
 					for (k = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : MyFunctions.MyOptikBitmap.Width - 1; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? k <= x + 5 : k >= x - 5; k += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 					{
 						MinRenk = MyFunctions.fncRenkBul(k, System.Convert.ToInt32(MyLst.Items[0]));
-						if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkA))
+						if (MinRenk > -1 & MinRenk < RenkA)
 						{
 							sa = 0;
 							for (n = k; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? n <= k + 15 : n >= k - 15; n += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 							{
 								MinRenk = MyFunctions.fncRenkBul(n, System.Convert.ToInt32(MyLst.Items[0]));
-								if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkS))
+								if (MinRenk > -1 & MinRenk < RenkS)
 									sa++;
 							}
 							if (sa > 4)
@@ -256,13 +256,13 @@ namespace QuariDor.FormTanitim
 					for (k = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : MyFunctions.MyOptikBitmap.Width - 1; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? k <= x + 5 : k >= x - 5; k += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 					{
 						MinRenk = MyFunctions.fncRenkBul(k, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count - 1]));
-						if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkA))
+						if (MinRenk > -1 & MinRenk < RenkA)
 						{
 							sa = 0;
 							for (n = k; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? n <= k + 15 : n >= k - 15; n += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 							{
 								MinRenk = MyFunctions.fncRenkBul(n, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count - 1]));
-								if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkS))
+								if (MinRenk > -1 & MinRenk < RenkS)
 									sa++;
 							}
 							if (sa > 4)
@@ -293,7 +293,7 @@ namespace QuariDor.FormTanitim
 					// The canvas grows by the drift width, and its height grows in proportion, so
 					// the corners stay on the canvas after rotating about its centre. Uncovered
 					// areas stay white.
-					Image Img = new System.Drawing.Bitmap(System.Convert.ToInt32(MyFunctions.MyOptikBitmap.Width + Boyut), System.Convert.ToInt32(MyFunctions.MyOptikBitmap.Height + MyFunctions.MyOptikBitmap.Height * Boyut / MyFunctions.MyOptikBitmap.Width));
+					Image Img = new System.Drawing.Bitmap(MyFunctions.MyOptikBitmap.Width + Boyut, MyFunctions.MyOptikBitmap.Height + MyFunctions.MyOptikBitmap.Height * Boyut / MyFunctions.MyOptikBitmap.Width);
 					g = Graphics.FromImage(Img);
 					g.Clear(Color.White);
 					System.Drawing.Drawing2D.Matrix mx = new System.Drawing.Drawing2D.Matrix();
@@ -312,7 +312,7 @@ namespace QuariDor.FormTanitim
 				// so 2100x2970 becomes 1050x1485. The mark column is then searched again on the
 				// new image.
 				this.picForm.Width = 1050;
-				this.picForm.Height = (int) Math.Round((double) (MyFunctions.MyOptikBitmap.Height * 1050 / MyFunctions.MyOptikBitmap.Width));
+				this.picForm.Height = MyFunctions.MyOptikBitmap.Height * 1050 / MyFunctions.MyOptikBitmap.Width;
 
 				// Resmi büyütüp tekrar tarıyor
 				Image imgR = null;
@@ -330,15 +330,15 @@ namespace QuariDor.FormTanitim
 					for (y = 3 * MyFunctions.MyOptikBitmap.Height / 4; y >= MyFunctions.MyOptikBitmap.Height / 10; y += -1)
 					{
 						MinRenk = MyFunctions.fncRenkBul(x, y);
-						if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkA))
+						if (MinRenk > -1 & MinRenk < RenkA)
 							sa++;
 						if (sa > 1)
 						{
 							sa = 0;
 							for (m = MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? x - 1 : x + 1; MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? m >= x - 10 : m <= x + 10; m += MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1)
 							{
-								MinRenk = MyFunctions.fncRenkBul(System.Convert.ToInt32(m), y);
-								if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkS))
+								MinRenk = MyFunctions.fncRenkBul(m, y);
+								if (MinRenk > -1 & MinRenk < RenkS)
 									sa++;
 								if (sa > 7)
 								{
@@ -376,17 +376,17 @@ namespace QuariDor.FormTanitim
 							break;
 						}
 						MinRenk = MyFunctions.fncRenkBul(x, y);
-						if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkA))
+						if (MinRenk > -1 & MinRenk < RenkA)
 						{
 							sc += 1;
 							sb = 0;
 						}
-						if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkS))
+						if (MinRenk > -1 & MinRenk < RenkS)
 						{
 							sa += 1;
 							sb = 0;
 						}
-						if (MinRenk > System.Convert.ToDouble(RenkS))
+						if (MinRenk > RenkS)
 							sb += 1;
 						if (sb > 2)
 						{
@@ -446,14 +446,14 @@ namespace QuariDor.FormTanitim
 			// BarkodBaslangic. The first light pixel 11 to 45 px further in becomes BarkodBitis.
 			for (m = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? (bNo - 5 > 0 ? bNo - 5 : 1) : bNo + 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? m <= bNo + 200 : m >= bNo - 200; m += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 			{
-				MinRenk = MyFunctions.fncRenkBul(System.Convert.ToInt32(m), System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count / 2]));
-				if (MinRenk < System.Convert.ToDouble(RenkA))
+				MinRenk = MyFunctions.fncRenkBul(m, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count / 2]));
+				if (MinRenk < RenkA)
 				{
 					sa = 0;
 					for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? System.Convert.ToInt32(m) + 1 : System.Convert.ToInt32(m) - 1; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= m + 10 : x >= m - 10; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 					{
 						MinRenk = MyFunctions.fncRenkBul(x, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count / 2]));
-						if (MinRenk < System.Convert.ToDouble(RenkS))
+						if (MinRenk < RenkS)
 							sa++;
 					}
 					if (sa > 3)
@@ -463,7 +463,7 @@ namespace QuariDor.FormTanitim
 						for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? System.Convert.ToInt32(m) + 11 : System.Convert.ToInt32(m) - 11; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= m + 45 : x >= m - 45; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 						{
 							MinRenk = MyFunctions.fncRenkBul(x, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count / 2]));
-							if (MinRenk > System.Convert.ToDouble(RenkS))
+							if (MinRenk > RenkS)
 							{
 								// Barkodların Orta Çıtası bulundu. Bitiş noktası bu noktadan sonra tekrar siyah noktalarla karşılaşana dek devam etmeli.
 								MyFunctions.MyOptikForm.BarkodBitis = x;
@@ -489,7 +489,7 @@ namespace QuariDor.FormTanitim
 
 			MyFunctions.MyOptikForm.BarkodOrta = (int) ((MyFunctions.MyOptikForm.BarkodBaslangic + MyFunctions.MyOptikForm.BarkodBitis) / 2d);
 			// Recomputed on the scaled rows, so it is about 20 rather than the pre-scale spacing.
-			MyFunctions.MyOptikForm.BarkodAraligi = Math.Round(System.Convert.ToDouble((System.Convert.ToDouble(MyLst.Items[MyLst.Items.Count - 1]) - System.Convert.ToDouble(MyLst.Items[0])) / (MyLst.Items.Count - 1)), 10);
+			MyFunctions.MyOptikForm.BarkodAraligi = Math.Round((System.Convert.ToDouble(MyLst.Items[MyLst.Items.Count - 1]) - System.Convert.ToDouble(MyLst.Items[0])) / (MyLst.Items.Count - 1), 10);
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
 			{
 				// Number of grid columns that fit between the marks and the far edge. For example,
@@ -1123,13 +1123,13 @@ namespace QuariDor.FormTanitim
 			// start at row 28 allows at most 3 rows.
 			if (this.SecimSatirSayisi + this.SecimSatir > MyFunctions.MyOptikForm.BarkodSayisi)
 			{
-				this.SecimSatirSayisi = (int) MyFunctions.MyOptikForm.BarkodSayisi - this.SecimSatir + 1;
+				this.SecimSatirSayisi = MyFunctions.MyOptikForm.BarkodSayisi - this.SecimSatir + 1;
 			}
 
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
 			{
 				if (this.SecimSutunSayisi + this.SecimSutun > MyFunctions.MyOptikForm.SutunSayisi)
-					this.SecimSutunSayisi = (int) MyFunctions.MyOptikForm.SutunSayisi - this.SecimSutun + 1;
+					this.SecimSutunSayisi = MyFunctions.MyOptikForm.SutunSayisi - this.SecimSutun + 1;
 			}
 			else
 			{
