@@ -570,9 +570,7 @@ namespace QuariDor.FormTanitim
 			cmd.Parameters.AddWithValue("@SutunSayisi", MyFunctions.MyOptikForm.SutunSayisi);
 			cmd.Parameters.AddWithValue("@BarkodAraligi", MyFunctions.MyOptikForm.BarkodAraligi);
 
-			Image Imgg = null;
-			Imgg = picForm.Image;
-			var ByteDizisi = (byte[]) imgC.ConvertTo(Imgg, typeof(byte[]));
+			var ByteDizisi = (byte[]) imgC.ConvertTo(picForm.Image, typeof(byte[]));
 			cmd.Parameters.AddWithValue("@Resim", ByteDizisi);
 			cmd.Parameters.AddWithValue("@AnketId", MyFunctions.MyOptikForm.AnketId);
 
@@ -756,10 +754,7 @@ namespace QuariDor.FormTanitim
 			this.sbKareBul(1, 1);
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sag")
 			{
-				double t = MyFunctions.MyOptikForm.BarkodAraligi * 0;
-				t = 10 + t;
-				t = this.SonKareX + t;
-				if (t >= MyFunctions.MyOptikForm.BarkodBitis)
+				if (this.SonKareX + 10 >= MyFunctions.MyOptikForm.BarkodBitis)
 					return;
 			}
 			MyFunctions.MyOptikForm.YatayKaydirma = MyFunctions.MyOptikForm.YatayKaydirma + 10;
@@ -787,10 +782,7 @@ namespace QuariDor.FormTanitim
 			this.sbKareBul(1, 1);
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sag")
 			{
-				double t = MyFunctions.MyOptikForm.BarkodAraligi * 0;
-				t = 1 + t;
-				t += this.SonKareX;
-				if (t >= MyFunctions.MyOptikForm.BarkodBitis)
+				if (this.SonKareX + 1 >= MyFunctions.MyOptikForm.BarkodBitis)
 					return;
 			}
 
