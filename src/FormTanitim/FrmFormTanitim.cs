@@ -113,12 +113,12 @@ namespace QuariDor.FormTanitim
 		{
 			this.Cursor = Cursors.WaitCursor;
 			Graphics g = null;
-			// Threshold example: MyOrtRenk 245 and RenkHassasiyet 120 give genislik 10, RenkA 95
+			// Threshold example: MyOrtRenk 245 and RenkHassasiyet 120 give RenkFarki 10, RenkA 95
 			// and RenkS 165. RenkA marks a pixel as clearly dark and RenkS as dark enough, and
 			// both are clamped to 0..255.
-			int genislik = MyOrtRenk - 235;
-			int RenkA = Settings.Default.RenkHassasiyet + genislik - 35;
-			int RenkS = Settings.Default.RenkHassasiyet + genislik + 35;
+			int RenkFarki = MyOrtRenk - 235;
+			int RenkA = Settings.Default.RenkHassasiyet + RenkFarki - 35;
+			int RenkS = Settings.Default.RenkHassasiyet + RenkFarki + 35;
 			if (RenkA < 0)
 				RenkA = 0;
 			if (RenkS > 255)
@@ -517,11 +517,11 @@ namespace QuariDor.FormTanitim
 			this.MyKareTable.Columns.Add("SatirNo", typeof(int));
 			this.MyKareTable.Columns.Add("SutunNo", typeof(int));
 
-			int bri = 0;
-			for (bri = 1; bri <= MyLst.Items.Count; bri++)
+			int Satir = 0;
+			for (Satir = 1; Satir <= MyLst.Items.Count; Satir++)
 			{
 				// Barkodları İzgara Şeklinde Çiz.
-				for (int x22 = 1; x22 <= MyFunctions.MyOptikForm.SutunSayisi; x22++)
+				for (int Sutun = 1; Sutun <= MyFunctions.MyOptikForm.SutunSayisi; Sutun++)
 				{
 
 					Rectangle rct = new Rectangle();
@@ -530,19 +530,19 @@ namespace QuariDor.FormTanitim
 					// and is centred on its mark row.
 					rct.Height = 3 * System.Convert.ToInt32(MyFunctions.MyOptikForm.BarkodAraligi) / 4;
 					rct.Width = 3 * System.Convert.ToInt32(MyFunctions.MyOptikForm.BarkodAraligi) / 4;
-					rct.Y = System.Convert.ToInt32(System.Convert.ToDouble(MyLst.Items[bri - 1]) - rct.Height / 2);
+					rct.Y = System.Convert.ToInt32(System.Convert.ToDouble(MyLst.Items[Satir - 1]) - rct.Height / 2);
 
 
 					if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
 					{
 						// Column 1 starts 2 px past BarkodBitis, and each further column adds one
 						// spacing. For right-side marks, the columns step leftwards instead.
-						rct.X = (int) (MyFunctions.MyOptikForm.BarkodBitis + 2 + (x22 - 1) * MyFunctions.MyOptikForm.BarkodAraligi);
+						rct.X = (int) (MyFunctions.MyOptikForm.BarkodBitis + 2 + (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi);
 
 					}
 					else
 					{
-						rct.X = (int) (MyFunctions.MyOptikForm.BarkodBitis - 2 - rct.Width - (x22 - 1) * MyFunctions.MyOptikForm.BarkodAraligi);
+						rct.X = (int) (MyFunctions.MyOptikForm.BarkodBitis - 2 - rct.Width - (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi);
 					}
 					g.DrawRectangle(new Pen(Color.FromArgb(100, Color.Blue)), rct);
 					this.MyKareTable.Rows.Add();
@@ -551,8 +551,8 @@ namespace QuariDor.FormTanitim
 					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["W"] = rct.Width;
 					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["H"] = rct.Height;
 
-					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["SatirNo"] = bri;
-					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["SutunNo"] = x22;
+					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["SatirNo"] = Satir;
+					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["SutunNo"] = Sutun;
 				}
 			}
 
@@ -606,9 +606,9 @@ namespace QuariDor.FormTanitim
 			rb.Name = "Form_" + MyFunctions.MyOptikForm.Id;
 			rb.Text = MyFunctions.MyOptikForm.Adi;
 			rb.Value = MyFunctions.MyOptikForm.Id.ToString();
-			var withBlock = (FrmMain) Application.OpenForms["FrmMain"];
-			withBlock.CmbOptikFormlar.DropDownItems.Add(rb);
-			withBlock.CmbOptikFormlar.SelectedItem = rb;
+			var MyFormu = (FrmMain) Application.OpenForms["FrmMain"];
+			MyFormu.CmbOptikFormlar.DropDownItems.Add(rb);
+			MyFormu.CmbOptikFormlar.SelectedItem = rb;
 			this.Cursor = Cursors.Default;
 			return true;
 		}
@@ -1267,9 +1267,9 @@ namespace QuariDor.FormTanitim
 			this.MyKareTable.Columns.Add("SatirNo", typeof(int));
 			this.MyKareTable.Columns.Add("SutunNo", typeof(int));
 
-			int bri = 0;
+			int Satir = 0;
 			int x = 0;
-			for (bri = 1; bri <= LstB.Items.Count; bri++)
+			for (Satir = 1; Satir <= LstB.Items.Count; Satir++)
 			{
 
 				for (x = 1; x <= MyFunctions.MyOptikForm.SutunSayisi; x++)
@@ -1279,7 +1279,7 @@ namespace QuariDor.FormTanitim
 					rct.Width = (int) (3 * MyFunctions.MyOptikForm.BarkodAraligi / 4);
 					// Saved offsets are reapplied here. Y gets DuseyKaydirma, and X gets
 					// YatayKaydirma plus (column-1) times GenislemeKatsayisi.
-					rct.Y = System.Convert.ToInt32(System.Convert.ToDouble(LstB.Items[bri - 1]) - rct.Height / 2 + MyFunctions.MyOptikForm.DuseyKaydirma);
+					rct.Y = System.Convert.ToInt32(System.Convert.ToDouble(LstB.Items[Satir - 1]) - rct.Height / 2 + MyFunctions.MyOptikForm.DuseyKaydirma);
 					if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
 					{
 						rct.X = (int) (MyFunctions.MyOptikForm.BarkodBitis + 2 + (x - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (x - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
@@ -1295,7 +1295,7 @@ namespace QuariDor.FormTanitim
 					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["W"] = rct.Width;
 					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["H"] = rct.Height;
 
-					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["SatirNo"] = bri;
+					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["SatirNo"] = Satir;
 					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["SutunNo"] = x; // SutunNo
 				}
 			}
