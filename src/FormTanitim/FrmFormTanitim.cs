@@ -55,8 +55,8 @@ namespace QuariDor.FormTanitim
 		internal System.Windows.Forms.PictureBox picSecim;
 		internal System.Windows.Forms.PictureBox picAlan;
 		internal System.Windows.Forms.GroupBox GroupBox2;
-		internal System.Windows.Forms.Button Button7;
-		internal System.Windows.Forms.Button Button8;
+		internal System.Windows.Forms.Button cmdDaralt;
+		internal System.Windows.Forms.Button cmdGenislet;
 		internal System.Windows.Forms.PictureBox picIzgara;
 		internal System.Windows.Forms.Panel Panel1;
 		internal System.Windows.Forms.PictureBox picForm;
@@ -800,7 +800,7 @@ namespace QuariDor.FormTanitim
 			this.sbYenidenCiz(0, 1);
 		}
 
-		private void Button8_Click(System.Object eventSender, System.EventArgs eventArgs)
+		private void cmdGenislet_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			if (MyFunctions.MyOptikForm.Id == 0)
 				return;
@@ -816,7 +816,7 @@ namespace QuariDor.FormTanitim
 			}
 		}
 
-		private void Button7_Click(System.Object eventSender, System.EventArgs eventArgs)
+		private void cmdDaralt_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			if (MyFunctions.MyOptikForm.Id == 0)
 				return;
@@ -1498,8 +1498,8 @@ namespace QuariDor.FormTanitim
 			this.picSecim = new System.Windows.Forms.PictureBox();
 			this.picAlan = new System.Windows.Forms.PictureBox();
 			this.GroupBox2 = new System.Windows.Forms.GroupBox();
-			this.Button7 = new System.Windows.Forms.Button();
-			this.Button8 = new System.Windows.Forms.Button();
+			this.cmdDaralt = new System.Windows.Forms.Button();
+			this.cmdGenislet = new System.Windows.Forms.Button();
 			this.picIzgara = new System.Windows.Forms.PictureBox();
 			this.Panel1 = new System.Windows.Forms.Panel();
 			this.picForm = new System.Windows.Forms.PictureBox();
@@ -1740,8 +1740,8 @@ namespace QuariDor.FormTanitim
 			// 
 			// GroupBox2
 			// 
-			this.GroupBox2.Controls.Add(this.Button7);
-			this.GroupBox2.Controls.Add(this.Button8);
+			this.GroupBox2.Controls.Add(this.cmdDaralt);
+			this.GroupBox2.Controls.Add(this.cmdGenislet);
 			this.GroupBox2.Location = new System.Drawing.Point(6, 219);
 			this.GroupBox2.Name = "GroupBox2";
 			this.GroupBox2.Size = new System.Drawing.Size(228, 90);
@@ -1749,25 +1749,25 @@ namespace QuariDor.FormTanitim
 			this.GroupBox2.TabStop = false;
 			this.GroupBox2.Text = "Izgara Boyutlandır";
 			// 
-			// Button7
+			// cmdDaralt
 			// 
-			this.Button7.Location = new System.Drawing.Point(16, 34);
-			this.Button7.Name = "Button7";
-			this.Button7.Size = new System.Drawing.Size(97, 47);
-			this.Button7.TabIndex = 5;
-			this.Button7.Text = "Daralt";
-			this.Button7.UseVisualStyleBackColor = true;
-			this.Button7.Click += new System.EventHandler(this.Button7_Click);
+			this.cmdDaralt.Location = new System.Drawing.Point(16, 34);
+			this.cmdDaralt.Name = "cmdDaralt";
+			this.cmdDaralt.Size = new System.Drawing.Size(97, 47);
+			this.cmdDaralt.TabIndex = 5;
+			this.cmdDaralt.Text = "Daralt";
+			this.cmdDaralt.UseVisualStyleBackColor = true;
+			this.cmdDaralt.Click += new System.EventHandler(this.cmdDaralt_Click);
 			// 
-			// Button8
+			// cmdGenislet
 			// 
-			this.Button8.Location = new System.Drawing.Point(113, 34);
-			this.Button8.Name = "Button8";
-			this.Button8.Size = new System.Drawing.Size(97, 47);
-			this.Button8.TabIndex = 4;
-			this.Button8.Text = "Genişlet";
-			this.Button8.UseVisualStyleBackColor = true;
-			this.Button8.Click += new System.EventHandler(this.Button8_Click);
+			this.cmdGenislet.Location = new System.Drawing.Point(113, 34);
+			this.cmdGenislet.Name = "cmdGenislet";
+			this.cmdGenislet.Size = new System.Drawing.Size(97, 47);
+			this.cmdGenislet.TabIndex = 4;
+			this.cmdGenislet.Text = "Genişlet";
+			this.cmdGenislet.UseVisualStyleBackColor = true;
+			this.cmdGenislet.Click += new System.EventHandler(this.cmdGenislet_Click);
 			// 
 			// picIzgara
 			// 

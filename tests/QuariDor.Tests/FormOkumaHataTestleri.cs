@@ -153,7 +153,7 @@ namespace QuariDor.Tests
             MyFunctions.MyOptikForm.Id = 0;
             var tanitim = new QuariDor.FormTanitim.FrmFormTanitim();
             tanitim.Show(frm);
-            foreach (Button dugme in new[] { tanitim.cmdSola2, tanitim.cmdYukari, tanitim.cmdAsagi, tanitim.Button7, tanitim.Button8 })
+            foreach (Button dugme in new[] { tanitim.cmdSola2, tanitim.cmdYukari, tanitim.cmdAsagi, tanitim.cmdDaralt, tanitim.cmdGenislet })
                 dugme.PerformClick();
             Assert.Null(tanitim.MyKareTable);
         }
