@@ -40,18 +40,18 @@ namespace QuariDor
             dgvBolumler.Columns.Add("SoruSayisi", "Soru Sayısı");
             // Typed as long so cmdKaydet_Click can unbox the cell with a direct (long) cast.
             dgvBolumler.Columns[0].ValueType = typeof(long);
-            foreach (long lstaday in lstTestler)
+            foreach (long BolumId in lstTestler)
             {
                 DataRow[] SC;
-                SC = MyFunctions.MyBolumTable.Select("Id=" + Conversions.ToString(lstaday));
+                SC = MyFunctions.MyBolumTable.Select("Id=" + Conversions.ToString(BolumId));
 
                 if (SC.Length > 0)
                 {
                     dgvBolumler.Rows.Add();
-                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["Id"].Value = (object)SC[0].Field<long>("Id");
-                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SiraNo"].Value = (object)SC[0].Field<int>("SiraNo");
-                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruAdi"].Value = (object)SC[0].Field<string>("SoruAdi");
-                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruSayisi"].Value = (object)SC[0].Field<int>("SoruSayisi");
+                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["Id"].Value = SC[0].Field<long>("Id");
+                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SiraNo"].Value = SC[0].Field<int>("SiraNo");
+                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruAdi"].Value = SC[0].Field<string>("SoruAdi");
+                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruSayisi"].Value = SC[0].Field<int>("SoruSayisi");
                 }
             }
         }
@@ -62,7 +62,7 @@ namespace QuariDor
                 return;
             if (dgvBolumler.SelectedRows.Count == 0)
             {
-                Interaction.MsgBox((object)"Lütfen çıkarmak istediğiniz bölümleri seçiniz.", MsgBoxStyle.OkOnly, "Uyarı");
+                Interaction.MsgBox("Lütfen çıkarmak istediğiniz bölümleri seçiniz.", MsgBoxStyle.OkOnly, "Uyarı");
             }
             else
             {
@@ -77,15 +77,14 @@ namespace QuariDor
         /// </summary>
         private void Button1_Click(object sender, EventArgs e)
         {
-            var f = (FrmMain)Application.OpenForms["FrmMain"];
             dgvBolumler.Rows.Clear();
             foreach (DataRow SC in MyFunctions.MyBolumTable.Rows)
             {
                 dgvBolumler.Rows.Add();
-                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["Id"].Value = (object)SC.Field<long>("Id");
-                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SiraNo"].Value = (object)SC.Field<int>("SiraNo");
-                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruAdi"].Value = (object)SC.Field<string>("SoruAdi");
-                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruSayisi"].Value = (object)SC.Field<int>("SoruSayisi");
+                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["Id"].Value = SC.Field<long>("Id");
+                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SiraNo"].Value = SC.Field<int>("SiraNo");
+                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruAdi"].Value = SC.Field<string>("SoruAdi");
+                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruSayisi"].Value = SC.Field<int>("SoruSayisi");
             }
         }
 
@@ -101,7 +100,7 @@ namespace QuariDor
             {
                 // An empty grid is never saved, so this form cannot leave MyOkunacakBolumler
                 // empty.
-                Interaction.MsgBox((object)"En az bir adet okunacak bölüm olmalıdır.", MsgBoxStyle.OkOnly, "Uyarı");
+                Interaction.MsgBox("En az bir adet okunacak bölüm olmalıdır.", MsgBoxStyle.OkOnly, "Uyarı");
             }
             else
             {
