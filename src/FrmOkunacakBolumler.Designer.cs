@@ -38,7 +38,7 @@ namespace QuariDor
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmOkunacakBolumler));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.Label1 = new System.Windows.Forms.Label();
-            this.Button1 = new System.Windows.Forms.Button();
+            this.cmdTumBolumler = new System.Windows.Forms.Button();
             this.cmdKapat = new System.Windows.Forms.Button();
             this.cmdKaydet = new System.Windows.Forms.Button();
             this.cmdSil = new System.Windows.Forms.Button();
@@ -55,15 +55,15 @@ namespace QuariDor
             this.Label1.Text = "Buradaki seçim puanlamanın doğru ya da net sayısına göre olduğu durumlarda geçerl" +
     "idir.";
             // 
-            // Button1
+            // cmdTumBolumler
             // 
-            this.Button1.Location = new System.Drawing.Point(149, 385);
-            this.Button1.Name = "Button1";
-            this.Button1.Size = new System.Drawing.Size(131, 44);
-            this.Button1.TabIndex = 50;
-            this.Button1.Text = "Tüm Bölümleri Oku";
-            this.Button1.UseVisualStyleBackColor = true;
-            this.Button1.Click += new System.EventHandler(this.Button1_Click);
+            this.cmdTumBolumler.Location = new System.Drawing.Point(149, 385);
+            this.cmdTumBolumler.Name = "cmdTumBolumler";
+            this.cmdTumBolumler.Size = new System.Drawing.Size(131, 44);
+            this.cmdTumBolumler.TabIndex = 50;
+            this.cmdTumBolumler.Text = "Tüm Bölümleri Oku";
+            this.cmdTumBolumler.UseVisualStyleBackColor = true;
+            this.cmdTumBolumler.Click += new System.EventHandler(this.cmdTumBolumler_Click);
             // 
             // cmdKapat
             // 
@@ -123,7 +123,7 @@ namespace QuariDor
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(524, 435);
             this.Controls.Add(this.Label1);
-            this.Controls.Add(this.Button1);
+            this.Controls.Add(this.cmdTumBolumler);
             this.Controls.Add(this.cmdKapat);
             this.Controls.Add(this.cmdKaydet);
             this.Controls.Add(this.cmdSil);

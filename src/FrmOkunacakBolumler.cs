@@ -18,7 +18,7 @@ namespace QuariDor
     {
         internal Label Label1;
 
-        internal Button Button1;
+        internal Button cmdTumBolumler;
         internal Button cmdKapat;
         internal Button cmdKaydet;
         internal Button cmdSil;
@@ -42,16 +42,16 @@ namespace QuariDor
             dgvBolumler.Columns[0].ValueType = typeof(long);
             foreach (long BolumId in lstTestler)
             {
-                DataRow[] SC;
-                SC = MyFunctions.MyBolumTable.Select("Id=" + Conversions.ToString(BolumId));
+                DataRow[] Bulunan;
+                Bulunan = MyFunctions.MyBolumTable.Select("Id=" + Conversions.ToString(BolumId));
 
-                if (SC.Length > 0)
+                if (Bulunan.Length > 0)
                 {
                     dgvBolumler.Rows.Add();
-                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["Id"].Value = SC[0].Field<long>("Id");
-                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SiraNo"].Value = SC[0].Field<int>("SiraNo");
-                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruAdi"].Value = SC[0].Field<string>("SoruAdi");
-                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruSayisi"].Value = SC[0].Field<int>("SoruSayisi");
+                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["Id"].Value = Bulunan[0].Field<long>("Id");
+                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SiraNo"].Value = Bulunan[0].Field<int>("SiraNo");
+                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruAdi"].Value = Bulunan[0].Field<string>("SoruAdi");
+                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruSayisi"].Value = Bulunan[0].Field<int>("SoruSayisi");
                 }
             }
         }
@@ -75,16 +75,16 @@ namespace QuariDor
         /// Replaces the grid with every section in MyBolumTable, in table order, discarding earlier
         /// removals.
         /// </summary>
-        private void Button1_Click(object sender, EventArgs e)
+        private void cmdTumBolumler_Click(object sender, EventArgs e)
         {
             dgvBolumler.Rows.Clear();
-            foreach (DataRow SC in MyFunctions.MyBolumTable.Rows)
+            foreach (DataRow Bolum in MyFunctions.MyBolumTable.Rows)
             {
                 dgvBolumler.Rows.Add();
-                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["Id"].Value = SC.Field<long>("Id");
-                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SiraNo"].Value = SC.Field<int>("SiraNo");
-                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruAdi"].Value = SC.Field<string>("SoruAdi");
-                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruSayisi"].Value = SC.Field<int>("SoruSayisi");
+                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["Id"].Value = Bolum.Field<long>("Id");
+                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SiraNo"].Value = Bolum.Field<int>("SiraNo");
+                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruAdi"].Value = Bolum.Field<string>("SoruAdi");
+                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruSayisi"].Value = Bolum.Field<int>("SoruSayisi");
             }
         }
 
