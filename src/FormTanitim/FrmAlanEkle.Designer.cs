@@ -20,7 +20,7 @@ namespace QuariDor.FormTanitim
 		internal System.Windows.Forms.CheckBox chkSatirdanOku;
 		internal System.Windows.Forms.NumericUpDown txtSatirSayisi;
 		internal System.Windows.Forms.Label Label4;
-		internal System.Windows.Forms.Button Button1;
+		internal System.Windows.Forms.Button cmdOzelDuzen;
 		internal System.Windows.Forms.Label Label3;
 		internal System.Windows.Forms.Label Label2;
 		internal System.Windows.Forms.ComboBox cmbAlanAdi;
@@ -55,7 +55,7 @@ namespace QuariDor.FormTanitim
 			chkSatirdanOku = new System.Windows.Forms.CheckBox();
 			txtSatirSayisi = new System.Windows.Forms.NumericUpDown();
 			Label4 = new System.Windows.Forms.Label();
-			Button1 = new System.Windows.Forms.Button();
+			cmdOzelDuzen = new System.Windows.Forms.Button();
 			Label3 = new System.Windows.Forms.Label();
 			Label2 = new System.Windows.Forms.Label();
 			cmbAlanAdi = new System.Windows.Forms.ComboBox();
@@ -217,15 +217,15 @@ namespace QuariDor.FormTanitim
 			Label4.TabIndex = 42;
 			Label4.Text = "Değerler:";
 			// 
-			// Button1
+			// cmdOzelDuzen
 			// 
-			Button1.Location = new System.Drawing.Point(222, 37);
-			Button1.Name = "Button1";
-			Button1.Size = new System.Drawing.Size(199, 24);
-			Button1.TabIndex = 36;
-			Button1.Text = "Özel Satır Düzeni";
-			Button1.UseVisualStyleBackColor = true;
-			Button1.Click += new System.EventHandler(Button1_Click);
+			cmdOzelDuzen.Location = new System.Drawing.Point(222, 37);
+			cmdOzelDuzen.Name = "cmdOzelDuzen";
+			cmdOzelDuzen.Size = new System.Drawing.Size(199, 24);
+			cmdOzelDuzen.TabIndex = 36;
+			cmdOzelDuzen.Text = "Özel Satır Düzeni";
+			cmdOzelDuzen.UseVisualStyleBackColor = true;
+			cmdOzelDuzen.Click += new System.EventHandler(cmdOzelDuzen_Click);
 			// 
 			// Label3
 			// 
@@ -282,7 +282,7 @@ namespace QuariDor.FormTanitim
 			Controls.Add(chkSatirdanOku);
 			Controls.Add(txtSatirSayisi);
 			Controls.Add(Label4);
-			Controls.Add(Button1);
+			Controls.Add(cmdOzelDuzen);
 			Controls.Add(Label3);
 			Controls.Add(Label2);
 			Controls.Add(cmbAlanAdi);

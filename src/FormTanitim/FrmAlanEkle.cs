@@ -22,7 +22,7 @@ namespace QuariDor.FormTanitim
 		{
 			txtSatirSayisi.Enabled = true;
 			txtSutunSayisi.Enabled = true;
-			Button1.Enabled = true;
+			cmdOzelDuzen.Enabled = true;
 			dgvDegerler.Enabled = true;
 			dgvDegerler.Columns.Clear();
 			dgvDegerler.Rows.Clear();
@@ -61,7 +61,7 @@ namespace QuariDor.FormTanitim
 					txtSatirSayisi.Enabled = false;
 					txtSutunSayisi.Enabled = false;
 					dgvDegerler.Enabled = false;
-					Button1.Enabled = false;
+					cmdOzelDuzen.Enabled = false;
 					// With no cells to build, the grid stays cleared and locked.
 					if (sayi == 0)
 						return;
@@ -82,7 +82,7 @@ namespace QuariDor.FormTanitim
 							dgvDegerler.Rows[0].Cells[i2].Value = secenek.Field<string>("Secenek");
 							i2++;
 						}
-						Button1.Enabled = false;
+						cmdOzelDuzen.Enabled = false;
 						return;
 					}
 				}
@@ -158,7 +158,7 @@ namespace QuariDor.FormTanitim
 						{
 							txtSatirSayisi.Enabled = false;
 							txtSutunSayisi.Enabled = false;
-							Button1.Enabled = false;
+							cmdOzelDuzen.Enabled = false;
 						}
 					}
 					// The combo is disabled and unfocused, so its handler returns early. The grid
@@ -423,7 +423,7 @@ namespace QuariDor.FormTanitim
 			}
 		}
 
-		private void Button1_Click(object sender, EventArgs e)
+		private void cmdOzelDuzen_Click(object sender, EventArgs e)
 		{
 			if (cmbAlanAdi.SelectedIndex == -1)
 			{
@@ -545,15 +545,15 @@ namespace QuariDor.FormTanitim
 				return;
 			if (chkSatirdanOku.Checked)
 			{
-				// Button1 moves beside the count that sets the width of the value grid. That is
+				// cmdOzelDuzen moves beside the count that sets the width of the value grid. That is
 				// columns in row reading and rows otherwise.
-				Button1.Top = txtSutunSayisi.Top;
-				Button1.Text = "Özel Sütun Düzeni";
+				cmdOzelDuzen.Top = txtSutunSayisi.Top;
+				cmdOzelDuzen.Text = "Özel Sütun Düzeni";
 			}
 			else
 			{
-				Button1.Top = txtSatirSayisi.Top;
-				Button1.Text = "Özel Satır Düzeni";
+				cmdOzelDuzen.Top = txtSatirSayisi.Top;
+				cmdOzelDuzen.Text = "Özel Satır Düzeni";
 			}
 
 			sbDegerDoldur();
