@@ -80,7 +80,7 @@ namespace QuariDor.FormTanitim
                 this.Controls.Add(mTxt);
                 mTxt.Visible = true;
                 // All added count boxes share one handler, which finds its row by control name.
-                mTxt.TextChanged += txtSatirSayisi;
+                mTxt.TextChanged += txtSatirSayisi_TextChanged;
             }
 
             // The form ends 100 px below the last grid to leave room for the bottom-anchored
@@ -88,16 +88,16 @@ namespace QuariDor.FormTanitim
             this.Height = this.Controls["dgvDegerler_" + mSayi.ToString()].Top + this.Controls["dgvDegerler_" + mSayi.ToString()].Height + 100;
         }
 
-        private void txtSatirSayisi(object sender, EventArgs e)
+        private void txtSatirSayisi_TextChanged(object sender, EventArgs e)
         {
             // The row index comes from the focused control's name after "_", so this relies on the
             // typed-in box being the active control.
-            var tmp = Strings.Split(this.ActiveControl.Name.ToString(), "_", -1, Microsoft.VisualBasic.CompareMethod.Binary);
+            var tmp = Strings.Split(this.ActiveControl.Name, "_", -1, Microsoft.VisualBasic.CompareMethod.Binary);
             var mDgv = (DataGridView)this.Controls["dgvDegerler_" + tmp[1]];
             int mSayi = 0;
             try
             {
-                mSayi = Convert.ToInt32(this.Controls["txtSatirSayisi_" + tmp[1].ToString()].Text);
+                mSayi = Convert.ToInt32(this.Controls["txtSatirSayisi_" + tmp[1]].Text);
             }
             catch (Exception)
             {
