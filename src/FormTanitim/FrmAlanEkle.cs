@@ -27,7 +27,7 @@ namespace QuariDor.FormTanitim
 			dgvDegerler.Columns.Clear();
 			dgvDegerler.Rows.Clear();
 			int sayi = 0;
-			string sayilar;
+			string degerler;
 			if (cmbAlanAdi.SelectedIndex != -1)
 			{
 				string sql = "Select * from Sorular where Id=" + cmbAlanAdi.SelectedValue?.ToString();
@@ -96,29 +96,29 @@ namespace QuariDor.FormTanitim
 			for (int i = 1, loopTo1 = sayi; i <= loopTo1; i++)
 				dgvDegerler.Columns.Add(i.ToString(), i.ToString());
 			dgvDegerler.Rows.Add();
-			sayilar = "";
+			degerler = "";
 			// These are default values by count: 3, 4 or 5 give letters, 10 gives digits, 29 the
 			// Turkish alphabet, 23 the alphabet without Turkish letters. Any other count leaves
 			// the cells empty for the user to fill.
 			if (sayi == 4)
-				sayilar = "ABCD";
+				degerler = "ABCD";
 			if (sayi == 5)
-				sayilar = "ABCDE";
+				degerler = "ABCDE";
 			if (sayi == 3)
-				sayilar = "ABC";
+				degerler = "ABC";
 			if (sayi == 10)
-				sayilar = "0123456789";
+				degerler = "0123456789";
 			if (sayi == 29)
-				sayilar = "ABCÇDEFGĞHIİJKLMNOÖPRSŞTUÜVYZ";
+				degerler = "ABCÇDEFGĞHIİJKLMNOÖPRSŞTUÜVYZ";
 			if (sayi == 23)
-				sayilar = "ABCDEFGHIJKLMNOPRSTUVYZ";
-			if (sayilar.Length == 0)
+				degerler = "ABCDEFGHIJKLMNOPRSTUVYZ";
+			if (degerler.Length == 0)
 				return;
 			for (int i = 1, loopTo2 = dgvDegerler.Columns.Count; i <= loopTo2; i++)
 			{
-				if (sayilar.Length < i)
+				if (degerler.Length < i)
 					return;
-				dgvDegerler.Rows[0].Cells[i - 1].Value = sayilar.Substring(i - 1, 1);
+				dgvDegerler.Rows[0].Cells[i - 1].Value = degerler.Substring(i - 1, 1);
 			}
 		}
 
@@ -385,12 +385,12 @@ namespace QuariDor.FormTanitim
 
 			// Letters fill the cells until the alphabet runs out; any remaining columns stay
 			// empty.
-			string sayilar = "ABCÇDEFGĞHIİJKLMNOÖPRSŞTUÜVYZ";
+			string degerler = "ABCÇDEFGĞHIİJKLMNOÖPRSŞTUÜVYZ";
 			for (int i = 0, loopTo2 = dgvDegerler.Columns.Count - 1; i <= loopTo2; i++)
 			{
-				if (i >= sayilar.Length)
+				if (i >= degerler.Length)
 					return;
-				dgvDegerler.Rows[0].Cells[i].Value = sayilar.Substring(i, 1);
+				dgvDegerler.Rows[0].Cells[i].Value = degerler.Substring(i, 1);
 			}
 		}
 
@@ -414,12 +414,12 @@ namespace QuariDor.FormTanitim
 				dgvDegerler.Rows.Add();
 			}
 
-			string sayilar = "ABCDEFGHIJKLMNOPRSTUVYZ";
+			string degerler = "ABCDEFGHIJKLMNOPRSTUVYZ";
 			for (int i = 0, loopTo2 = dgvDegerler.Columns.Count - 1; i <= loopTo2; i++)
 			{
-				if (i >= sayilar.Length)
+				if (i >= degerler.Length)
 					return;
-				dgvDegerler.Rows[0].Cells[i].Value = sayilar.Substring(i, 1);
+				dgvDegerler.Rows[0].Cells[i].Value = degerler.Substring(i, 1);
 			}
 		}
 
