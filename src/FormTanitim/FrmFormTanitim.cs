@@ -129,13 +129,13 @@ namespace QuariDor.FormTanitim
 			int y = 0;
 			int k = 0;
 			int n = 0;
-			int bNo = 0;
+			int BarkodX = 0;
 			int UstX = 0;
 			int AltX = 0;
 			long MinRenk = 0;
-			int sa = 0;
-			int sb = 0;
-			int sc = 0;
+			int KoyuSayac = 0;
+			int BosSayac = 0;
+			int SiyahSayac = 0;
 			int Boyut = 0;
 			bool Devam = false;
 			bool Bulundu = false;
@@ -151,24 +151,24 @@ namespace QuariDor.FormTanitim
 			// Barkodların bulunduğu kenardan ortaya doğru ilerleyerek barkod sütununu bul.
 			for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? MyFunctions.MyOptikBitmap.Width - 1 : 1; MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? x >= MyFunctions.MyOptikBitmap.Width / 2 : x <= MyFunctions.MyOptikBitmap.Width / 2; x += MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1)
 			{
-				sa = 0;
+				KoyuSayac = 0;
 				for (y = 3 * MyFunctions.MyOptikBitmap.Height / 4; y >= MyFunctions.MyOptikBitmap.Height / 10; y += -1)
 				{
 					MinRenk = MyFunctions.fncRenkBul(x, y);
 					if (MinRenk < RenkA)
-						sa++;
-					if (sa > 1)
+						KoyuSayac++;
+					if (KoyuSayac > 1)
 					{
-						sa = 0;
+						KoyuSayac = 0;
 						for (m = MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? x - 1 : x + 1; MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? m >= x - 10 : m <= x + 10; m += MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1)
 						{
 							MinRenk = MyFunctions.fncRenkBul(m, y);
 							if (MinRenk < RenkS)
-								sa++;
-							if (sa > 7)
+								KoyuSayac++;
+							if (KoyuSayac > 7)
 							{
 								// Barkodların varolduğu X ekseni
-								bNo = x;
+								BarkodX = x;
 								Bulundu = true;
 								break;
 							}
@@ -185,15 +185,15 @@ namespace QuariDor.FormTanitim
 			MyLst = new ListBox();
 			g = Graphics.FromImage(MyFunctions.MyOptikBitmap);
 			MyFunctions.BulunanMaxBarkodSayisi = 0;
-			// Scans 5 to 20 px inward of bNo and keeps the first column that yields more than a
+			// Scans 5 to 20 px inward of BarkodX and keeps the first column that yields more than a
 			// third of BarkodSayisi marks. A column with no mark in the top half is skipped
 			// through Atla.
-			for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? bNo + 5 : bNo - 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= bNo + 20 : x >= bNo - 20; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
+			for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? BarkodX + 5 : BarkodX - 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= BarkodX + 20 : x >= BarkodX - 20; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 			{
 				MyLst.Items.Clear();
-				sa = 0;
-				sb = 0;
-				sc = 0;
+				KoyuSayac = 0;
+				BosSayac = 0;
+				SiyahSayac = 0;
 				Atla = false;
 				for (y = 1; y <= MyFunctions.MyOptikBitmap.Height - 1; y++)
 				{
@@ -205,25 +205,25 @@ namespace QuariDor.FormTanitim
 					MinRenk = MyFunctions.fncRenkBul(x, y);
 					if (MinRenk > -1 & MinRenk < RenkA)
 					{
-						sc += 1;
-						sb = 0;
+						SiyahSayac += 1;
+						BosSayac = 0;
 					}
 					if (MinRenk > -1 & MinRenk < RenkS)
 					{
-						sa += 1;
-						sb = 0;
+						KoyuSayac += 1;
+						BosSayac = 0;
 					}
 					if (MinRenk > RenkS)
-						sb += 1;
+						BosSayac += 1;
 					// A run counts as ended after three consecutive pixels lighter than RenkS, so
 					// one or two light pixels inside a mark do not split it.
-					if (sb > 2)
+					if (BosSayac > 2)
 					{
-						if (sc > 0 & sa > 0)
-							MyLst.Items.Add(y - 2 - sa / 2);
-						sa = 0;
-						sb = 0;
-						sc = 0;
+						if (SiyahSayac > 0 & KoyuSayac > 0)
+							MyLst.Items.Add(y - 2 - KoyuSayac / 2);
+						KoyuSayac = 0;
+						BosSayac = 0;
+						SiyahSayac = 0;
 					}
 				}
 				if (Atla)
@@ -239,14 +239,14 @@ namespace QuariDor.FormTanitim
 						MinRenk = MyFunctions.fncRenkBul(k, System.Convert.ToInt32(MyLst.Items[0]));
 						if (MinRenk > -1 & MinRenk < RenkA)
 						{
-							sa = 0;
+							KoyuSayac = 0;
 							for (n = k; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? n <= k + 15 : n >= k - 15; n += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 							{
 								MinRenk = MyFunctions.fncRenkBul(n, System.Convert.ToInt32(MyLst.Items[0]));
 								if (MinRenk > -1 & MinRenk < RenkS)
-									sa++;
+									KoyuSayac++;
 							}
-							if (sa > 4)
+							if (KoyuSayac > 4)
 							{
 								UstX = k;
 								break;
@@ -258,14 +258,14 @@ namespace QuariDor.FormTanitim
 						MinRenk = MyFunctions.fncRenkBul(k, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count - 1]));
 						if (MinRenk > -1 & MinRenk < RenkA)
 						{
-							sa = 0;
+							KoyuSayac = 0;
 							for (n = k; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? n <= k + 15 : n >= k - 15; n += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 							{
 								MinRenk = MyFunctions.fncRenkBul(n, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count - 1]));
 								if (MinRenk > -1 & MinRenk < RenkS)
-									sa++;
+									KoyuSayac++;
 							}
-							if (sa > 4)
+							if (KoyuSayac > 4)
 							{
 								AltX = k;
 								break;
@@ -326,24 +326,24 @@ namespace QuariDor.FormTanitim
 				Bulundu = false;
 				for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? MyFunctions.MyOptikBitmap.Width - 1 : 1; MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? x >= MyFunctions.MyOptikBitmap.Width / 2 : x <= MyFunctions.MyOptikBitmap.Width / 2; x += MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1)
 				{
-					sa = 0;
+					KoyuSayac = 0;
 					for (y = 3 * MyFunctions.MyOptikBitmap.Height / 4; y >= MyFunctions.MyOptikBitmap.Height / 10; y += -1)
 					{
 						MinRenk = MyFunctions.fncRenkBul(x, y);
 						if (MinRenk > -1 & MinRenk < RenkA)
-							sa++;
-						if (sa > 1)
+							KoyuSayac++;
+						if (KoyuSayac > 1)
 						{
-							sa = 0;
+							KoyuSayac = 0;
 							for (m = MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? x - 1 : x + 1; MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? m >= x - 10 : m <= x + 10; m += MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1)
 							{
 								MinRenk = MyFunctions.fncRenkBul(m, y);
 								if (MinRenk > -1 & MinRenk < RenkS)
-									sa++;
-								if (sa > 7)
+									KoyuSayac++;
+								if (KoyuSayac > 7)
 								{
 									// Barkodların varolduğu X ekseni
-									bNo = x;
+									BarkodX = x;
 									Bulundu = true;
 									break;
 								}
@@ -361,12 +361,12 @@ namespace QuariDor.FormTanitim
 			{
 				// Re-lists the marks and stops at the first column whose count equals BarkodSayisi
 				// exactly.
-				for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? bNo + 5 : bNo - 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= bNo + 20 : x >= bNo - 20; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
+				for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? BarkodX + 5 : BarkodX - 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= BarkodX + 20 : x >= BarkodX - 20; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 				{
 					MyLst.Items.Clear();
-					sa = 0;
-					sb = 0;
-					sc = 0;
+					KoyuSayac = 0;
+					BosSayac = 0;
+					SiyahSayac = 0;
 					Atla = false;
 					for (y = 1; y <= MyFunctions.MyOptikBitmap.Height - 1; y++)
 					{
@@ -378,23 +378,23 @@ namespace QuariDor.FormTanitim
 						MinRenk = MyFunctions.fncRenkBul(x, y);
 						if (MinRenk > -1 & MinRenk < RenkA)
 						{
-							sc += 1;
-							sb = 0;
+							SiyahSayac += 1;
+							BosSayac = 0;
 						}
 						if (MinRenk > -1 & MinRenk < RenkS)
 						{
-							sa += 1;
-							sb = 0;
+							KoyuSayac += 1;
+							BosSayac = 0;
 						}
 						if (MinRenk > RenkS)
-							sb += 1;
-						if (sb > 2)
+							BosSayac += 1;
+						if (BosSayac > 2)
 						{
-							if (sc > 0 & sa > 0)
-								MyLst.Items.Add(y - 2 - sa / 2);
-							sa = 0;
-							sb = 0;
-							sc = 0;
+							if (SiyahSayac > 0 & KoyuSayac > 0)
+								MyLst.Items.Add(y - 2 - KoyuSayac / 2);
+							KoyuSayac = 0;
+							BosSayac = 0;
+							SiyahSayac = 0;
 						}
 					}
 					if (Atla)
@@ -420,7 +420,7 @@ namespace QuariDor.FormTanitim
 			// Resmi bu aralığa göre yeniden boyutluyoruz.
 			imgC = new ImageConverter();
 			// With the image at 1050 px wide, resizing to 21000 / MyBAraligi applies the same
-			// factor as the 20 / MyBAraligi used below on bNo and the mark rows. The marks then
+			// factor as the 20 / MyBAraligi used below on BarkodX and the mark rows. The marks then
 			// sit 20 px apart; for example, a spacing of 30 gives a width of 700.
 			MyFunctions.MyOptikBitmap = (Bitmap) (imgC.ConvertFrom(MyFunctions.fncResizeImage(MyFunctions.MyOptikBitmap, System.Convert.ToInt32(21000d / MyBAraligi), System.Convert.ToInt32(MyFunctions.MyOptikBitmap.Height * (21000d / MyBAraligi) / MyFunctions.MyOptikBitmap.Width))));
 			this.picForm.Width = MyFunctions.MyOptikBitmap.Width;
@@ -428,8 +428,8 @@ namespace QuariDor.FormTanitim
 			this.picForm.Image = MyFunctions.MyOptikBitmap;
 
 			// X değeri değiştiği için onu da ayarlıyoruz.
-			bNo = (int) (20 * bNo / MyBAraligi);
-			sa = 0;
+			BarkodX = (int) (20 * BarkodX / MyBAraligi);
+			KoyuSayac = 0;
 			// Mark rows are rescaled by the same factor as the image, so they line up with the
 			// resized sheet.
 			for (k = 1; k <= MyLst.Items.Count; k++)
@@ -444,19 +444,19 @@ namespace QuariDor.FormTanitim
 			// On the middle mark row, the scan runs from the outside inward for up to 200 px. The
 			// first pixel under RenkA, followed by more than 3 of the next 10 under RenkS, becomes
 			// BarkodBaslangic. The first light pixel 11 to 45 px further in becomes BarkodBitis.
-			for (m = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? (bNo - 5 > 0 ? bNo - 5 : 1) : bNo + 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? m <= bNo + 200 : m >= bNo - 200; m += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
+			for (m = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? (BarkodX - 5 > 0 ? BarkodX - 5 : 1) : BarkodX + 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? m <= BarkodX + 200 : m >= BarkodX - 200; m += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 			{
 				MinRenk = MyFunctions.fncRenkBul(m, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count / 2]));
 				if (MinRenk < RenkA)
 				{
-					sa = 0;
+					KoyuSayac = 0;
 					for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? System.Convert.ToInt32(m) + 1 : System.Convert.ToInt32(m) - 1; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= m + 10 : x >= m - 10; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 					{
 						MinRenk = MyFunctions.fncRenkBul(x, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count / 2]));
 						if (MinRenk < RenkS)
-							sa++;
+							KoyuSayac++;
 					}
-					if (sa > 3)
+					if (KoyuSayac > 3)
 					{
 						// Barkodların başlangıcı bulundu.
 						MyFunctions.MyOptikForm.BarkodBaslangic = m;
