@@ -114,7 +114,7 @@ namespace QuariDor
 			int IlkKenar = 0;
 			int SonKenar = 0;
 			
-			int tmpBarkodGenislik = 0;
+			int BarkodX = 0;
 			
 			
 			bool TaramaSonuc = false;
@@ -133,7 +133,7 @@ namespace QuariDor
 			// x coordinate and Sutun a y coordinate. A column qualifies when, scanning upward from
 			// 3/4 to 1/10 of the height, more than one dark pixel has been counted and then more
 			// than 7 of the next 10 pixels toward the centre are below Renk1. If no column
-			// qualifies, tmpBarkodGenislik stays 0.
+			// qualifies, BarkodX stays 0.
 			for (; MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? Satir >= MyFunctions.MyOptikBitmap.Width / 2 : Satir <= MyFunctions.MyOptikBitmap.Width / 2; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1) {
 				TaramaSayac = 0;
 				for (int Sutun = 3 * MyFunctions.MyOptikBitmap.Height / 4; Sutun >= MyFunctions.MyOptikBitmap.Height / 10; Sutun += -1) {
@@ -147,7 +147,7 @@ namespace QuariDor
 							if (Tarama < Renk1)
 								TaramaSayac += 1;
 							if (TaramaSayac > 7) {
-								tmpBarkodGenislik = Satir;
+								BarkodX = Satir;
 								Bulundu = true;
 								break;
 							}
@@ -168,12 +168,12 @@ namespace QuariDor
 			
 			myG = Graphics.FromImage(MyFunctions.MyOptikBitmap);
 			
-			Satir = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? tmpBarkodGenislik + 5 : tmpBarkodGenislik - 5;
+			Satir = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? BarkodX + 5 : BarkodX - 5;
 			// Tries columns 5 to 20 px inside the found edge. Each column is scanned top to bottom
 			// and split into dark runs. A run ends after three light pixels in a row and is kept
 			// only if one of its pixels was below Renk. Its y is Sutun − 2 − length/2, so a run at
 			// y 100–109 closed at 112 is recorded at 105.
-			for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= tmpBarkodGenislik + 20 : Satir >= tmpBarkodGenislik - 20; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
+			for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= BarkodX + 20 : Satir >= BarkodX - 20; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
 				MyList.Items.Clear();
 				TaramaSayac = 0;
 				BosSayac = 0;
@@ -302,7 +302,7 @@ namespace QuariDor
 								if (Tarama > -1L & Tarama < Renk1)
 									TaramaSayac += 1;
 								if (TaramaSayac > 7) {
-									tmpBarkodGenislik = Satir;
+									BarkodX = Satir;
 									Bulundu = true;
 									break;
 								}
@@ -322,8 +322,8 @@ namespace QuariDor
 			if (TaramaSonuc == false & MyList.Items.Count == MyFunctions.MyOptikForm.BarkodSayisi) {
 				
 			} else {
-				Satir = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? tmpBarkodGenislik + 5 : tmpBarkodGenislik - 5;
-				for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= tmpBarkodGenislik + 20 : Satir >= tmpBarkodGenislik - 20; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
+				Satir = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? BarkodX + 5 : BarkodX - 5;
+				for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= BarkodX + 20 : Satir >= BarkodX - 20; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
 					MyList.Items.Clear();
 					TaramaSayac = 0;
 					BosSayac = 0;
@@ -392,7 +392,7 @@ namespace QuariDor
 			picForm.Image = MyFunctions.MyOptikBitmap;
 			// Edge x and mark y values get the same factor; with spacing 30, a mark at y 300
 			// becomes 200.
-			tmpBarkodGenislik = Convert.ToInt32(20 * tmpBarkodGenislik / BarkodAralik);
+			BarkodX = Convert.ToInt32(20 * BarkodX / BarkodAralik);
 			TaramaSayac = 0;
 			for (int Sira = 1; Sira <= MyList.Items.Count; Sira++)
 				MyList.Items[Sira - 1] = 20 * (Convert.ToDouble(MyList.Items[Sira - 1]) / BarkodAralik);
@@ -402,12 +402,12 @@ namespace QuariDor
 			// 10-px probes. BarkodBitis is the first light pixel 11–45 px beyond it. Boxes are
 			// placed relative to BarkodBitis.
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sol") {
-				Satir = tmpBarkodGenislik - 5 > 0 ? tmpBarkodGenislik - 5 : 1;
+				Satir = BarkodX - 5 > 0 ? BarkodX - 5 : 1;
 			} else
-				Satir = tmpBarkodGenislik + 5;
+				Satir = BarkodX + 5;
 			
 			Bulundu = false;
-			for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= tmpBarkodGenislik + 200 : Satir >= tmpBarkodGenislik - 200; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
+			for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= BarkodX + 200 : Satir >= BarkodX - 200; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
 				Tarama = MyFunctions.fncRenkBul(Satir, Convert.ToInt32(MyList.Items[MyList.Items.Count / 2]));
 				if (Tarama < Renk) {
 					TaramaSayac = 0;
