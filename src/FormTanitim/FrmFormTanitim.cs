@@ -315,11 +315,9 @@ namespace QuariDor.FormTanitim
 				this.picForm.Height = MyFunctions.MyOptikBitmap.Height * 1050 / MyFunctions.MyOptikBitmap.Width;
 
 				// Resmi büyütüp tekrar tarıyor
-				Image imgR = null;
 				imgC = new ImageConverter();
 
-				imgR = (Image) imgC.ConvertFrom(MyFunctions.fncResizeImage(MyFunctions.MyOptikBitmap, 1050, MyFunctions.MyOptikBitmap.Height * 1050 / MyFunctions.MyOptikBitmap.Width));
-				this.picForm.Image = imgR;
+				this.picForm.Image = (Image) imgC.ConvertFrom(MyFunctions.fncResizeImage(MyFunctions.MyOptikBitmap, 1050, MyFunctions.MyOptikBitmap.Height * 1050 / MyFunctions.MyOptikBitmap.Width));
 				MyFunctions.MyOptikBitmap = (Bitmap) this.picForm.Image;
 				MyFunctions.BulunanMaxBarkodSayisi = 0;
 
@@ -1205,8 +1203,7 @@ namespace QuariDor.FormTanitim
 			if (dt.Rows[0].Field<byte[]>("Resim") != null)
 			{
 				ImageConverter imgC = new ImageConverter();
-				Image imgR = (Image) imgC.ConvertFrom(dt.Rows[0].Field<byte[]>("Resim"));
-				this.picForm.Image = imgR;
+				this.picForm.Image = (Image) imgC.ConvertFrom(dt.Rows[0].Field<byte[]>("Resim"));
 			}
 			this.picForm.Width = this.picForm.Image.Width;
 			this.picForm.Height = this.picForm.Image.Height;
@@ -1316,12 +1313,9 @@ namespace QuariDor.FormTanitim
 		}
 		private void sbSatirSutunBul(int sX, int sY)
 		{
-			int X = sX;
-			int Y = sY;
-
 			// The inequalities are strict, so points on a box edge or in the gaps between boxes
 			// match nothing.
-			DataRow[] MyRows = this.MyKareTable.Select("([X] < " + X + " and [X]+[W] > " + X + ") and ([Y] < " + Y + " and [Y]+[H] > " + Y + ")");
+			DataRow[] MyRows = this.MyKareTable.Select("([X] < " + sX + " and [X]+[W] > " + sX + ") and ([Y] < " + sY + " and [Y]+[H] > " + sY + ")");
 
 			if (MyRows.Length != 0)
 			{
@@ -1432,10 +1426,7 @@ namespace QuariDor.FormTanitim
 
 		private void sbKareBul(int sSatir, int sSutun)
 		{
-			int X = sSutun;
-			int Y = sSatir;
-
-			DataRow[] MyRows = this.MyKareTable.Select("[SatirNo] = " + Y + " and [SutunNo]= " + X);
+			DataRow[] MyRows = this.MyKareTable.Select("[SatirNo] = " + sSatir + " and [SutunNo]= " + sSutun);
 
 			if (MyRows.Length != 0)
 			{
