@@ -973,8 +973,6 @@ namespace QuariDor
 			MyB.Dispose();
 			
 			myG.Dispose();
-			
-			myConverter = new ImageConverter();
 
 			if (MyFunctions.MyOptikBitmap != null)
 				MyFunctions.MyOptikBitmap.Dispose();
