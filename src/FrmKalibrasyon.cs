@@ -41,20 +41,19 @@ namespace QuariDor
 			picIzgara.Top = 0;
 			picForm.Visible = false;
 			picIzgara.Visible = false;
-			trbDoluluk.Value = (int)(Properties.Settings.Default.DolulukOrani);
+			trbDoluluk.Value = Properties.Settings.Default.DolulukOrani;
 			txtDoluluk.Text = Properties.Settings.Default.DolulukOrani.ToString();
-			trbRenk.Value = (int)(Properties.Settings.Default.RenkHassasiyet);
-			Color myColor = Color.FromArgb(255, trbRenk.Value, trbRenk.Value, trbRenk.Value);
-			txtRenk.BackColor = myColor;
+			trbRenk.Value = Properties.Settings.Default.RenkHassasiyet;
+			txtRenk.BackColor = Color.FromArgb(255, trbRenk.Value, trbRenk.Value, trbRenk.Value);
 			txtRenk.Text = trbRenk.Value.ToString();
-			trbDuseyKaydirma.Value = (int)(Properties.Settings.Default.DuseyKaydirma);
+			trbDuseyKaydirma.Value = Properties.Settings.Default.DuseyKaydirma;
 			txtDuseyKaydirma.Text = trbDuseyKaydirma.Value.ToString();
-			trbYatayKaydirma.Value = (int)(Properties.Settings.Default.YatayKaydirma);
+			trbYatayKaydirma.Value = Properties.Settings.Default.YatayKaydirma;
 			txtYatayKaydirma.Text = trbYatayKaydirma.Value.ToString();
 			ImageConverter myConverter = new ImageConverter();
 			// Width fixed at 1050 with height kept in proportion: 2480×3508 becomes 1050×1485.
 			// sbFormAnaliz scales from this width.
-			MyFunctions.MyOptikBitmap = (Bitmap)myConverter.ConvertFrom(MyFunctions.fncResizeImage(MyFunctions.MyOptikBitmap, 1050, (int)(MyFunctions.MyOptikBitmap.Height * 1050 / MyFunctions.MyOptikBitmap.Width)));
+			MyFunctions.MyOptikBitmap = (Bitmap)myConverter.ConvertFrom(MyFunctions.fncResizeImage(MyFunctions.MyOptikBitmap, 1050, MyFunctions.MyOptikBitmap.Height * 1050 / MyFunctions.MyOptikBitmap.Width));
 			sbFormAnaliz();
 			this.Cursor = Cursors.Default;
 		}
@@ -80,7 +79,7 @@ namespace QuariDor
 		
 		private void trbDuseyKaydirma_Scroll(object sender, EventArgs e)
 		{
-			// Only the text changes here; the boxes move when Button1 runs sbDuzeltmeYap.
+			// Only the text changes here; the boxes move when cmdDuzeltmeUygula runs sbDuzeltmeYap.
 			txtDuseyKaydirma.Text = trbDuseyKaydirma.Value.ToString();
 		}
 		
@@ -96,7 +95,7 @@ namespace QuariDor
 			// Dark window around the sensitivity, shifted by how far the average page brightness
 			// differs from 235, then clamped to 0–255. Worked: MyOrtRenk 235 and sensitivity 150
 			// give Renk 115 (strictly dark) and Renk1 185 (dark enough to continue a mark).
-			long RenkAlt = (long)(MyFunctions.MyOrtRenk - 235);
+			long RenkAlt = MyFunctions.MyOrtRenk - 235;
 			
 			long Renk = Properties.Settings.Default.RenkHassasiyet + RenkAlt - 35;
 			long Renk1 = Properties.Settings.Default.RenkHassasiyet + RenkAlt + 35;
@@ -115,7 +114,7 @@ namespace QuariDor
 			int IlkKenar = 0;
 			int SonKenar = 0;
 			
-			int tmpBarkodGenislik = 0;
+			int BarkodX = 0;
 			
 			
 			bool TaramaSonuc = false;
@@ -134,21 +133,21 @@ namespace QuariDor
 			// x coordinate and Sutun a y coordinate. A column qualifies when, scanning upward from
 			// 3/4 to 1/10 of the height, more than one dark pixel has been counted and then more
 			// than 7 of the next 10 pixels toward the centre are below Renk1. If no column
-			// qualifies, tmpBarkodGenislik stays 0.
+			// qualifies, BarkodX stays 0.
 			for (; MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? Satir >= MyFunctions.MyOptikBitmap.Width / 2 : Satir <= MyFunctions.MyOptikBitmap.Width / 2; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1) {
 				TaramaSayac = 0;
-				for (int Sutun = (int)(3 * MyFunctions.MyOptikBitmap.Height / 4); Sutun >= MyFunctions.MyOptikBitmap.Height / 10; Sutun += -1) {
-					Tarama = MyFunctions.fncRenkBul((int)Satir, (int)Sutun);
+				for (int Sutun = 3 * MyFunctions.MyOptikBitmap.Height / 4; Sutun >= MyFunctions.MyOptikBitmap.Height / 10; Sutun += -1) {
+					Tarama = MyFunctions.fncRenkBul(Satir, Sutun);
 					if (Tarama < Renk)
 						TaramaSayac += 1;
 					if (TaramaSayac > 1) {
 						TaramaSayac = 0;
 						for (Konum = (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? Satir - 1 : Satir + 1); (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? Konum >= Satir - 10 : Konum <= Satir + 10); Konum += (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1)) {
-							Tarama = MyFunctions.fncRenkBul((int)Konum, Sutun);
+							Tarama = MyFunctions.fncRenkBul(Konum, Sutun);
 							if (Tarama < Renk1)
 								TaramaSayac += 1;
 							if (TaramaSayac > 7) {
-								tmpBarkodGenislik = Satir;
+								BarkodX = Satir;
 								Bulundu = true;
 								break;
 							}
@@ -169,12 +168,12 @@ namespace QuariDor
 			
 			myG = Graphics.FromImage(MyFunctions.MyOptikBitmap);
 			
-			Satir = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? tmpBarkodGenislik + 5 : tmpBarkodGenislik - 5;
+			Satir = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? BarkodX + 5 : BarkodX - 5;
 			// Tries columns 5 to 20 px inside the found edge. Each column is scanned top to bottom
 			// and split into dark runs. A run ends after three light pixels in a row and is kept
 			// only if one of its pixels was below Renk. Its y is Sutun − 2 − length/2, so a run at
 			// y 100–109 closed at 112 is recorded at 105.
-			for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= tmpBarkodGenislik + 20 : Satir >= tmpBarkodGenislik - 20; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
+			for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= BarkodX + 20 : Satir >= BarkodX - 20; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
 				MyList.Items.Clear();
 				TaramaSayac = 0;
 				BosSayac = 0;
@@ -246,7 +245,7 @@ namespace QuariDor
 						}
 					}
 					// Zero means the edge was not found, and the next column is tried.
-					if (IlkKenar == 0 | IlkKenar == 0 | SonKenar == 0 | SonKenar == 0)
+					if (IlkKenar == 0 | SonKenar == 0)
 						continue;
 					double MyAci;
 					// Slope of the strip edge per pixel of height, converted to degrees. Worked: a
@@ -262,7 +261,7 @@ namespace QuariDor
 					// The canvas grows by the drift in width and by the same ratio in height, and
 					// the uncovered area stays white. Worked: 1050×1485 with a 10 px drift becomes
 					// 1060×1499.
-					Image MyB = new Bitmap(Convert.ToInt32(MyFunctions.MyOptikBitmap.Width + BarkodBaslangic), Convert.ToInt32(MyFunctions.MyOptikBitmap.Height + MyFunctions.MyOptikBitmap.Height * BarkodBaslangic / MyFunctions.MyOptikBitmap.Width));
+					Image MyB = new Bitmap(MyFunctions.MyOptikBitmap.Width + BarkodBaslangic, MyFunctions.MyOptikBitmap.Height + MyFunctions.MyOptikBitmap.Height * BarkodBaslangic / MyFunctions.MyOptikBitmap.Width);
 					myG.Dispose();
 					myG = Graphics.FromImage(MyB);
 					myG.Clear(System.Drawing.Color.White);
@@ -299,11 +298,11 @@ namespace QuariDor
 						if (TaramaSayac > 1) {
 							TaramaSayac = 0;
 							for (Konum = (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? Satir - 1 : Satir + 1); (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? Konum >= Satir - 10 : Konum <= Satir + 10); Konum += (MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1)) {
-								Tarama = MyFunctions.fncRenkBul((int)Konum, Sutun);
+								Tarama = MyFunctions.fncRenkBul(Konum, Sutun);
 								if (Tarama > -1L & Tarama < Renk1)
 									TaramaSayac += 1;
 								if (TaramaSayac > 7) {
-									tmpBarkodGenislik = Satir;
+									BarkodX = Satir;
 									Bulundu = true;
 									break;
 								}
@@ -323,8 +322,8 @@ namespace QuariDor
 			if (TaramaSonuc == false & MyList.Items.Count == MyFunctions.MyOptikForm.BarkodSayisi) {
 				
 			} else {
-				Satir = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? tmpBarkodGenislik + 5 : tmpBarkodGenislik - 5;
-				for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= tmpBarkodGenislik + 20 : Satir >= tmpBarkodGenislik - 20; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
+				Satir = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? BarkodX + 5 : BarkodX - 5;
+				for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= BarkodX + 20 : Satir >= BarkodX - 20; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
 					MyList.Items.Clear();
 					TaramaSayac = 0;
 					BosSayac = 0;
@@ -372,7 +371,7 @@ namespace QuariDor
 				picForm.Image = MyFunctions.MyOptikBitmap;
 				picForm.Visible = true;
 				picIzgara.Visible = false;
-				this.Button1.Enabled = false;
+				this.cmdDuzeltmeUygula.Enabled = false;
 				this.RadioButton1.Enabled = false;
 				this.RadioButton2.Enabled = false;
 				this.RadioButton3.Enabled = false;
@@ -393,34 +392,34 @@ namespace QuariDor
 			picForm.Image = MyFunctions.MyOptikBitmap;
 			// Edge x and mark y values get the same factor; with spacing 30, a mark at y 300
 			// becomes 200.
-			tmpBarkodGenislik = Convert.ToInt32(20 * tmpBarkodGenislik / BarkodAralik);
+			BarkodX = Convert.ToInt32(20 * BarkodX / BarkodAralik);
 			TaramaSayac = 0;
-			for (Tarama = 1; Tarama <= MyList.Items.Count; Tarama++)
-				MyList.Items[(int)Tarama - 1] = 20 * (Convert.ToDouble(MyList.Items[(int)Tarama - 1]) / BarkodAralik);
+			for (int Sira = 1; Sira <= MyList.Items.Count; Sira++)
+				MyList.Items[Sira - 1] = 20 * (Convert.ToDouble(MyList.Items[Sira - 1]) / BarkodAralik);
 			MyFunctions.MyOptikBitmap = (Bitmap)picForm.Image;
 			// At the middle mark's y, searches up to 200 px for the strip. BarkodBaslangic is the
 			// first dark pixel reached after more than 3 dark pixels have been counted in the
 			// 10-px probes. BarkodBitis is the first light pixel 11–45 px beyond it. Boxes are
 			// placed relative to BarkodBitis.
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sol") {
-				Satir = tmpBarkodGenislik - 5 > 0 ? tmpBarkodGenislik - 5 : 1;
+				Satir = BarkodX - 5 > 0 ? BarkodX - 5 : 1;
 			} else
-				Satir = tmpBarkodGenislik + 5;
+				Satir = BarkodX + 5;
 			
 			Bulundu = false;
-			for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= tmpBarkodGenislik + 200 : Satir >= tmpBarkodGenislik - 200; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
-				Tarama = MyFunctions.fncRenkBul(Satir, Convert.ToInt32(MyList.Items[Convert.ToInt32(MyList.Items.Count / 2)]));
+			for (; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir <= BarkodX + 200 : Satir >= BarkodX - 200; Satir += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1) {
+				Tarama = MyFunctions.fncRenkBul(Satir, Convert.ToInt32(MyList.Items[MyList.Items.Count / 2]));
 				if (Tarama < Renk) {
 					TaramaSayac = 0;
-					for (int TaramaSatir = (int)(MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir + 1 : Satir - 1); (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? TaramaSatir <= (int)Satir + 10 : TaramaSatir >= (int)Satir - 10); TaramaSatir += (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)) {
-						Tarama = MyFunctions.fncRenkBul(TaramaSatir, Convert.ToInt32(MyList.Items[Convert.ToInt32(MyList.Items.Count / 2)]));
-						if (Tarama < (int)Renk1)
+					for (int TaramaSatir = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir + 1 : Satir - 1; (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? TaramaSatir <= Satir + 10 : TaramaSatir >= Satir - 10); TaramaSatir += (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)) {
+						Tarama = MyFunctions.fncRenkBul(TaramaSatir, Convert.ToInt32(MyList.Items[MyList.Items.Count / 2]));
+						if (Tarama < Renk1)
 							TaramaSayac += 1;
 					}
 					if (TaramaSayac > 3) {
 						MyFunctions.MyOptikForm.BarkodBaslangic = Satir;
-						for (int TaramaSatir = (int)(MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir + 11 : Satir - 11); (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? TaramaSatir <= (int)Satir + 45 : TaramaSatir >= (int)Satir - 45); TaramaSatir += (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)) {
-							Tarama = MyFunctions.fncRenkBul(TaramaSatir, Convert.ToInt32(MyList.Items[Convert.ToInt32(MyList.Items.Count / 2)]));
+						for (int TaramaSatir = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? Satir + 11 : Satir - 11; (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? TaramaSatir <= Satir + 45 : TaramaSatir >= Satir - 45); TaramaSatir += (MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)) {
+							Tarama = MyFunctions.fncRenkBul(TaramaSatir, Convert.ToInt32(MyList.Items[MyList.Items.Count / 2]));
 							if (Tarama > Renk1) {
 								MyFunctions.MyOptikForm.BarkodBitis = TaramaSatir;
 								Bulundu = true;
@@ -460,14 +459,14 @@ namespace QuariDor
 			
 			// Sütun sayısini hesapla
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
-				MyFunctions.MyOptikForm.SutunSayisi = Convert.ToInt32(((long)MyFunctions.MyOptikBitmap.Width - MyFunctions.MyOptikForm.BarkodBitis - 4 - MyFunctions.MyOptikForm.BarkodAraligi) / MyFunctions.MyOptikForm.BarkodAraligi) + 1;
+				MyFunctions.MyOptikForm.SutunSayisi = Convert.ToInt32((MyFunctions.MyOptikBitmap.Width - MyFunctions.MyOptikForm.BarkodBitis - 4 - MyFunctions.MyOptikForm.BarkodAraligi) / MyFunctions.MyOptikForm.BarkodAraligi) + 1;
 			else
 				MyFunctions.MyOptikForm.SutunSayisi = Convert.ToInt32((MyFunctions.MyOptikForm.BarkodBitis - 4 - MyFunctions.MyOptikForm.BarkodAraligi) / MyFunctions.MyOptikForm.BarkodAraligi) + 1;
 			
 			// Spacing 20 gives radius 8 (7.5 rounds to even) and PixelSayisi 256.
 			MyFunctions.YariCap = Convert.ToInt32(0.375 * MyFunctions.MyOptikForm.BarkodAraligi);
 			
-			MyFunctions.PixelSayisi = (long)(MyFunctions.YariCap * 2 * (MyFunctions.YariCap * 2));
+			MyFunctions.PixelSayisi = MyFunctions.YariCap * 2 * (MyFunctions.YariCap * 2);
 			
 			// Doluluk oranini test et
 			
@@ -500,9 +499,9 @@ namespace QuariDor
 							
 							MyR.Y = Convert.ToInt32(Convert.ToInt32(MyList.Items[Satir - 1]) - MyR.Height / 2.0 + MyFunctions.MyOptikForm.DuseyKaydirma);
 							if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
-								MyR.X = (int)((long)MyFunctions.MyOptikForm.BarkodBitis + 2 + (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
+								MyR.X = (int)(MyFunctions.MyOptikForm.BarkodBitis + 2 + (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
 							else
-								MyR.X = (int)((long)MyFunctions.MyOptikForm.BarkodBitis - 2 - MyR.Width - (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
+								MyR.X = (int)(MyFunctions.MyOptikForm.BarkodBitis - 2 - MyR.Width - (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
 							// Vertical skew. With DuseySapmaVar the shift scales with both
 							// y/height and x/width; otherwise it scales with x/width only,
 							// reaching the full DuseyKaydirma at the far side. Worked: width 700,
@@ -562,17 +561,17 @@ namespace QuariDor
 								int Sutun = (int)(Interaction.IIf(MyFunctions.MyOptikForm.BarkodYeri == "Sol", tmpRow.Field<int>("Sutun") + tmpOzel.Field<int>("SutunNo") - 1, tmpRow.Field<int>("Sutun") - tmpOzel.Field<int>("SutunNo") + 1));
 								
 								
-								MyR.Y = Convert.ToInt32(Convert.ToInt32(MyList.Items[Satir - 1]) - MyR.Height / 2 + MyFunctions.MyOptikForm.DuseyKaydirma);
+								MyR.Y = Convert.ToInt32(MyList.Items[Satir - 1]) - MyR.Height / 2 + MyFunctions.MyOptikForm.DuseyKaydirma;
 								if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
-									MyR.X = (int)((long)MyFunctions.MyOptikForm.BarkodBitis + 2 + (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
+									MyR.X = (int)(MyFunctions.MyOptikForm.BarkodBitis + 2 + (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
 								else
-									MyR.X = (int)((long)MyFunctions.MyOptikForm.BarkodBitis - 2 - MyR.Width - (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
+									MyR.X = (int)(MyFunctions.MyOptikForm.BarkodBitis - 2 - MyR.Width - (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
 								if (Properties.Settings.Default.DuseySapmaVar)
 									MyR.Y = Convert.ToInt32(MyR.Y + MyR.Y / (double)MyFunctions.MyOptikBitmap.Height * (MyR.X / (double)MyFunctions.MyOptikBitmap.Width) * Properties.Settings.Default.DuseyKaydirma);
 								else
 									MyR.Y = Convert.ToInt32(MyR.Y + MyR.X / (double)MyFunctions.MyOptikBitmap.Width * Properties.Settings.Default.DuseyKaydirma);
 								
-								MyR.X = (int)(MyR.X + MyR.X * Properties.Settings.Default.YatayKaydirma / 1000);
+								MyR.X = MyR.X + MyR.X * Properties.Settings.Default.YatayKaydirma / 1000;
 
                                 if (!(fncKareKontrol(MyR.X, MyR.Y) < Properties.Settings.Default.DolulukOrani))
                                 {
@@ -603,11 +602,11 @@ namespace QuariDor
 
 								Satir = tmpRow.Field<int>("Satir") + tmpOzel.Field<int>("SutunNo") - 1;
 								
-								MyR.Y = (int)(Convert.ToInt32(MyList.Items[Satir - 1]) - MyR.Height / 2 + MyFunctions.MyOptikForm.DuseyKaydirma);
+								MyR.Y = Convert.ToInt32(MyList.Items[Satir - 1]) - MyR.Height / 2 + MyFunctions.MyOptikForm.DuseyKaydirma;
 								if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
-									MyR.X = (int)((long)MyFunctions.MyOptikForm.BarkodBitis + 2 + (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
+									MyR.X = (int)(MyFunctions.MyOptikForm.BarkodBitis + 2 + (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
 								else
-									MyR.X = (int)((long)MyFunctions.MyOptikForm.BarkodBitis - 2 - MyR.Width - (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
+									MyR.X = (int)(MyFunctions.MyOptikForm.BarkodBitis - 2 - MyR.Width - (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (Sutun - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
 								if (Properties.Settings.Default.DuseySapmaVar)
 									MyR.Y = Convert.ToInt32(MyR.Y + MyR.Y / (double)MyFunctions.MyOptikBitmap.Height * (MyR.X / (double)MyFunctions.MyOptikBitmap.Width) * Properties.Settings.Default.DuseyKaydirma);
 								else
@@ -663,8 +662,7 @@ namespace QuariDor
 		{
 			Rectangle MyRect = new Rectangle(0, 0, bmp.Width, bmp.Height);
 			MyFunctions.MyOptikBitmapData = bmp.LockBits(MyRect, ImageLockMode.ReadOnly, bmp.PixelFormat);
-			long Kod = MyFunctions.MyOptikBitmapData.Stride;
-			MyFunctions.MyPixelBasinaDeger = (int)(Kod / bmp.Width);
+			MyFunctions.MyPixelBasinaDeger = MyFunctions.MyOptikBitmapData.Stride / bmp.Width;
 			int byteCount = MyFunctions.MyOptikBitmapData.Stride * MyFunctions.MyOptikBitmapData.Height;
 			
 			Array.Resize(ref MyFunctions.MyOptikRgbValues, byteCount);
@@ -682,7 +680,7 @@ namespace QuariDor
 		public DataTable MyKareTable;
 		
 		
-		private void Button1_Click(object sender, EventArgs e)
+		private void cmdDuzeltmeUygula_Click(object sender, EventArgs e)
 		{
 			
 			this.Cursor = Cursors.WaitCursor;
@@ -714,10 +712,10 @@ namespace QuariDor
 					
 					R = new Rectangle();
 					
-					R.Height = Convert.ToInt32(tmpRow.Field<int>("H"));
-					R.Width = Convert.ToInt32(tmpRow.Field<int>("W"));
-					R.X = Convert.ToInt32(tmpRow.Field<int>("X"));
-					R.Y = Convert.ToInt32(tmpRow.Field<int>("Y"));
+					R.Height = tmpRow.Field<int>("H");
+					R.Width = tmpRow.Field<int>("W");
+					R.X = tmpRow.Field<int>("X");
+					R.Y = tmpRow.Field<int>("Y");
 					
 					if (!(fncKareKontrol(R.X, R.Y) < Properties.Settings.Default.DolulukOrani))
 					{
@@ -797,22 +795,21 @@ namespace QuariDor
 		}
 		
 		
-		private void Button2_Click(object sender, EventArgs e)
+		private void cmdYenidenCiz_Click(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.WaitCursor;
 			sbYenidenCiz();
 			this.Cursor = Cursors.Default;
 		}
 		
-		private void Button3_Click(object sender, EventArgs e)
+		private void cmdVarsayilan_Click(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.WaitCursor;
 			trbDoluluk.Value = 40;
 			txtDoluluk.Text = "40";
 			trbRenk.Value = 180;
 			txtRenk.Text = "180";
-			Color myColor = Color.FromArgb(255, trbRenk.Value, trbRenk.Value, trbRenk.Value);
-			txtRenk.BackColor = myColor;
+			txtRenk.BackColor = Color.FromArgb(255, trbRenk.Value, trbRenk.Value, trbRenk.Value);
 			trbDuseyKaydirma.Value = 0;
 			trbYatayKaydirma.Value = 0;
 			txtDuseyKaydirma.Text = "0";
@@ -827,7 +824,7 @@ namespace QuariDor
 
 		/// <summary>
 		/// DolulukOrani and RenkHassasiyet are already in the settings from their scroll handlers;
-		/// this applies the offsets and mode to the boxes, as Button1 does, so the settings hold
+		/// this applies the offsets and mode to the boxes, as cmdDuzeltmeUygula does, so the settings hold
 		/// what the boxes show, then persists everything.
 		/// </summary>
 		private void cmdKaydet_Click(object sender, EventArgs e)
@@ -864,7 +861,7 @@ namespace QuariDor
 			SonKareSutun = 0;
 			foreach (DataRow tmpRow in MyKareTable.Rows) {
 				
-				if (sX > tmpRow.Field<int>("X") & sX < Convert.ToInt32(tmpRow.Field<int>("X") + tmpRow.Field<int>("W")) & sY > tmpRow.Field<int>("Y") & sY < tmpRow.Field<int>("Y") + tmpRow.Field<int>("H")) {
+				if (sX > tmpRow.Field<int>("X") & sX < tmpRow.Field<int>("X") + tmpRow.Field<int>("W") & sY > tmpRow.Field<int>("Y") & sY < tmpRow.Field<int>("Y") + tmpRow.Field<int>("H")) {
 					SonKareX = tmpRow.Field<int>("X");
 					SonKareY = tmpRow.Field<int>("Y");
 					
@@ -965,12 +962,7 @@ namespace QuariDor
 			for (int y = 1; y <= MyB.Width; y++) {
 				for (int x = 1; x <= MyB.Height; x++) {
 					Color MyC = MyB.GetPixel(x - 1, y - 1);
-					long tmpR = MyC.R;
-					long tmpG = MyC.G;
-					long tmpB = MyC.B;
-					long tmpRenk = tmpR + tmpG + tmpB;
-					tmpRenk = tmpRenk / 3;
-					MyFunctions.MyOrtRenk += tmpRenk;
+					MyFunctions.MyOrtRenk += (MyC.R + MyC.G + MyC.B) / 3;
 				}
 			}
 			
@@ -981,8 +973,6 @@ namespace QuariDor
 			MyB.Dispose();
 			
 			myG.Dispose();
-			
-			myConverter = new ImageConverter();
 
 			if (MyFunctions.MyOptikBitmap != null)
 				MyFunctions.MyOptikBitmap.Dispose();
@@ -990,7 +980,7 @@ namespace QuariDor
 
 			// The next MyOptikBitmap is the calibrated image at 1050 px wide; the old one is
 			// disposed first.
-			MyFunctions.MyOptikBitmap = (Bitmap)myConverter.ConvertFrom(MyFunctions.fncResizeImage(btmp, 1050, (int)(btmp.Height * 1050 / btmp.Width)));
+			MyFunctions.MyOptikBitmap = (Bitmap)myConverter.ConvertFrom(MyFunctions.fncResizeImage(btmp, 1050, btmp.Height * 1050 / btmp.Width));
 			btmp.Dispose();
 			MyFormu.sbOkuma();
 			MyFormu.dgvAnket.Tag = "";
@@ -1017,7 +1007,6 @@ namespace QuariDor
         /// </summary>
         public int fncKareKontrol(int fX, int fY)
         {
-            int MyOran = 0;
             long MyMaksimumDolu = 0;
             long MyR = 0;
 
@@ -1035,8 +1024,8 @@ namespace QuariDor
                     // used for mark detection; lighter probes count as 0.
                     if (MyFunctions.fncRenkBul(SatirTara, SutunTara) <= Properties.Settings.Default.RenkHassasiyet)
                     {
-                        if (MyFunctions.fncPixelTest(Convert.ToInt64(SatirTara), Convert.ToInt64(SutunTara)) == true)
-                            MyR = MyFunctions.fncKodlamaTara(Convert.ToInt64(SatirTara), Convert.ToInt64(SutunTara), true);
+                        if (MyFunctions.fncPixelTest(SatirTara, SutunTara) == true)
+                            MyR = MyFunctions.fncKodlamaTara(SatirTara, SutunTara, true);
                         else
                             MyR = 0;
                     }

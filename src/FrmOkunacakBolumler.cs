@@ -18,7 +18,7 @@ namespace QuariDor
     {
         internal Label Label1;
 
-        internal Button Button1;
+        internal Button cmdTumBolumler;
         internal Button cmdKapat;
         internal Button cmdKaydet;
         internal Button cmdSil;
@@ -40,18 +40,18 @@ namespace QuariDor
             dgvBolumler.Columns.Add("SoruSayisi", "Soru Sayısı");
             // Typed as long so cmdKaydet_Click can unbox the cell with a direct (long) cast.
             dgvBolumler.Columns[0].ValueType = typeof(long);
-            foreach (long lstaday in lstTestler)
+            foreach (long BolumId in lstTestler)
             {
-                DataRow[] SC;
-                SC = MyFunctions.MyBolumTable.Select("Id=" + Conversions.ToString(lstaday));
+                DataRow[] Bulunan;
+                Bulunan = MyFunctions.MyBolumTable.Select("Id=" + Conversions.ToString(BolumId));
 
-                if (SC.Length > 0)
+                if (Bulunan.Length > 0)
                 {
                     dgvBolumler.Rows.Add();
-                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["Id"].Value = (object)SC[0].Field<long>("Id");
-                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SiraNo"].Value = (object)SC[0].Field<int>("SiraNo");
-                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruAdi"].Value = (object)SC[0].Field<string>("SoruAdi");
-                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruSayisi"].Value = (object)SC[0].Field<int>("SoruSayisi");
+                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["Id"].Value = Bulunan[0].Field<long>("Id");
+                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SiraNo"].Value = Bulunan[0].Field<int>("SiraNo");
+                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruAdi"].Value = Bulunan[0].Field<string>("SoruAdi");
+                    dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruSayisi"].Value = Bulunan[0].Field<int>("SoruSayisi");
                 }
             }
         }
@@ -62,7 +62,7 @@ namespace QuariDor
                 return;
             if (dgvBolumler.SelectedRows.Count == 0)
             {
-                Interaction.MsgBox((object)"Lütfen çıkarmak istediğiniz bölümleri seçiniz.", MsgBoxStyle.OkOnly, "Uyarı");
+                Interaction.MsgBox("Lütfen çıkarmak istediğiniz bölümleri seçiniz.", MsgBoxStyle.OkOnly, "Uyarı");
             }
             else
             {
@@ -75,17 +75,16 @@ namespace QuariDor
         /// Replaces the grid with every section in MyBolumTable, in table order, discarding earlier
         /// removals.
         /// </summary>
-        private void Button1_Click(object sender, EventArgs e)
+        private void cmdTumBolumler_Click(object sender, EventArgs e)
         {
-            var f = (FrmMain)Application.OpenForms["FrmMain"];
             dgvBolumler.Rows.Clear();
-            foreach (DataRow SC in MyFunctions.MyBolumTable.Rows)
+            foreach (DataRow Bolum in MyFunctions.MyBolumTable.Rows)
             {
                 dgvBolumler.Rows.Add();
-                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["Id"].Value = (object)SC.Field<long>("Id");
-                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SiraNo"].Value = (object)SC.Field<int>("SiraNo");
-                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruAdi"].Value = (object)SC.Field<string>("SoruAdi");
-                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruSayisi"].Value = (object)SC.Field<int>("SoruSayisi");
+                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["Id"].Value = Bolum.Field<long>("Id");
+                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SiraNo"].Value = Bolum.Field<int>("SiraNo");
+                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruAdi"].Value = Bolum.Field<string>("SoruAdi");
+                dgvBolumler.Rows[dgvBolumler.Rows.Count - 1].Cells["SoruSayisi"].Value = Bolum.Field<int>("SoruSayisi");
             }
         }
 
@@ -101,7 +100,7 @@ namespace QuariDor
             {
                 // An empty grid is never saved, so this form cannot leave MyOkunacakBolumler
                 // empty.
-                Interaction.MsgBox((object)"En az bir adet okunacak bölüm olmalıdır.", MsgBoxStyle.OkOnly, "Uyarı");
+                Interaction.MsgBox("En az bir adet okunacak bölüm olmalıdır.", MsgBoxStyle.OkOnly, "Uyarı");
             }
             else
             {

@@ -22,12 +22,12 @@ namespace QuariDor.FormTanitim
 		{
 			txtSatirSayisi.Enabled = true;
 			txtSutunSayisi.Enabled = true;
-			Button1.Enabled = true;
+			cmdOzelDuzen.Enabled = true;
 			dgvDegerler.Enabled = true;
 			dgvDegerler.Columns.Clear();
 			dgvDegerler.Rows.Clear();
 			int sayi = 0;
-			string sayilar;
+			string degerler;
 			if (cmbAlanAdi.SelectedIndex != -1)
 			{
 				string sql = "Select * from Sorular where Id=" + cmbAlanAdi.SelectedValue?.ToString();
@@ -61,7 +61,7 @@ namespace QuariDor.FormTanitim
 					txtSatirSayisi.Enabled = false;
 					txtSutunSayisi.Enabled = false;
 					dgvDegerler.Enabled = false;
-					Button1.Enabled = false;
+					cmdOzelDuzen.Enabled = false;
 					// With no cells to build, the grid stays cleared and locked.
 					if (sayi == 0)
 						return;
@@ -82,7 +82,7 @@ namespace QuariDor.FormTanitim
 							dgvDegerler.Rows[0].Cells[i2].Value = secenek.Field<string>("Secenek");
 							i2++;
 						}
-						Button1.Enabled = false;
+						cmdOzelDuzen.Enabled = false;
 						return;
 					}
 				}
@@ -96,29 +96,29 @@ namespace QuariDor.FormTanitim
 			for (int i = 1, loopTo1 = sayi; i <= loopTo1; i++)
 				dgvDegerler.Columns.Add(i.ToString(), i.ToString());
 			dgvDegerler.Rows.Add();
-			sayilar = "";
+			degerler = "";
 			// These are default values by count: 3, 4 or 5 give letters, 10 gives digits, 29 the
 			// Turkish alphabet, 23 the alphabet without Turkish letters. Any other count leaves
 			// the cells empty for the user to fill.
 			if (sayi == 4)
-				sayilar = "ABCD";
+				degerler = "ABCD";
 			if (sayi == 5)
-				sayilar = "ABCDE";
+				degerler = "ABCDE";
 			if (sayi == 3)
-				sayilar = "ABC";
+				degerler = "ABC";
 			if (sayi == 10)
-				sayilar = "0123456789";
+				degerler = "0123456789";
 			if (sayi == 29)
-				sayilar = "ABCÇDEFGĞHIİJKLMNOÖPRSŞTUÜVYZ";
+				degerler = "ABCÇDEFGĞHIİJKLMNOÖPRSŞTUÜVYZ";
 			if (sayi == 23)
-				sayilar = "ABCDEFGHIJKLMNOPRSTUVYZ";
-			if (sayilar.Length == 0)
+				degerler = "ABCDEFGHIJKLMNOPRSTUVYZ";
+			if (degerler.Length == 0)
 				return;
 			for (int i = 1, loopTo2 = dgvDegerler.Columns.Count; i <= loopTo2; i++)
 			{
-				if (sayilar.Length < i)
+				if (degerler.Length < i)
 					return;
-				dgvDegerler.Rows[0].Cells[i - 1].Value = sayilar.Substring(i - 1, 1);
+				dgvDegerler.Rows[0].Cells[i - 1].Value = degerler.Substring(i - 1, 1);
 			}
 		}
 
@@ -158,7 +158,7 @@ namespace QuariDor.FormTanitim
 						{
 							txtSatirSayisi.Enabled = false;
 							txtSutunSayisi.Enabled = false;
-							Button1.Enabled = false;
+							cmdOzelDuzen.Enabled = false;
 						}
 					}
 					// The combo is disabled and unfocused, so its handler returns early. The grid
@@ -385,12 +385,12 @@ namespace QuariDor.FormTanitim
 
 			// Letters fill the cells until the alphabet runs out; any remaining columns stay
 			// empty.
-			string sayilar = "ABCÇDEFGĞHIİJKLMNOÖPRSŞTUÜVYZ";
+			string degerler = "ABCÇDEFGĞHIİJKLMNOÖPRSŞTUÜVYZ";
 			for (int i = 0, loopTo2 = dgvDegerler.Columns.Count - 1; i <= loopTo2; i++)
 			{
-				if (i >= sayilar.Length)
+				if (i >= degerler.Length)
 					return;
-				dgvDegerler.Rows[0].Cells[i].Value = sayilar.Substring(i, 1);
+				dgvDegerler.Rows[0].Cells[i].Value = degerler.Substring(i, 1);
 			}
 		}
 
@@ -414,16 +414,16 @@ namespace QuariDor.FormTanitim
 				dgvDegerler.Rows.Add();
 			}
 
-			string sayilar = "ABCDEFGHIJKLMNOPRSTUVYZ";
+			string degerler = "ABCDEFGHIJKLMNOPRSTUVYZ";
 			for (int i = 0, loopTo2 = dgvDegerler.Columns.Count - 1; i <= loopTo2; i++)
 			{
-				if (i >= sayilar.Length)
+				if (i >= degerler.Length)
 					return;
-				dgvDegerler.Rows[0].Cells[i].Value = sayilar.Substring(i, 1);
+				dgvDegerler.Rows[0].Cells[i].Value = degerler.Substring(i, 1);
 			}
 		}
 
-		private void Button1_Click(object sender, EventArgs e)
+		private void cmdOzelDuzen_Click(object sender, EventArgs e)
 		{
 			if (cmbAlanAdi.SelectedIndex == -1)
 			{
@@ -545,15 +545,15 @@ namespace QuariDor.FormTanitim
 				return;
 			if (chkSatirdanOku.Checked)
 			{
-				// Button1 moves beside the count that sets the width of the value grid. That is
+				// cmdOzelDuzen moves beside the count that sets the width of the value grid. That is
 				// columns in row reading and rows otherwise.
-				Button1.Top = txtSutunSayisi.Top;
-				Button1.Text = "Özel Sütun Düzeni";
+				cmdOzelDuzen.Top = txtSutunSayisi.Top;
+				cmdOzelDuzen.Text = "Özel Sütun Düzeni";
 			}
 			else
 			{
-				Button1.Top = txtSatirSayisi.Top;
-				Button1.Text = "Özel Satır Düzeni";
+				cmdOzelDuzen.Top = txtSatirSayisi.Top;
+				cmdOzelDuzen.Text = "Özel Satır Düzeni";
 			}
 
 			sbDegerDoldur();

@@ -55,8 +55,8 @@ namespace QuariDor.FormTanitim
 		internal System.Windows.Forms.PictureBox picSecim;
 		internal System.Windows.Forms.PictureBox picAlan;
 		internal System.Windows.Forms.GroupBox GroupBox2;
-		internal System.Windows.Forms.Button Button7;
-		internal System.Windows.Forms.Button Button8;
+		internal System.Windows.Forms.Button cmdDaralt;
+		internal System.Windows.Forms.Button cmdGenislet;
 		internal System.Windows.Forms.PictureBox picIzgara;
 		internal System.Windows.Forms.Panel Panel1;
 		internal System.Windows.Forms.PictureBox picForm;
@@ -113,12 +113,12 @@ namespace QuariDor.FormTanitim
 		{
 			this.Cursor = Cursors.WaitCursor;
 			Graphics g = null;
-			// Threshold example: MyOrtRenk 245 and RenkHassasiyet 120 give genislik 10, RenkA 95
+			// Threshold example: MyOrtRenk 245 and RenkHassasiyet 120 give RenkFarki 10, RenkA 95
 			// and RenkS 165. RenkA marks a pixel as clearly dark and RenkS as dark enough, and
 			// both are clamped to 0..255.
-			int genislik = System.Convert.ToInt32(MyOrtRenk - 235);
-			int RenkA = System.Convert.ToInt32(Settings.Default.RenkHassasiyet) + genislik - 35;
-			int RenkS = Settings.Default.RenkHassasiyet + genislik + 35;
+			int RenkFarki = MyOrtRenk - 235;
+			int RenkA = Settings.Default.RenkHassasiyet + RenkFarki - 35;
+			int RenkS = Settings.Default.RenkHassasiyet + RenkFarki + 35;
 			if (RenkA < 0)
 				RenkA = 0;
 			if (RenkS > 255)
@@ -129,13 +129,13 @@ namespace QuariDor.FormTanitim
 			int y = 0;
 			int k = 0;
 			int n = 0;
-			int bNo = 0;
+			int BarkodX = 0;
 			int UstX = 0;
 			int AltX = 0;
 			long MinRenk = 0;
-			int sa = 0;
-			int sb = 0;
-			int sc = 0;
+			int KoyuSayac = 0;
+			int BosSayac = 0;
+			int SiyahSayac = 0;
 			int Boyut = 0;
 			bool Devam = false;
 			bool Bulundu = false;
@@ -151,24 +151,24 @@ namespace QuariDor.FormTanitim
 			// Barkodların bulunduğu kenardan ortaya doğru ilerleyerek barkod sütununu bul.
 			for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? MyFunctions.MyOptikBitmap.Width - 1 : 1; MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? x >= MyFunctions.MyOptikBitmap.Width / 2 : x <= MyFunctions.MyOptikBitmap.Width / 2; x += MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1)
 			{
-				sa = 0;
+				KoyuSayac = 0;
 				for (y = 3 * MyFunctions.MyOptikBitmap.Height / 4; y >= MyFunctions.MyOptikBitmap.Height / 10; y += -1)
 				{
 					MinRenk = MyFunctions.fncRenkBul(x, y);
-					if (MinRenk < System.Convert.ToDouble(RenkA))
-						sa++;
-					if (sa > 1)
+					if (MinRenk < RenkA)
+						KoyuSayac++;
+					if (KoyuSayac > 1)
 					{
-						sa = 0;
+						KoyuSayac = 0;
 						for (m = MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? x - 1 : x + 1; MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? m >= x - 10 : m <= x + 10; m += MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1)
 						{
-							MinRenk = MyFunctions.fncRenkBul(System.Convert.ToInt32(m), y);
-							if (MinRenk < System.Convert.ToDouble(RenkS))
-								sa++;
-							if (sa > 7)
+							MinRenk = MyFunctions.fncRenkBul(m, y);
+							if (MinRenk < RenkS)
+								KoyuSayac++;
+							if (KoyuSayac > 7)
 							{
 								// Barkodların varolduğu X ekseni
-								bNo = x;
+								BarkodX = x;
 								Bulundu = true;
 								break;
 							}
@@ -185,15 +185,15 @@ namespace QuariDor.FormTanitim
 			MyLst = new ListBox();
 			g = Graphics.FromImage(MyFunctions.MyOptikBitmap);
 			MyFunctions.BulunanMaxBarkodSayisi = 0;
-			// Scans 5 to 20 px inward of bNo and keeps the first column that yields more than a
+			// Scans 5 to 20 px inward of BarkodX and keeps the first column that yields more than a
 			// third of BarkodSayisi marks. A column with no mark in the top half is skipped
 			// through Atla.
-			for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? bNo + 5 : bNo - 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= bNo + 20 : x >= bNo - 20; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
+			for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? BarkodX + 5 : BarkodX - 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= BarkodX + 20 : x >= BarkodX - 20; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 			{
 				MyLst.Items.Clear();
-				sa = 0;
-				sb = 0;
-				sc = 0;
+				KoyuSayac = 0;
+				BosSayac = 0;
+				SiyahSayac = 0;
 				Atla = false;
 				for (y = 1; y <= MyFunctions.MyOptikBitmap.Height - 1; y++)
 				{
@@ -203,27 +203,27 @@ namespace QuariDor.FormTanitim
 						break;
 					}
 					MinRenk = MyFunctions.fncRenkBul(x, y);
-					if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkA))
+					if (MinRenk > -1 & MinRenk < RenkA)
 					{
-						sc += 1;
-						sb = 0;
+						SiyahSayac += 1;
+						BosSayac = 0;
 					}
-					if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkS))
+					if (MinRenk > -1 & MinRenk < RenkS)
 					{
-						sa += 1;
-						sb = 0;
+						KoyuSayac += 1;
+						BosSayac = 0;
 					}
-					if (MinRenk > System.Convert.ToDouble(RenkS))
-						sb += 1;
+					if (MinRenk > RenkS)
+						BosSayac += 1;
 					// A run counts as ended after three consecutive pixels lighter than RenkS, so
 					// one or two light pixels inside a mark do not split it.
-					if (sb > 2)
+					if (BosSayac > 2)
 					{
-						if (sc > 0 & sa > 0)
-							MyLst.Items.Add(y - 2 - sa / 2);
-						sa = 0;
-						sb = 0;
-						sc = 0;
+						if (SiyahSayac > 0 & KoyuSayac > 0)
+							MyLst.Items.Add(y - 2 - KoyuSayac / 2);
+						KoyuSayac = 0;
+						BosSayac = 0;
+						SiyahSayac = 0;
 					}
 				}
 				if (Atla)
@@ -237,16 +237,16 @@ namespace QuariDor.FormTanitim
 					for (k = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : MyFunctions.MyOptikBitmap.Width - 1; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? k <= x + 5 : k >= x - 5; k += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 					{
 						MinRenk = MyFunctions.fncRenkBul(k, System.Convert.ToInt32(MyLst.Items[0]));
-						if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkA))
+						if (MinRenk > -1 & MinRenk < RenkA)
 						{
-							sa = 0;
+							KoyuSayac = 0;
 							for (n = k; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? n <= k + 15 : n >= k - 15; n += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 							{
 								MinRenk = MyFunctions.fncRenkBul(n, System.Convert.ToInt32(MyLst.Items[0]));
-								if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkS))
-									sa++;
+								if (MinRenk > -1 & MinRenk < RenkS)
+									KoyuSayac++;
 							}
-							if (sa > 4)
+							if (KoyuSayac > 4)
 							{
 								UstX = k;
 								break;
@@ -256,16 +256,16 @@ namespace QuariDor.FormTanitim
 					for (k = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : MyFunctions.MyOptikBitmap.Width - 1; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? k <= x + 5 : k >= x - 5; k += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 					{
 						MinRenk = MyFunctions.fncRenkBul(k, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count - 1]));
-						if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkA))
+						if (MinRenk > -1 & MinRenk < RenkA)
 						{
-							sa = 0;
+							KoyuSayac = 0;
 							for (n = k; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? n <= k + 15 : n >= k - 15; n += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 							{
 								MinRenk = MyFunctions.fncRenkBul(n, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count - 1]));
-								if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkS))
-									sa++;
+								if (MinRenk > -1 & MinRenk < RenkS)
+									KoyuSayac++;
 							}
-							if (sa > 4)
+							if (KoyuSayac > 4)
 							{
 								AltX = k;
 								break;
@@ -293,7 +293,7 @@ namespace QuariDor.FormTanitim
 					// The canvas grows by the drift width, and its height grows in proportion, so
 					// the corners stay on the canvas after rotating about its centre. Uncovered
 					// areas stay white.
-					Image Img = new System.Drawing.Bitmap(System.Convert.ToInt32(MyFunctions.MyOptikBitmap.Width + Boyut), System.Convert.ToInt32(MyFunctions.MyOptikBitmap.Height + MyFunctions.MyOptikBitmap.Height * Boyut / MyFunctions.MyOptikBitmap.Width));
+					Image Img = new System.Drawing.Bitmap(MyFunctions.MyOptikBitmap.Width + Boyut, MyFunctions.MyOptikBitmap.Height + MyFunctions.MyOptikBitmap.Height * Boyut / MyFunctions.MyOptikBitmap.Width);
 					g = Graphics.FromImage(Img);
 					g.Clear(Color.White);
 					System.Drawing.Drawing2D.Matrix mx = new System.Drawing.Drawing2D.Matrix();
@@ -312,38 +312,36 @@ namespace QuariDor.FormTanitim
 				// so 2100x2970 becomes 1050x1485. The mark column is then searched again on the
 				// new image.
 				this.picForm.Width = 1050;
-				this.picForm.Height = (int) Math.Round((double) (MyFunctions.MyOptikBitmap.Height * 1050 / MyFunctions.MyOptikBitmap.Width));
+				this.picForm.Height = MyFunctions.MyOptikBitmap.Height * 1050 / MyFunctions.MyOptikBitmap.Width;
 
 				// Resmi büyütüp tekrar tarıyor
-				Image imgR = null;
 				imgC = new ImageConverter();
 
-				imgR = (Image) imgC.ConvertFrom(MyFunctions.fncResizeImage(MyFunctions.MyOptikBitmap, 1050, MyFunctions.MyOptikBitmap.Height * 1050 / MyFunctions.MyOptikBitmap.Width));
-				this.picForm.Image = imgR;
+				this.picForm.Image = (Image) imgC.ConvertFrom(MyFunctions.fncResizeImage(MyFunctions.MyOptikBitmap, 1050, MyFunctions.MyOptikBitmap.Height * 1050 / MyFunctions.MyOptikBitmap.Width));
 				MyFunctions.MyOptikBitmap = (Bitmap) this.picForm.Image;
 				MyFunctions.BulunanMaxBarkodSayisi = 0;
 
 				Bulundu = false;
 				for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? MyFunctions.MyOptikBitmap.Width - 1 : 1; MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? x >= MyFunctions.MyOptikBitmap.Width / 2 : x <= MyFunctions.MyOptikBitmap.Width / 2; x += MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1)
 				{
-					sa = 0;
+					KoyuSayac = 0;
 					for (y = 3 * MyFunctions.MyOptikBitmap.Height / 4; y >= MyFunctions.MyOptikBitmap.Height / 10; y += -1)
 					{
 						MinRenk = MyFunctions.fncRenkBul(x, y);
-						if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkA))
-							sa++;
-						if (sa > 1)
+						if (MinRenk > -1 & MinRenk < RenkA)
+							KoyuSayac++;
+						if (KoyuSayac > 1)
 						{
-							sa = 0;
+							KoyuSayac = 0;
 							for (m = MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? x - 1 : x + 1; MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? m >= x - 10 : m <= x + 10; m += MyFunctions.MyOptikForm.BarkodYeri == "Sag" ? -1 : 1)
 							{
-								MinRenk = MyFunctions.fncRenkBul(System.Convert.ToInt32(m), y);
-								if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkS))
-									sa++;
-								if (sa > 7)
+								MinRenk = MyFunctions.fncRenkBul(m, y);
+								if (MinRenk > -1 & MinRenk < RenkS)
+									KoyuSayac++;
+								if (KoyuSayac > 7)
 								{
 									// Barkodların varolduğu X ekseni
-									bNo = x;
+									BarkodX = x;
 									Bulundu = true;
 									break;
 								}
@@ -361,12 +359,12 @@ namespace QuariDor.FormTanitim
 			{
 				// Re-lists the marks and stops at the first column whose count equals BarkodSayisi
 				// exactly.
-				for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? bNo + 5 : bNo - 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= bNo + 20 : x >= bNo - 20; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
+				for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? BarkodX + 5 : BarkodX - 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= BarkodX + 20 : x >= BarkodX - 20; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 				{
 					MyLst.Items.Clear();
-					sa = 0;
-					sb = 0;
-					sc = 0;
+					KoyuSayac = 0;
+					BosSayac = 0;
+					SiyahSayac = 0;
 					Atla = false;
 					for (y = 1; y <= MyFunctions.MyOptikBitmap.Height - 1; y++)
 					{
@@ -376,25 +374,25 @@ namespace QuariDor.FormTanitim
 							break;
 						}
 						MinRenk = MyFunctions.fncRenkBul(x, y);
-						if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkA))
+						if (MinRenk > -1 & MinRenk < RenkA)
 						{
-							sc += 1;
-							sb = 0;
+							SiyahSayac += 1;
+							BosSayac = 0;
 						}
-						if (MinRenk > -1 & MinRenk < System.Convert.ToDouble(RenkS))
+						if (MinRenk > -1 & MinRenk < RenkS)
 						{
-							sa += 1;
-							sb = 0;
+							KoyuSayac += 1;
+							BosSayac = 0;
 						}
-						if (MinRenk > System.Convert.ToDouble(RenkS))
-							sb += 1;
-						if (sb > 2)
+						if (MinRenk > RenkS)
+							BosSayac += 1;
+						if (BosSayac > 2)
 						{
-							if (sc > 0 & sa > 0)
-								MyLst.Items.Add(y - 2 - sa / 2);
-							sa = 0;
-							sb = 0;
-							sc = 0;
+							if (SiyahSayac > 0 & KoyuSayac > 0)
+								MyLst.Items.Add(y - 2 - KoyuSayac / 2);
+							KoyuSayac = 0;
+							BosSayac = 0;
+							SiyahSayac = 0;
 						}
 					}
 					if (Atla)
@@ -420,7 +418,7 @@ namespace QuariDor.FormTanitim
 			// Resmi bu aralığa göre yeniden boyutluyoruz.
 			imgC = new ImageConverter();
 			// With the image at 1050 px wide, resizing to 21000 / MyBAraligi applies the same
-			// factor as the 20 / MyBAraligi used below on bNo and the mark rows. The marks then
+			// factor as the 20 / MyBAraligi used below on BarkodX and the mark rows. The marks then
 			// sit 20 px apart; for example, a spacing of 30 gives a width of 700.
 			MyFunctions.MyOptikBitmap = (Bitmap) (imgC.ConvertFrom(MyFunctions.fncResizeImage(MyFunctions.MyOptikBitmap, System.Convert.ToInt32(21000d / MyBAraligi), System.Convert.ToInt32(MyFunctions.MyOptikBitmap.Height * (21000d / MyBAraligi) / MyFunctions.MyOptikBitmap.Width))));
 			this.picForm.Width = MyFunctions.MyOptikBitmap.Width;
@@ -428,8 +426,8 @@ namespace QuariDor.FormTanitim
 			this.picForm.Image = MyFunctions.MyOptikBitmap;
 
 			// X değeri değiştiği için onu da ayarlıyoruz.
-			bNo = (int) (20 * bNo / MyBAraligi);
-			sa = 0;
+			BarkodX = (int) (20 * BarkodX / MyBAraligi);
+			KoyuSayac = 0;
 			// Mark rows are rescaled by the same factor as the image, so they line up with the
 			// resized sheet.
 			for (k = 1; k <= MyLst.Items.Count; k++)
@@ -444,26 +442,26 @@ namespace QuariDor.FormTanitim
 			// On the middle mark row, the scan runs from the outside inward for up to 200 px. The
 			// first pixel under RenkA, followed by more than 3 of the next 10 under RenkS, becomes
 			// BarkodBaslangic. The first light pixel 11 to 45 px further in becomes BarkodBitis.
-			for (m = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? (bNo - 5 > 0 ? bNo - 5 : 1) : bNo + 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? m <= bNo + 200 : m >= bNo - 200; m += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
+			for (m = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? (BarkodX - 5 > 0 ? BarkodX - 5 : 1) : BarkodX + 5; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? m <= BarkodX + 200 : m >= BarkodX - 200; m += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 			{
-				MinRenk = MyFunctions.fncRenkBul(System.Convert.ToInt32(m), System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count / 2]));
-				if (MinRenk < System.Convert.ToDouble(RenkA))
+				MinRenk = MyFunctions.fncRenkBul(m, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count / 2]));
+				if (MinRenk < RenkA)
 				{
-					sa = 0;
+					KoyuSayac = 0;
 					for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? System.Convert.ToInt32(m) + 1 : System.Convert.ToInt32(m) - 1; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= m + 10 : x >= m - 10; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 					{
 						MinRenk = MyFunctions.fncRenkBul(x, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count / 2]));
-						if (MinRenk < System.Convert.ToDouble(RenkS))
-							sa++;
+						if (MinRenk < RenkS)
+							KoyuSayac++;
 					}
-					if (sa > 3)
+					if (KoyuSayac > 3)
 					{
 						// Barkodların başlangıcı bulundu.
 						MyFunctions.MyOptikForm.BarkodBaslangic = m;
 						for (x = MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? System.Convert.ToInt32(m) + 11 : System.Convert.ToInt32(m) - 11; MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? x <= m + 45 : x >= m - 45; x += MyFunctions.MyOptikForm.BarkodYeri == "Sol" ? 1 : -1)
 						{
 							MinRenk = MyFunctions.fncRenkBul(x, System.Convert.ToInt32(MyLst.Items[MyLst.Items.Count / 2]));
-							if (MinRenk > System.Convert.ToDouble(RenkS))
+							if (MinRenk > RenkS)
 							{
 								// Barkodların Orta Çıtası bulundu. Bitiş noktası bu noktadan sonra tekrar siyah noktalarla karşılaşana dek devam etmeli.
 								MyFunctions.MyOptikForm.BarkodBitis = x;
@@ -489,7 +487,7 @@ namespace QuariDor.FormTanitim
 
 			MyFunctions.MyOptikForm.BarkodOrta = (int) ((MyFunctions.MyOptikForm.BarkodBaslangic + MyFunctions.MyOptikForm.BarkodBitis) / 2d);
 			// Recomputed on the scaled rows, so it is about 20 rather than the pre-scale spacing.
-			MyFunctions.MyOptikForm.BarkodAraligi = Math.Round(System.Convert.ToDouble((System.Convert.ToDouble(MyLst.Items[MyLst.Items.Count - 1]) - System.Convert.ToDouble(MyLst.Items[0])) / (MyLst.Items.Count - 1)), 10);
+			MyFunctions.MyOptikForm.BarkodAraligi = Math.Round((System.Convert.ToDouble(MyLst.Items[MyLst.Items.Count - 1]) - System.Convert.ToDouble(MyLst.Items[0])) / (MyLst.Items.Count - 1), 10);
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
 			{
 				// Number of grid columns that fit between the marks and the far edge. For example,
@@ -517,11 +515,11 @@ namespace QuariDor.FormTanitim
 			this.MyKareTable.Columns.Add("SatirNo", typeof(int));
 			this.MyKareTable.Columns.Add("SutunNo", typeof(int));
 
-			int bri = 0;
-			for (bri = 1; bri <= MyLst.Items.Count; bri++)
+			int Satir = 0;
+			for (Satir = 1; Satir <= MyLst.Items.Count; Satir++)
 			{
 				// Barkodları İzgara Şeklinde Çiz.
-				for (int x22 = 1; x22 <= MyFunctions.MyOptikForm.SutunSayisi; x22++)
+				for (int Sutun = 1; Sutun <= MyFunctions.MyOptikForm.SutunSayisi; Sutun++)
 				{
 
 					Rectangle rct = new Rectangle();
@@ -530,19 +528,19 @@ namespace QuariDor.FormTanitim
 					// and is centred on its mark row.
 					rct.Height = 3 * System.Convert.ToInt32(MyFunctions.MyOptikForm.BarkodAraligi) / 4;
 					rct.Width = 3 * System.Convert.ToInt32(MyFunctions.MyOptikForm.BarkodAraligi) / 4;
-					rct.Y = System.Convert.ToInt32(System.Convert.ToDouble(MyLst.Items[bri - 1]) - rct.Height / 2);
+					rct.Y = System.Convert.ToInt32(System.Convert.ToDouble(MyLst.Items[Satir - 1]) - rct.Height / 2);
 
 
 					if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
 					{
 						// Column 1 starts 2 px past BarkodBitis, and each further column adds one
 						// spacing. For right-side marks, the columns step leftwards instead.
-						rct.X = (int) (MyFunctions.MyOptikForm.BarkodBitis + 2 + (x22 - 1) * MyFunctions.MyOptikForm.BarkodAraligi);
+						rct.X = (int) (MyFunctions.MyOptikForm.BarkodBitis + 2 + (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi);
 
 					}
 					else
 					{
-						rct.X = (int) (MyFunctions.MyOptikForm.BarkodBitis - 2 - rct.Width - (x22 - 1) * MyFunctions.MyOptikForm.BarkodAraligi);
+						rct.X = (int) (MyFunctions.MyOptikForm.BarkodBitis - 2 - rct.Width - (Sutun - 1) * MyFunctions.MyOptikForm.BarkodAraligi);
 					}
 					g.DrawRectangle(new Pen(Color.FromArgb(100, Color.Blue)), rct);
 					this.MyKareTable.Rows.Add();
@@ -551,8 +549,8 @@ namespace QuariDor.FormTanitim
 					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["W"] = rct.Width;
 					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["H"] = rct.Height;
 
-					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["SatirNo"] = bri;
-					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["SutunNo"] = x22;
+					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["SatirNo"] = Satir;
+					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["SutunNo"] = Sutun;
 				}
 			}
 
@@ -570,9 +568,7 @@ namespace QuariDor.FormTanitim
 			cmd.Parameters.AddWithValue("@SutunSayisi", MyFunctions.MyOptikForm.SutunSayisi);
 			cmd.Parameters.AddWithValue("@BarkodAraligi", MyFunctions.MyOptikForm.BarkodAraligi);
 
-			Image Imgg = null;
-			Imgg = picForm.Image;
-			var ByteDizisi = (byte[]) imgC.ConvertTo(Imgg, typeof(byte[]));
+			var ByteDizisi = (byte[]) imgC.ConvertTo(picForm.Image, typeof(byte[]));
 			cmd.Parameters.AddWithValue("@Resim", ByteDizisi);
 			cmd.Parameters.AddWithValue("@AnketId", MyFunctions.MyOptikForm.AnketId);
 
@@ -608,9 +604,9 @@ namespace QuariDor.FormTanitim
 			rb.Name = "Form_" + MyFunctions.MyOptikForm.Id;
 			rb.Text = MyFunctions.MyOptikForm.Adi;
 			rb.Value = MyFunctions.MyOptikForm.Id.ToString();
-			var withBlock = (FrmMain) Application.OpenForms["FrmMain"];
-			withBlock.CmbOptikFormlar.DropDownItems.Add(rb);
-			withBlock.CmbOptikFormlar.SelectedItem = rb;
+			var MyFormu = (FrmMain) Application.OpenForms["FrmMain"];
+			MyFormu.CmbOptikFormlar.DropDownItems.Add(rb);
+			MyFormu.CmbOptikFormlar.SelectedItem = rb;
 			this.Cursor = Cursors.Default;
 			return true;
 		}
@@ -756,10 +752,7 @@ namespace QuariDor.FormTanitim
 			this.sbKareBul(1, 1);
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sag")
 			{
-				double t = MyFunctions.MyOptikForm.BarkodAraligi * 0;
-				t = 10 + t;
-				t = this.SonKareX + t;
-				if (t >= MyFunctions.MyOptikForm.BarkodBitis)
+				if (this.SonKareX + 10 >= MyFunctions.MyOptikForm.BarkodBitis)
 					return;
 			}
 			MyFunctions.MyOptikForm.YatayKaydirma = MyFunctions.MyOptikForm.YatayKaydirma + 10;
@@ -787,10 +780,7 @@ namespace QuariDor.FormTanitim
 			this.sbKareBul(1, 1);
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sag")
 			{
-				double t = MyFunctions.MyOptikForm.BarkodAraligi * 0;
-				t = 1 + t;
-				t += this.SonKareX;
-				if (t >= MyFunctions.MyOptikForm.BarkodBitis)
+				if (this.SonKareX + 1 >= MyFunctions.MyOptikForm.BarkodBitis)
 					return;
 			}
 
@@ -808,7 +798,7 @@ namespace QuariDor.FormTanitim
 			this.sbYenidenCiz(0, 1);
 		}
 
-		private void Button8_Click(System.Object eventSender, System.EventArgs eventArgs)
+		private void cmdGenislet_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			if (MyFunctions.MyOptikForm.Id == 0)
 				return;
@@ -824,7 +814,7 @@ namespace QuariDor.FormTanitim
 			}
 		}
 
-		private void Button7_Click(System.Object eventSender, System.EventArgs eventArgs)
+		private void cmdDaralt_Click(System.Object eventSender, System.EventArgs eventArgs)
 		{
 			if (MyFunctions.MyOptikForm.Id == 0)
 				return;
@@ -1123,13 +1113,13 @@ namespace QuariDor.FormTanitim
 			// start at row 28 allows at most 3 rows.
 			if (this.SecimSatirSayisi + this.SecimSatir > MyFunctions.MyOptikForm.BarkodSayisi)
 			{
-				this.SecimSatirSayisi = (int) MyFunctions.MyOptikForm.BarkodSayisi - this.SecimSatir + 1;
+				this.SecimSatirSayisi = MyFunctions.MyOptikForm.BarkodSayisi - this.SecimSatir + 1;
 			}
 
 			if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
 			{
 				if (this.SecimSutunSayisi + this.SecimSutun > MyFunctions.MyOptikForm.SutunSayisi)
-					this.SecimSutunSayisi = (int) MyFunctions.MyOptikForm.SutunSayisi - this.SecimSutun + 1;
+					this.SecimSutunSayisi = MyFunctions.MyOptikForm.SutunSayisi - this.SecimSutun + 1;
 			}
 			else
 			{
@@ -1213,8 +1203,7 @@ namespace QuariDor.FormTanitim
 			if (dt.Rows[0].Field<byte[]>("Resim") != null)
 			{
 				ImageConverter imgC = new ImageConverter();
-				Image imgR = (Image) imgC.ConvertFrom(dt.Rows[0].Field<byte[]>("Resim"));
-				this.picForm.Image = imgR;
+				this.picForm.Image = (Image) imgC.ConvertFrom(dt.Rows[0].Field<byte[]>("Resim"));
 			}
 			this.picForm.Width = this.picForm.Image.Width;
 			this.picForm.Height = this.picForm.Image.Height;
@@ -1275,9 +1264,9 @@ namespace QuariDor.FormTanitim
 			this.MyKareTable.Columns.Add("SatirNo", typeof(int));
 			this.MyKareTable.Columns.Add("SutunNo", typeof(int));
 
-			int bri = 0;
+			int Satir = 0;
 			int x = 0;
-			for (bri = 1; bri <= LstB.Items.Count; bri++)
+			for (Satir = 1; Satir <= LstB.Items.Count; Satir++)
 			{
 
 				for (x = 1; x <= MyFunctions.MyOptikForm.SutunSayisi; x++)
@@ -1287,7 +1276,7 @@ namespace QuariDor.FormTanitim
 					rct.Width = (int) (3 * MyFunctions.MyOptikForm.BarkodAraligi / 4);
 					// Saved offsets are reapplied here. Y gets DuseyKaydirma, and X gets
 					// YatayKaydirma plus (column-1) times GenislemeKatsayisi.
-					rct.Y = System.Convert.ToInt32(System.Convert.ToDouble(LstB.Items[bri - 1]) - rct.Height / 2 + MyFunctions.MyOptikForm.DuseyKaydirma);
+					rct.Y = System.Convert.ToInt32(System.Convert.ToDouble(LstB.Items[Satir - 1]) - rct.Height / 2 + MyFunctions.MyOptikForm.DuseyKaydirma);
 					if (MyFunctions.MyOptikForm.BarkodYeri == "Sol")
 					{
 						rct.X = (int) (MyFunctions.MyOptikForm.BarkodBitis + 2 + (x - 1) * MyFunctions.MyOptikForm.BarkodAraligi + MyFunctions.MyOptikForm.YatayKaydirma + (x - 1) * MyFunctions.MyOptikForm.GenislemeKatsayisi);
@@ -1303,7 +1292,7 @@ namespace QuariDor.FormTanitim
 					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["W"] = rct.Width;
 					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["H"] = rct.Height;
 
-					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["SatirNo"] = bri;
+					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["SatirNo"] = Satir;
 					this.MyKareTable.Rows[this.MyKareTable.Rows.Count - 1]["SutunNo"] = x; // SutunNo
 				}
 			}
@@ -1324,12 +1313,9 @@ namespace QuariDor.FormTanitim
 		}
 		private void sbSatirSutunBul(int sX, int sY)
 		{
-			int X = sX;
-			int Y = sY;
-
 			// The inequalities are strict, so points on a box edge or in the gaps between boxes
 			// match nothing.
-			DataRow[] MyRows = this.MyKareTable.Select("([X] < " + X + " and [X]+[W] > " + X + ") and ([Y] < " + Y + " and [Y]+[H] > " + Y + ")");
+			DataRow[] MyRows = this.MyKareTable.Select("([X] < " + sX + " and [X]+[W] > " + sX + ") and ([Y] < " + sY + " and [Y]+[H] > " + sY + ")");
 
 			if (MyRows.Length != 0)
 			{
@@ -1440,10 +1426,7 @@ namespace QuariDor.FormTanitim
 
 		private void sbKareBul(int sSatir, int sSutun)
 		{
-			int X = sSutun;
-			int Y = sSatir;
-
-			DataRow[] MyRows = this.MyKareTable.Select("[SatirNo] = " + Y + " and [SutunNo]= " + X);
+			DataRow[] MyRows = this.MyKareTable.Select("[SatirNo] = " + sSatir + " and [SutunNo]= " + sSutun);
 
 			if (MyRows.Length != 0)
 			{
@@ -1506,8 +1489,8 @@ namespace QuariDor.FormTanitim
 			this.picSecim = new System.Windows.Forms.PictureBox();
 			this.picAlan = new System.Windows.Forms.PictureBox();
 			this.GroupBox2 = new System.Windows.Forms.GroupBox();
-			this.Button7 = new System.Windows.Forms.Button();
-			this.Button8 = new System.Windows.Forms.Button();
+			this.cmdDaralt = new System.Windows.Forms.Button();
+			this.cmdGenislet = new System.Windows.Forms.Button();
 			this.picIzgara = new System.Windows.Forms.PictureBox();
 			this.Panel1 = new System.Windows.Forms.Panel();
 			this.picForm = new System.Windows.Forms.PictureBox();
@@ -1748,8 +1731,8 @@ namespace QuariDor.FormTanitim
 			// 
 			// GroupBox2
 			// 
-			this.GroupBox2.Controls.Add(this.Button7);
-			this.GroupBox2.Controls.Add(this.Button8);
+			this.GroupBox2.Controls.Add(this.cmdDaralt);
+			this.GroupBox2.Controls.Add(this.cmdGenislet);
 			this.GroupBox2.Location = new System.Drawing.Point(6, 219);
 			this.GroupBox2.Name = "GroupBox2";
 			this.GroupBox2.Size = new System.Drawing.Size(228, 90);
@@ -1757,25 +1740,25 @@ namespace QuariDor.FormTanitim
 			this.GroupBox2.TabStop = false;
 			this.GroupBox2.Text = "Izgara Boyutlandır";
 			// 
-			// Button7
+			// cmdDaralt
 			// 
-			this.Button7.Location = new System.Drawing.Point(16, 34);
-			this.Button7.Name = "Button7";
-			this.Button7.Size = new System.Drawing.Size(97, 47);
-			this.Button7.TabIndex = 5;
-			this.Button7.Text = "Daralt";
-			this.Button7.UseVisualStyleBackColor = true;
-			this.Button7.Click += new System.EventHandler(this.Button7_Click);
+			this.cmdDaralt.Location = new System.Drawing.Point(16, 34);
+			this.cmdDaralt.Name = "cmdDaralt";
+			this.cmdDaralt.Size = new System.Drawing.Size(97, 47);
+			this.cmdDaralt.TabIndex = 5;
+			this.cmdDaralt.Text = "Daralt";
+			this.cmdDaralt.UseVisualStyleBackColor = true;
+			this.cmdDaralt.Click += new System.EventHandler(this.cmdDaralt_Click);
 			// 
-			// Button8
+			// cmdGenislet
 			// 
-			this.Button8.Location = new System.Drawing.Point(113, 34);
-			this.Button8.Name = "Button8";
-			this.Button8.Size = new System.Drawing.Size(97, 47);
-			this.Button8.TabIndex = 4;
-			this.Button8.Text = "Genişlet";
-			this.Button8.UseVisualStyleBackColor = true;
-			this.Button8.Click += new System.EventHandler(this.Button8_Click);
+			this.cmdGenislet.Location = new System.Drawing.Point(113, 34);
+			this.cmdGenislet.Name = "cmdGenislet";
+			this.cmdGenislet.Size = new System.Drawing.Size(97, 47);
+			this.cmdGenislet.TabIndex = 4;
+			this.cmdGenislet.Text = "Genişlet";
+			this.cmdGenislet.UseVisualStyleBackColor = true;
+			this.cmdGenislet.Click += new System.EventHandler(this.cmdGenislet_Click);
 			// 
 			// picIzgara
 			// 
