@@ -1,4 +1,3 @@
-using QuariDor.My;
 using QuariDor;
 using System;
 using System.Data;

@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using Microsoft.VisualBasic.CompilerServices;
-using My;
 using System.ComponentModel;
 
 namespace QuariDor

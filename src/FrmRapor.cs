@@ -4,7 +4,6 @@ using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
-using My;
 using System.ComponentModel;
 
 namespace QuariDor
