@@ -1,4 +1,4 @@
-// Stand-in for the TWAIN scanner library (Saraff.Twain) that FrmTarama used: a scanner is a device
+// Stand-in for the TWAIN scanner library (Saraff.Twain) that FrmTarama uses: a scanner is a device
 // that can't be had here. This "scanner" has one source when the environment variable
 // QUARIDOR_TARAYICI names an existing folder, and none otherwise. Scanning that source feeds the
 // folder's image files (jpg, jpeg, png, gif, tif, tiff, bmp) in name order as pages, handing over
